@@ -1,0 +1,783 @@
+/*
+ * Pulls phone numbers and e-mail addresses out of crawled page content and passes each accepted
+ * one to kg, together with the page title, URL and crawl depth. ko handles each page. It drops
+ * pages by URL and by required words, recovers the real target behind a Google result link and
+ * reads the title. It then runs kk for phones and kl for e-mails according to the CFAA1 flags,
+ * updates the counters and applies the row limit. kk filters candidates by separator counts, the
+ * digit range cf..cg, excluded words in bx, pattern ed, kj's date test, the country codes in ch
+ * and ki, and splits over-long runs on a single separator. B5AAA, km, C5AA1 and kn run other
+ * pattern lists over the tag-stripped text, while cd, cy and the cz lock are shared by calls made
+ * off the UI thread.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+
+
+namespace BrideTor
+{
+	public partial class WebLeadExtactor:Form
+	{
+		/// <summary>
+		/// Decides whether a candidate looks like a date rather than a phone number. It takes the
+		/// first match of the first pattern in CFAA1._dateRegEx that yields three '-'-separated
+		/// parts. It returns true only when the first or last part is a two-digit value from 1 to
+		/// 31 and the first or last part is a four-digit year from 1971 to 2027. For example,
+		/// "2015-03-12" gets hasYear from "2015" and dayState 2 from "12", so it counts as a date.
+		/// </summary>
+		private bool kj(string numDate)
+		{
+			try
+			{
+				// The Any pre-check skips the loop entirely when no date pattern matches at all.
+				if (CFAA1._dateRegEx.Any((string dateRegx) => Regex.Match(numDate, dateRegx).Success))
+				{
+					foreach (string dateRegex in CFAA1._dateRegEx)
+					{
+						MatchCollection matches = Regex.Matches(numDate, dateRegex);
+
+						if (matches.Count > 0)
+						{
+							// Only the first match of each pattern is examined; if it does not
+							// split into three parts, the next pattern is tried.
+							string date = matches[0].Groups[0].Value.ToLower().Trim();
+							string[] parts = date.Split('-');
+							bool hasYear = false;
+							int dayState = 0;
+
+							if (parts.Length == 3)
+							{
+								// Non-digits are removed from each part, so the length tests below
+								// count digits only.
+								parts[0] = Regex.Replace(parts[0], "[^0-9]", "");
+								parts[1] = Regex.Replace(parts[1], "[^0-9]", "");
+								parts[2] = Regex.Replace(parts[2], "[^0-9]", "");
+								
+								// A two-digit middle part outside 1 to 31 rules out a date at
+								// once; a middle part of any other length is not checked.
+								if (parts[1].Length == 2)
+								{
+									if (Convert.ToInt32(parts[1]) > 0 && Convert.ToInt32(parts[1]) < 32)
+									{
+										// dayState 1 never makes a date on its own; only a
+										// day-sized first or last part, which sets 2, counts.
+										dayState = 1;
+									}
+									else
+                                    {
+										return false;
+                                    }
+								}
+								switch (parts[0].Length)
+								{
+									case 4:
+										if (Convert.ToInt32(parts[0]) > 1970 && Convert.ToInt32(parts[0]) < 2028)
+										{
+											hasYear = true;
+										}
+										break;
+									case 2:
+										if (Convert.ToInt32(parts[0]) > 0 && Convert.ToInt32(parts[0]) < 32)
+										{
+											dayState = 2;
+										}
+										break;
+								}
+								switch (parts[2].Length)
+								{
+									case 4:
+										if (Convert.ToInt32(parts[2]) > 1970 && Convert.ToInt32(parts[2]) < 2028)
+										{
+											hasYear = true;
+										}
+										break;
+									case 2:
+										if (Convert.ToInt32(parts[2]) > 0 && Convert.ToInt32(parts[2]) < 32)
+										{
+											dayState = 2;
+										}
+										break;
+								}
+								
+								// "12-05-2019" passes, while "05-13-99" fails because "99" is
+								// neither a year nor a day.
+								return dayState == 2 && hasYear;
+							}
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+				// Any failure while parsing counts as not a date.
+				return false;
+			}
+			// Reached when no pattern matched, or when no match produced three parts.
+			return false;
+		}
+
+		/// <summary>
+		/// Finds phone candidates in the tag-stripped text with pattern C40A1 and sends each
+		/// accepted one to kg with type 1. found counts the numbers accepted so far, so Google
+		/// result pages stop at CFAA1.googleTopPhones; a value of zero there means no cap.
+		/// </summary>
+		private void kk(string content, string title, string url, bool fromGoogle, int depth)
+		{
+			try
+			{
+				string text = StripHTML(content);
+				MatchCollection matches = Regex.Matches(text, C40A1);
+
+				int found = 0;
+
+				for (int i = 0; i < matches.Count; i++)
+				{
+					// The cap is checked once per outer match, so pieces split out of one long
+					// match below are all processed before it applies again.
+					if (fromGoogle && CFAA1.googleTopPhones > 0 && found >= CFAA1.googleTopPhones)
+					{
+						break;
+					}
+
+					// Cleaning keeps digits and the characters '+', '.', space, ',' and '-', so
+					// the separator counts can be compared with the CFAA1 limits.
+					string phone = Regex.Replace(matches[i].Groups[0].Value.ToLower().Trim(), "[^0-9+. ,-]", "");
+
+					if (Regex.Matches(phone, "[-]").Count <= CFAA1.Dashes && Regex.Matches(phone, "[.]").Count <= CFAA1.Dots && Regex.Matches(phone, "[ ]").Count <= CFAA1.Spaces && Regex.Matches(phone, ",").Count <= CFAA1.Commas)
+					{
+						int digits = phone.Count((char o) => char.IsDigit(o));
+
+						// A match with fewer than cf digits is dropped; one with more than cg
+						// digits may hold several numbers and is re-scanned for digit runs.
+						if (digits >= cf)
+						{
+							if (digits > cg)
+							{
+								// Each run is an optional '+' or '(' prefix followed by digit
+								// groups joined by single '-', '/', '.' or whitespace characters.
+								MatchCollection more = Regex.Matches(matches[i].Groups[0].Value.ToLower().Trim(), "([+(]?\\d+[)]?)([-/.\\s]?\\d+)+");
+
+								for (int j = 0; j < more.Count; j++)
+								{
+									phone = Regex.Replace(more[j].Groups[0].Value.ToLower().Trim(), "[^0-9., +-]", "");
+									digits = phone.Count((char o) => char.IsDigit(o));
+
+									// A run still outside cf..cg is split on whichever of '-',
+									// ',', '.' or space occurs exactly once, tried in that order;
+									// a run with no single separator is dropped. For example, if
+									// cg were 10, "555-1234 555-9876" has two dashes but one
+									// space, so it splits into "555-1234" and "555-9876".
+									if (digits < cf || digits > cg)
+									{
+										char separator;
+
+										if (Regex.Matches(phone, "-").Count == 1)
+										{
+											separator = '-';
+										}
+										else if (Regex.Matches(phone, ",").Count == 1)
+										{
+											separator = ',';
+										}
+										else if (Regex.Matches(phone, "[.]").Count == 1)
+										{
+											separator = '.';
+										}
+										else if (Regex.Matches(phone, "[ ]").Count == 1)
+										{
+											separator = ' ';
+										}
+										else
+                                        {
+											continue;
+                                        }
+
+										// Pieces that contain a bx word or fail pattern ed are
+										// removed before the per-piece checks.
+										IEnumerable<string> splitPhones = from candidate in phone.Split(new char[1]
+										{
+											separator
+										})
+																		  where bx == null || !bx.Any((string w) => candidate.ToLower().Contains(w.ToLower()))
+																		  where Regex.Match(candidate, ed).Success
+																		  select candidate;
+
+										foreach (string splitPhone in splitPhones)
+										{
+											// Date-shaped pieces are skipped; when no date
+											// patterns are configured, the date test is bypassed.
+											if (!CFAA1._dateRegEx.Any() || !kj(splitPhone))
+											{
+												// When ch is non-empty, a piece must match the
+												// prefix pattern or contain one of the ch codes.
+												if (ch.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !ch.Any((string countryCode) => splitPhone.Contains(countryCode)))
+												{
+													continue;
+												}
+
+												if (splitPhone.Count(char.IsDigit) <= cg)
+												{
+													// ki is consulted only when cs, cr or cq has
+													// entries, and it receives the whole run rather than
+													// the piece; otherwise every piece that gets this
+													// far is accepted.
+													if (cs.Count <= 0 && cr.Count <= 0 && cq.Count <= 0 || ki(phone))
+													{
+														// The value passed to kg keeps only digits, '+' and
+														// '-'.
+														kg(1, Regex.Replace(splitPhone.Trim(), "[^0-9+-]", ""), title, url, depth);
+														found++;
+													}
+												}
+											}
+										}
+									}
+									else
+									{
+										// A run already within cf..cg is checked as a whole
+										// through the same chain: excluded words, pattern ed, the
+										// date test, country codes, the digit maximum and ki.
+										if (bx != null && bx.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
+										{
+											continue;
+										}
+
+										if (Regex.Match(more[j].Groups[0].Value, ed).Success)
+										{
+											if (!CFAA1._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
+											{
+												if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+												{
+													if (phone.Count(char.IsDigit) <= cg)
+													{
+														if (cs.Count <= 0 && cr.Count <= 0 && cq.Count <= 0 || ki(phone))
+														{
+															kg(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
+															found++;
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+							else
+							{
+								// A match with cf..cg digits needs no splitting. Exclusions and
+								// pattern ed are tested on the raw match text, and the remaining
+								// checks on the cleaned string.
+								if (bx != null && bx.Any((string w) => matches[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
+								{
+									continue;
+								}
+
+								if (Regex.Match(matches[i].Groups[0].Value, ed).Success)
+								{
+									if (!CFAA1._dateRegEx.Any() || !kj(matches[i].Groups[0].Value))
+									{
+										if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+										{
+											if (phone.Count(char.IsDigit) <= cg)
+											{
+												if (cs.Count <= 0 && cr.Count <= 0 && cq.Count <= 0 || ki(phone))
+												{
+													kg(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
+													found++;
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Finds e-mail candidates with pattern eu in the raw content rather than stripped text, so
+		/// addresses inside tags can match. A candidate must be accepted by cx.IsValidEmail, must
+		/// contain a cw entry when cw is non-empty, and must contain no bx entry; kg then receives
+		/// it in lower case.
+		/// </summary>
+		private void kl(string content, string title, string url, bool fromGoogle, int depth)
+		{
+			try
+			{
+				int found = 0;
+				MatchCollection mc = Regex.Matches(content, eu);
+
+				for (int i = 0; i < mc.Count; i++)
+				{
+					// Google result pages stop at CFAA1.googleTopEmails accepted addresses; a
+					// value of zero means no cap.
+					if (fromGoogle && CFAA1.googleTopEmails > 0 && found >= CFAA1.googleTopEmails)
+					{
+						break;
+					}
+
+					if (cx.IsValidEmail(mc[i].Groups[0].Value))
+					{
+						if (cw != null && cw.Count > 0 && !cw.Any((string ext) => mc[i].Groups[0].Value.Contains(ext)))
+						{
+							continue;
+						}
+
+						if (bx != null && bx.Count > 0 && bx.Any((string exclude) => mc[i].Groups[0].Value.ToLower().Contains(exclude)))
+						{
+							continue;
+						}
+
+						// Type 0 is the default, and the checks run in order with the first match
+						// winning. A hotmail address gets type 4 when CFAA1.bMSN is set and type 0
+						// when it is not, even if another flag is set.
+						int type = 0;
+
+						if (CFAA1.bMSN && (mc[i].Groups[0].Value.Contains("hotmail.") || mc[i].Groups[0].Value.Contains("msn.")))
+						{
+							type = 4;
+						}
+						else if (CFAA1.bYahoo && mc[i].Groups[0].Value.Contains("yahoo."))
+						{
+							type = 7;
+						}
+						else if (CFAA1.bGoogle && mc[i].Groups[0].Value.Contains("gmail."))
+						{
+							type = 8;
+						}
+
+						// found is incremented before kg runs, so it counts every address that
+						// passed the filters.
+						found++;
+						kg(type, mc[i].Groups[0].Value.ToLower(), title, url, depth);
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Runs each pattern in BHAAA over the tag-stripped text and passes matches whose trimmed
+		/// length is 5 to 32 characters to nv.
+		/// </summary>
+		private void km(string content, string title, string url)
+		{
+			try
+			{
+				string param0 = StripHTML(content);
+
+				foreach (MatchCollection item in from pattern in BHAAA
+												 select Regex.Matches(param0, pattern))
+				{
+					for (int n = 0; n < item.Count; n++)
+					{
+						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5 && item[n].Groups[0].Value.ToLower().Trim().Length <= 32)
+						{
+						    string s = nv(item[n].Groups[0].Value);
+
+							int length = s.Length;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Runs kk's phone filter chain over the matches of every pattern in cl. Candidates that
+		/// pass are given to ki when cs, cr or cq has entries, and kg is not called here.
+		/// </summary>
+		private void B5AAA(string content, string title, string url)
+		{
+			try
+			{
+				string param0 = StripHTML(content);
+
+				foreach (MatchCollection mc in from pattern in cl
+											   select Regex.Matches(param0, pattern))
+				{
+					for (int i = 0; i < mc.Count; i++)
+					{
+						string phone = Regex.Replace(mc[i].Groups[0].Value.ToLower().Trim(), "[^0-9+. ,-]", "");
+
+						if (Regex.Matches(phone, "[-]").Count <= CFAA1.Dashes && Regex.Matches(phone, "[.]").Count <= CFAA1.Dots && Regex.Matches(phone, "[ ]").Count <= CFAA1.Spaces && Regex.Matches(phone, ",").Count <= CFAA1.Commas)
+						{
+							int digits = phone.Count((char o) => char.IsDigit(o));
+
+							if (digits >= cf)
+							{
+								if (digits > cg)
+								{
+									// The run pattern here allows at most two digits in the prefix
+									// group, unlike the one in kk.
+									MatchCollection more = Regex.Matches(mc[i].Groups[0].Value.ToLower().Trim(), "([+(]?\\d{0,2}[)]?)([-./\\s]?\\d+)+");
+
+									for (int j = 0; j < more.Count; j++)
+									{
+										phone = Regex.Replace(more[j].Groups[0].Value.ToLower().Trim(), "[^0-9., +-]", "");
+										digits = phone.Count((char o) => char.IsDigit(o));
+
+										if (digits < cf || digits > cg)
+										{
+											char separator;
+
+											if (Regex.Matches(phone, "-").Count == 1)
+											{
+												separator = '-';
+											}
+											else if (Regex.Matches(phone, ",").Count == 1)
+											{
+												separator = ',';
+											}
+											else if (Regex.Matches(phone, "[.]").Count == 1)
+											{
+												separator = '.';
+											}
+											else if (Regex.Matches(phone, "[ ]").Count == 1)
+											{
+												separator = ' ';
+											}
+											else
+                                            {
+												continue;
+                                            }
+
+											IEnumerable<string> splitPhones = from candidate in phone.Split(new char[1]
+											{
+												separator
+											})
+																			  where bx == null || !bx.Any((string w) => candidate.ToLower().Contains(w.ToLower()))
+																			  where Regex.Match(candidate, ed).Success
+																			  select candidate;
+
+											foreach (string splitPhone in splitPhones)
+											{
+												if (!CFAA1._dateRegEx.Any() || !kj(splitPhone))
+												{
+													if (ch.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !ch.Any((string countryCode) => splitPhone.Contains(countryCode)))
+													{
+														continue;
+													}
+
+													if (splitPhone.Count(char.IsDigit) > cg)
+													{
+														continue;
+													}
+
+													if (cs.Count > 0 || cr.Count > 0 || cq.Count > 0)
+													{
+														ki(splitPhone);
+													}
+												}
+											}
+										}
+										else
+										{
+											if (bx != null && bx.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
+											{
+												continue;
+                                            }
+
+											if (Regex.Match(more[j].Groups[0].Value, ed).Success)
+											{
+												if (!CFAA1._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
+												{
+													if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+													{
+														if (phone.Count(char.IsDigit) <= cg)
+														{
+															if (cs.Count > 0 || cr.Count > 0 || cq.Count > 0)
+															{
+																ki(phone);
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+								else
+								{
+									if (bx != null && bx.Any((string w) => mc[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
+									{
+										continue;
+									}
+
+									if (Regex.Match(mc[i].Groups[0].Value, ed).Success)
+									{
+										if (!CFAA1._dateRegEx.Any() || !kj(mc[i].Groups[0].Value))
+										{
+											if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+											{
+												if (phone.Count(char.IsDigit) <= cg)
+												{
+													if (cs.Count > 0 || cr.Count > 0 || cq.Count > 0)
+													{
+														ki(phone);
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Same as km but with the patterns in CHAA1, requiring a trimmed length of at least 5 and
+		/// setting no upper bound.
+		/// </summary>
+		private void C5AA1(string content, string title, string url)
+		{
+			try
+			{
+				string param0 = StripHTML(content);
+
+				foreach (MatchCollection item in from pattern in CHAA1
+												 select Regex.Matches(param0, pattern))
+				{
+					for (int n = 0; n < item.Count; n++)
+					{
+						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5)
+						{
+						    string s = nv(item[n].Groups[0].Value);
+
+							int length = s.Length;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Same as C5AA1 but with the patterns in cj.
+		/// </summary>
+		private void kn(string content, string title, string url)
+		{
+			try
+			{
+				string param0 = StripHTML(content);
+
+				foreach (MatchCollection item in from pattern in cj
+												 select Regex.Matches(param0, pattern))
+				{
+					for (int n = 0; n < item.Count; n++)
+					{
+						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5)
+						{
+						    string s = nv(item[n].Groups[0].Value);
+
+							int length = s.Length;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Handles one fetched page, where content is the full HTML and depth is passed through to
+		/// kg.
+		/// </summary>
+		private void ko(string content, string url, int depth)
+		{
+            string rawContent = content;
+
+            // The early exits, in order, are: B8AAA(0) returns true, cd has been set by the row
+            // limit below, url contains a cp entry, or cv is non-empty and the page contains none
+            // of its words (compared case-insensitively).
+            if (B8AAA(0))
+            {
+				return;
+			}
+
+			if (cd)
+			{
+				return;
+			}
+
+			if (url != "" && cp.Any(url.Contains))
+			{
+				return;
+			}
+
+			if (cv != null && cv.Count > 0 && !cv.Any((string w) => rawContent.ToLower().Contains(w.ToLower())))
+			{
+				return;
+			}
+
+			string pageUrl = url;
+			bool fromGoogle = false;
+
+			// On Google pages the page address is replaced by the target taken from the query
+			// string.
+			if (url.Contains("google.com"))
+			{
+				fromGoogle = true;
+
+				// Captures each value between '=' and the next '&'; a final value with no '&'
+				// after it is not captured.
+				Regex paramRegex = new Regex("(?<==).*?(?=&)", RegexOptions.IgnoreCase);
+
+				MatchCollection values = paramRegex.Matches(url);
+
+				for (int k = 0; k < values.Count; k++)
+				{
+					try
+					{
+						// Values with neither "http" nor a dot are skipped. Text that new Uri
+						// rejects is skipped through the catch, and the first absolute URI found
+						// becomes pageUrl in lower case.
+						if (values[k].Groups[0].Value == string.Empty || !values[k].Groups[0].Value.Contains("http") && !values[k].Groups[0].Value.Contains("."))
+						{
+							continue;
+						}
+
+						Uri uri = new Uri(values[k].Groups[0].Value);
+
+						if (!uri.IsAbsoluteUri)
+						{
+							continue;
+						}
+
+						pageUrl = values[k].Groups[0].Value.ToLower();
+					}
+					catch (Exception)
+					{
+						continue;
+					}
+					break;
+				}
+			}
+
+			// The title is taken from the first title element of the raw HTML and is empty when
+			// there is none.
+			string title = Regex.Match(rawContent, "\\<title\\b[^>]*\\>\\s*(?<Title>[\\s\\S]*?)\\</title\\>", RegexOptions.IgnoreCase).Groups["Title"].Value;
+
+			if (CFAA1.bPhone)
+			{
+				kk(rawContent, title, pageUrl, fromGoogle, depth);
+			}
+
+			if (CFAA1.bEmail)
+			{
+				kl(rawContent, title, pageUrl, fromGoogle, depth);
+			}
+			
+			// br counts every page that reaches this point, including pages where nothing was
+			// found.
+			br++;
+			
+			// Label updates are marshalled to the UI thread through ef.Invoke.
+			if (eo.InvokeRequired)
+			{
+				ef.Invoke((MethodInvoker)delegate
+				{
+					eo.Text = br+string.Empty;
+				}
+				);
+
+			}
+
+			if (eo.InvokeRequired)
+			{
+				ef.Invoke((MethodInvoker)delegate
+				{
+					B40AA.Text = ca.Count+string.Empty;
+				}
+				);
+
+			}
+
+			// The limit gate is skipped when cc is set or when eg equals es; otherwise it applies
+			// once the grid ef holds more than ew rows.
+			if (!cc)
+			{
+				if (eg != es)
+				{
+					if (ef.RowCount > ew)
+					{
+						// Locking on cz, with cy as a one-shot flag, means only the first thread
+						// to cross the limit stops the crawl and shows message ev; later threads
+						// find cy false. Setting cd makes every later ko call return at the top.
+						bool lockTaken = false;
+						object syncRoot = cz;
+
+						try
+						{
+							Monitor.Enter(syncRoot, ref lockTaken);
+							
+							if (cy)
+							{
+								cd = true;
+							
+								ln();
+							
+								cy = false;
+							
+								MessageBox.Show(ev);
+							
+								// When co.Activate() returns 1, eg is set to es so that the gate
+								// no longer applies, and fi is started unless it is already busy.
+								if (co.Activate() == 1)
+								{
+									eg = es;
+							
+									B90AA.Visible = false;
+							
+									gt.Visible = false;
+							
+									if (!fi.IsBusy)
+									{
+										fi.RunWorkerAsync();
+									}
+							
+									// The grid property is changed through Invoke so that it runs
+									// on the grid's thread.
+									ef.Invoke((MethodInvoker)delegate
+									{
+										ef.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+									}
+									);
+								}
+							}
+						}
+						finally
+						{
+							// The lock is released only if Monitor.Enter actually took it.
+							if (lockTaken)
+							{
+								Monitor.Exit(syncRoot);
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,618 @@
+namespace BrideTor
+{
+  using Abot.Crawler;
+  using Abot.Poco;
+  using BrideTor.Properties;
+  using LMDEProcessorLib;
+  using System;
+  using System.Collections.Concurrent;
+  using System.Collections.Generic;
+  using System.ComponentModel;
+  using System.Data;
+  using System.Diagnostics;
+  using System.Drawing;
+  using System.IO;
+  using System.Linq;
+  using System.Management;
+  using System.Net;
+  using System.Net.Configuration;
+  using System.Reflection;
+  using System.Security.Cryptography;
+  using System.Text;
+  using System.Threading;
+  using System.Web;
+  using System.Windows.Forms;
+
+  public partial class WebLeadExtactor : Form
+  {
+    private void TakeData()
+    {
+      Tuple<int, string, string> tuple = new Tuple<int, string, string>(-1, "", "");
+      bool flag = true;
+      try
+      {
+        while (GetProcess(false) || flag)
+        {
+          flag = GetQue(-1, "", "", ref tuple, false);
+          if (flag)
+          {
+            ko(tuple.Item2, tuple.Item3, tuple.Item1);
+            BCAAA(tuple.Item3);
+            Thread.Sleep(10);
+          }
+          else
+          {
+            Thread.Sleep(0x3e8);
+          }
+        }
+      }
+      catch (Exception)
+      {
+      }
+    }
+
+    private bool GetQue(int row, string rawContent, string uri, ref Tuple<int, string, string> uniQue, bool insert = true)
+    {
+      bool flag;
+      flag = false;
+      try
+      {
+        if (insert)
+        {
+          cm.Enqueue(Tuple.Create<int, string, string>(row, rawContent, uri));
+        }
+        else if (cm.Any<Tuple<int, string, string>>())
+        {
+          cm.TryDequeue(out uniQue);
+          flag = true;
+        }
+        this.fk.Invoke((MethodInvoker) (() => this.fk.Text = cm.Count + ""));
+      }
+      catch (Exception)
+      {
+        dx = false;
+      }
+      dx = false;
+      return flag;
+    }
+
+    private void IndicateFormLoad()
+    {
+      kc(null, null);
+    }
+
+    private static void abot_crawler_PageCrawlCompleted(object sender, PageCrawlCompletedArgs e)
+    {
+      Tuple<int, string, string> tuple = new Tuple<int, string, string>(-1, "", "");
+      BFAAA.GetQue(e.CrawledPage.rowId, e.CrawledPage.RawContent, e.CrawledPage.Uri.ToString(), ref tuple, true);
+      db.TryAdd(e.CrawledPage.Uri.AbsoluteUri, null);
+    }
+
+    private static void abot_crawler_PageLinksCrawlDisallowed(object sender, PageLinksCrawlDisallowedArgs e)
+    {
+    }
+
+    private static void crawler_PagesCrawlHistory(object sender, PagesCrawlHistoryArgs e)
+    {
+      da = e._pagesToCrawl;
+    }
+
+    private static void crawler_PagesLeftInMemory(object sender, MyBackupLinksOnStopArg e)
+    {
+      try
+      {
+        if (db.ContainsKey(e.page.Uri.AbsoluteUri) == false)
+        {
+          da.Enqueue(e.page);
+        }
+      }
+      catch (Exception)
+      {
+      }
+    }
+
+    private static void crawler_PageCrawlDisallowed(object sender, PageCrawlDisallowedArgs e)
+    {
+    }
+
+    private void LeadExtactor_Load(object sender, EventArgs e)
+    {
+      base.WindowState = FormWindowState.Maximized;
+      jy(false);
+      if (this.eg != this.es)
+      {
+        return;
+      }
+      if (this.CFAA1.AutoSave && this.CFAA1.bLoadLastSearchAndData)
+      {
+        new Thread(new ThreadStart(this.mv)).Start();
+      }
+    }
+
+    private void LeadExtactor_Resize(object sender, EventArgs e)
+    {
+      AdjustControl();
+    }
+
+    private void LeadExtactor_PaintBackground(object sender, PaintEventArgs e)
+    {
+      base.OnPaintBackground(e);
+    }
+
+    private void AdjustControl()
+    {
+      this.fy.Columns[0].Width = (this.fy.Width / 2) - 8;
+      this.fy.Columns[1].Width = (this.fy.Width / 2) - 15;
+      this.et.Visible = this.ek.Width >= 850;
+    }
+
+    private void AdjustCheckBoxMore(bool bvisible = true)
+    {
+      this.fu.Visible = bvisible;
+      this.fv.Visible = bvisible;
+      this.fw.Visible = bvisible;
+      Point location;
+      if (bvisible)
+      {
+        location = this.gw.Location;
+        location.Y += 10;
+        this.gw.Location = location;
+      }
+      else
+      {
+        location = this.gw.Location;
+        location.Y -= 10;
+        this.gw.Location = location;
+      }
+    }
+
+    private void CheckInternet()
+    {
+      if (!GetProcess(false))
+      {
+        return;
+      }
+      TimeSpan elapsed = this.bz.Elapsed;
+      string elapsedTime = string.Format("Time Elapse: {0:00}:{1:00}:{2:00}", elapsed.Hours, elapsed.Minutes, elapsed.Seconds);
+      if (this.el.InvokeRequired)
+      {
+        this.el.Invoke((MethodInvoker) (() => this.el.Text = elapsedTime));
+      }
+      if (this.cc)
+      {
+        return;
+      }
+      if (this.co.IsInternetAvailable() == 0)
+      {
+        this.bs.Suspend();
+        this.er.Invoke((MethodInvoker) (() => this.er.Visible = true));
+        this.eq.Invoke((MethodInvoker) (() => this.eq.Visible = false));
+      }
+      else if (!this.cb && (this.bs.ThreadState == System.Threading.ThreadState.Suspended))
+      {
+        this.bs.Resume();
+        this.er.Invoke((MethodInvoker) (() => this.er.Visible = false));
+        this.eq.Invoke((MethodInvoker) (() => this.eq.Visible = true));
+      }
+    }
+
+    private void StopFromThread()
+    {
+      BFAAA.jt();
+    }
+
+    private bool GetProcess(bool stop = false)
+    {
+      bool lockTaken = false;
+      object lockThis = null;
+      try
+      {
+        Monitor.Enter(lockThis = this.ec, ref lockTaken);
+        if (stop)
+        {
+          this.BGAAA = false;
+        }
+        return this.BGAAA;
+      }
+      finally
+      {
+        if (lockTaken)
+        {
+          Monitor.Exit(lockThis);
+        }
+      }
+    }
+
+    private string HashingText(string text)
+    {
+      MD5 md = new MD5CryptoServiceProvider();
+      return CreateStringFromArr(md.ComputeHash(new ASCIIEncoding().GetBytes(text)));
+    }
+
+    private string CreateStringFromArr(byte[] arr)
+    {
+      string str = string.Empty;
+      for (int i = 0; i < arr.Length; i++)
+      {
+        byte num2 = arr[i];
+        int num3 = num2;
+        int num4 = num3 & 15;
+        int num5 = (num3 >> 4) & 15;
+        if (num5 > 9)
+        {
+          str = str + ((char) (((num5 - 10) + 0x41))).ToString();
+        }
+        else
+        {
+          str = str + num5.ToString();
+        }
+        if (num4 > 9)
+        {
+          str = str + ((char) (((num4 - 10) + 0x41))).ToString();
+        }
+        else
+        {
+          str = str + num4.ToString();
+        }
+      }
+      return str;
+    }
+
+    private static string GetWmiValue(string wmiClass, string property, string wmiMustBeTrue)
+    {
+      string[] result = new string[] { "" };
+      ManagementClass class2 = new ManagementClass(wmiClass);
+      ManagementObjectCollection instances = class2.GetInstances();
+      foreach (ManagementObject obj2 in from q in instances.Cast<ManagementObject>()
+                                        where q[wmiMustBeTrue].Equals(true)
+                                        where q.Properties[property].Value != null
+                                        select q)
+      {
+        try
+        {
+          result[0] = obj2[property].ToString();
+          break;
+        }
+        catch
+        {
+        }
+      }
+      return result[0];
+    }
+
+    private static string GetWmiValue(string wmiClass, string property)
+    {
+      string[] result = new string[] { "" };
+      ManagementClass class2 = new ManagementClass(wmiClass);
+      ManagementObjectCollection instances = class2.GetInstances();
+      foreach (ManagementBaseObject obj2 in from q in instances.Cast<ManagementBaseObject>()
+                                            where q.Properties[property].Value != null
+                                            select q)
+      {
+        try
+        {
+          result[0] = obj2[property].ToString();
+          break;
+        }
+        catch
+        {
+        }
+      }
+      return result[0];
+    }
+
+    private static string GetCpuId()
+    {
+      string str = GetWmiValue("Win32_Processor", "UniqueId");
+      if (str == "")
+      {
+        str = GetWmiValue("Win32_Processor", "ProcessorId");
+        if (str == "")
+        {
+          str = GetWmiValue("Win32_Processor", "Name");
+          if (str == "")
+          {
+            str = GetWmiValue("Win32_Processor", "Manufacturer");
+          }
+          str = str + GetWmiValue("Win32_Processor", "MaxClockSpeed");
+        }
+      }
+      return str;
+    }
+
+    private static string GetBiosId()
+    {
+      string[] textArray = new string[6];
+      textArray[0] = GetWmiValue("Win32_BIOS", "Manufacturer");
+      textArray[1] = GetWmiValue("Win32_BIOS", "SMBIOSBIOSVersion");
+      textArray[2] = GetWmiValue("Win32_BIOS", "IdentificationCode");
+      textArray[3] = GetWmiValue("Win32_BIOS", "SerialNumber");
+      textArray[4] = GetWmiValue("Win32_BIOS", "ReleaseDate");
+      textArray[5] = GetWmiValue("Win32_BIOS", "Version");
+      return string.Concat(textArray);
+    }
+
+    private static string GetDiskId()
+    {
+      return (GetWmiValue("Win32_DiskDrive", "Model") + GetWmiValue("Win32_DiskDrive", "Manufacturer") + GetWmiValue("Win32_DiskDrive", "Signature") + GetWmiValue("Win32_DiskDrive", "TotalHeads"));
+    }
+
+    private static string GetBaseBoardId()
+    {
+      return (GetWmiValue("Win32_BaseBoard", "Model") + GetWmiValue("Win32_BaseBoard", "Manufacturer") + GetWmiValue("Win32_BaseBoard", "Name") + GetWmiValue("Win32_BaseBoard", "SerialNumber"));
+    }
+
+    private static string GetVideoId()
+    {
+      return (GetWmiValue("Win32_VideoController", "DriverVersion") + GetWmiValue("Win32_VideoController", "Name"));
+    }
+
+    private static string GetMacId()
+    {
+      return GetWmiValue("Win32_NetworkAdapterConfiguration", "MACAddress", "IPEnabled");
+    }
+
+    private string GetMachineId()
+    {
+      return this.HashingText(GetCpuId() + GetBiosId() + GetBaseBoardId());
+    }
+
+    private void LeadExtactor_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      if (GetProcess(false))
+      {
+        MessageBox.Show("LinkedIn Missing Data Extractor is fetching contacts. Please first stop it and try again to close the application.", "LinkedIn Missing Data Extractor ");
+        e.Cancel = true;
+      }
+      else if (MessageBox.Show("Are you sure to close the LinkedIn Missing Data Extractor?", "LinkedIn Missing Data Extractor ", MessageBoxButtons.YesNo) != DialogResult.Yes)
+      {
+        e.Cancel = true;
+      }
+      else
+      {
+        GetProcess(true);
+      }
+    }
+
+    private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+    {
+    }
+
+    private void linkLabel1_LinkClicked(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example");
+    }
+
+    private void StopAndLoad()
+    {
+      if (this.eh.Visible)
+      {
+        this.hl.Invoke((MethodInvoker) (() => {
+                this.hl.Left = (hl.Parent.Width - hl.Width) / 2;
+                this.hl.Top = (hl.Parent.Height - hl.Height) / 2;
+                this.hl.Visible = true;
+            }));
+        this.bq.StopCrawler();
+        new Thread(new ThreadStart(this.jz)).Start();
+      }
+    }
+
+    public static bool ToggleAllowUnsafeHeaderParsing(bool enable)
+    {
+      Type type;
+      FieldInfo info;
+      Assembly assembly = Assembly.GetAssembly(typeof(SettingsSection));
+      if (assembly != null)
+      {
+        type = assembly.GetType("System.Net.Configuration.SettingsSectionInternal");
+        if (type != null)
+        {
+          BindingFlags bindingAttr = BindingFlags.GetProperty | BindingFlags.Static | BindingFlags.NonPublic;
+          object obj2 = type.InvokeMember("Section", bindingAttr, null, null, new object[0]);
+          if (obj2 != null)
+          {
+            bindingAttr = BindingFlags.NonPublic | BindingFlags.Instance;
+            info = type.GetField("useUnsafeHeaderParsing", bindingAttr);
+            if (info != null)
+            {
+              info.SetValue(obj2, enable);
+              return true;
+            }
+          }
+        }
+      }
+      return false;
+    }
+
+    private void proxyToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      if (this.fe.CheckState == CheckState.Checked)
+      {
+        this.fe.Checked = false;
+        ToggleAllowUnsafeHeaderParsing(false);
+      }
+      else
+      {
+        this.fe.Checked = true;
+        ToggleAllowUnsafeHeaderParsing(true);
+      }
+    }
+
+    private bool isRegister(int b = 0)
+    {
+      object lockThis = null;
+      bool lockTaken = false;
+      try
+      {
+        Monitor.Enter(lockThis = this.cu, ref lockTaken);
+        if (b != 0)
+        {
+          this.BA0AA = b == 1;
+        }
+        else
+        {
+          return this.BA0AA;
+        }
+      }
+      finally
+      {
+        if (lockTaken)
+        {
+          Monitor.Exit(lockThis);
+        }
+      }
+      return false;
+    }
+
+    private int IsExist()
+    {
+      try
+      {
+        WebClient client = new WebClient();
+        client.UseDefaultCredentials = true;
+        WebClient client2 = client;
+        client2.Headers.Add("user-agent", "ASP.NET WebClient");
+        Stream stream = client2.OpenRead(this.C10A1 + this.CA0A1);
+        if (stream == null)
+        {
+          return 0;
+        }
+        StreamReader reader = new StreamReader(stream);
+        string str = reader.ReadToEnd();
+        stream.Close();
+        if (str.Contains("true"))
+        {
+          this.co.setConnection(this.dp);
+          return 1;
+        }
+        if (str.Contains("false"))
+        {
+          this.co.setConnection(this.dq);
+          return 2;
+        }
+      }
+      catch (Exception)
+      {
+        return ((this.co.GetConnection() == this.dq) ? 2 : 1);
+      }
+      if (this.co.GetConnection() != this.dp)
+      {
+        return 2;
+      }
+      return 1;
+    }
+
+    private void RegisterInterent(object sender, DoWorkEventArgs e)
+    {
+      int num = this.IsExist();
+      if (num != 0)
+      {
+        this.isRegister(num);
+      }
+      int num2 = 0;
+      int num3 = 0;
+      while (!this.isRegister(0))
+      {
+        Thread.Sleep(0x3e8);
+        num2 += 0x3e8;
+        if (num2 >= this.dr)
+        {
+          num2 = 0;
+          num3++;
+          if (num3 >= 3)
+          {
+            num3 = 0;
+            num = this.IsExist();
+            if (num != 0)
+            {
+              this.isRegister(num);
+            }
+          }
+        }
+      }
+    }
+
+    private void RegisterInterent(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (this.BA0AA)
+      {
+        MessageBox.Show(this.Parent, "Your registration has been canceled due to refunding amount, changing computer or any reason. Your software copy will not work properly." + Environment.NewLine + "Please contact support@vendor.example with your purchase information.", "Registeraton Cancelled");
+      }
+    }
+
+    private void saveasMenuItem_MouseEnter(object sender, EventArgs e)
+    {
+      this.ey.ForeColor = Color.White;
+    }
+
+    private void saveasMenuItem_MouseLeave(object sender, EventArgs e)
+    {
+      this.ey.ForeColor = Color.Black;
+    }
+
+    private void proxyMenuItem_MouseEnter(object sender, EventArgs e)
+    {
+      this.fb.ForeColor = Color.White;
+    }
+
+    private void proxyMenuItem_MouseLeave(object sender, EventArgs e)
+    {
+      this.fb.ForeColor = Color.Black;
+    }
+
+    private void registerMenuItem_MouseEnter(object sender, EventArgs e)
+    {
+      this.fd.ForeColor = Color.White;
+    }
+
+    private void registerMenuItem_MouseLeave(object sender, EventArgs e)
+    {
+      this.fd.ForeColor = Color.Black;
+    }
+
+    private void SMSGadget_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/10/call-recording-software-aslogger.html");
+    }
+
+    private void phoneToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/87/bulk-sms-sender-smsgadget.html");
+    }
+
+    private void webPhoneNumberExtractorToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/72/cute-web-phone-number-extractor.html");
+    }
+
+    private void webEmailExtractorToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/69/cute-web-email-address-extractor.html");
+    }
+
+    private void linkedInLeadExtractorToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/94/linkedin-lead-extractor.html");
+    }
+
+    private void linkedInSaleNavigatorExtractorToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/97/linkedin-sale-navigator-extractor.html");
+    }
+
+    private void linkedInRecruiterExtractorToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/99/linkedin-recruiter-extractor.html");
+    }
+
+    private void linkedInCompanyExtractorToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      Process.Start("http://www.vendor.example/98/linkedin-company-extractor.html");
+    }
+
+    private void lbSettings_Click(object sender, EventArgs e)
+    {
+      this.CFAA1.ShowDialog();
+    }
+  }
+}

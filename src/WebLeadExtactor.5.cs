@@ -1,0 +1,874 @@
+/*
+ * Handles the form's menu and button actions around the grid ef: clearing and filtering rows,
+ * activation, importing, and keeping auto-save files in a per-application temp folder. Crawl code
+ * calls AddContact, which drops duplicates through CGAA1 under a lock, inserts rows on the UI
+ * thread and records each page host in ca. SaveFetchedLink and AutoSaveGrid write
+ * LinksProcessed.dat, GridData.csv and stats.dat only once eg equals es. LoadAutoSaveData reads
+ * these files and UnprocesssedLinks.dat back on a background thread into the grid, db and the
+ * queue da. ResetAutoSaveFiles closes any open writers before it truncates the files.
+ */
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Linq;
+using BelmeRix;
+using LMDEProcessorLib;
+using Abot.Poco;
+
+namespace BrideTor
+{
+	public partial class WebLeadExtactor: System.Windows.Forms.Form
+	{
+		private void ClearContacts_Click(object sender, EventArgs e)
+		{
+			if (MessageBox.Show("Are you sure to clear the Contacts list?","LinkedIn Missing Data Extractor ",MessageBoxButtons.YesNo)
+				== DialogResult.Yes)
+			{
+				ef.Rows.Clear();
+				// New sets for CGAA1 and ca mean contacts seen before can be added again, and the
+				// host count starts from zero.
+				CGAA1 = new ConcurrentDictionary<string,object>();
+				ca = new  ConcurrentDictionary<string,object>();
+				bu = 0;
+			}
+			// Runs whatever the answer was, so the user is also asked about crawl history and
+			// browser history.
+			ClearHistory_Click(null,null);
+		}
+		private void Exit_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+		private void Help_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Help.ShowHelp(this, "Help.chm");
+				return;
+			}
+			catch (Exception)
+			{
+				// The message shows only the help file name, whatever exception was thrown.
+				MessageBox.Show("Help.chm","Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
+			}
+		}
+		private void ApplyFilters_Click(object sender, EventArgs e)
+		{
+			// A count below 2 means only the grid's last row is present, and the file never treats
+			// that row as holding a contact.
+			if (ef.Rows.Count<2)
+			{
+				MessageBox.Show("Filters cannot be applied to empty data grid","LinkedIn Missing Data Extractor",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				return;
+			}
+			if (ea.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			// Tabs, line feeds and carriage returns all become one separator. For example
+			// "abc\r\nx\td" becomes "abc\r\rx\rd", splits into "abc", "", "x" and "d", and the
+			// length filter keeps only "abc".
+			string text = Regex.Replace(ea.filtersText,@"\t|\n|\r","\r");
+			string[] array = text.Split(new char[]{'\r'});
+			List<string> list = (from item in array
+			let line = item
+			where line.Length>= 2
+			select line).ToList<string>();
+			// The last row is left out, and the count is lowered whenever a row is removed so the
+			// loop ends on the real data.
+			int rowCount = ef.Rows.Count-1;
+			int i = 0;
+			while (i<rowCount)
+			{
+				int operationType = ea.operationType;
+				// Type 0 replaces cell text, 1 prefixes it, 2 suffixes it and 3 removes matching
+				// rows. An opCol of 0 applies the action to every column. Any other value picks
+				// the column whose header equals eb[opCol-1].
+				if (operationType == 0)
+				{
+					for (int j = 0; j<ef.ColumnCount; j++)
+					{
+						if (ea.opCol == 0)
+						{
+							foreach (string current in (from filter in list
+							where filter.Length>0
+							select filter).Where((string entry) => entry.Length>0).ToList<string>())
+							{
+								// Each entry overwrites the cell in turn, so the cell ends up
+								// holding the last entry.
+								ef.Rows[i].Cells[j].Value = current;
+							}
+						}
+						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText)
+						{
+							// In the chosen column, replacement only happens when the cell already
+							// has a value.
+							if (ef.Rows[i].Cells[j].Value == null|| (ef.Rows[i].Cells[j].Value.Equals("")&&ef.Rows[i].Cells[j].Value.Equals("")))
+							{
+								break;
+							}
+							foreach (string text2 in (from filter in list
+							where filter.Length>0
+							select filter).Where((string entry) => entry.Length>0).ToList<string>())
+							{
+								ef.Rows[i].Cells[j].Value = text2;
+							}
+							break;
+						}
+					}
+				}
+				else if (operationType == 1)
+				{
+					for (int j = 0; j<ef.ColumnCount; j++)
+					{
+						if (ea.opCol == 0)
+						{
+							foreach (string text3 in list)
+							{
+								if (ef.Rows[i].Cells[j].Value != null)
+								{
+									// Entries are applied in order, with a space between each one
+									// and the current text. With entries "A" and "B", the cell "x"
+									// becomes "A x" and then "B A x". An empty cell takes the bare
+									// entry first.
+									string value = string.Concat(new object[]
+									{
+										text3,
+										" ",
+										ef.Rows[i].Cells[j].Value
+									});
+									ef.Rows[i].Cells[j].Value = value;
+								}
+								else
+								{
+									string value = text3;
+									ef.Rows[i].Cells[j].Value = value;
+								}
+							}
+						}
+						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText)
+						{
+							foreach (string text4 in list)
+							{
+								if (ef.Rows[i].Cells[j].Value != null)
+								{
+									string text5 = string.Concat(new object[]
+									{
+										text4,
+										" ",
+										ef.Rows[i].Cells[j].Value
+									});
+									ef.Rows[i].Cells[j].Value = text5;
+								}
+								else
+								{
+									string value = text4;
+									ef.Rows[i].Cells[j].Value = value;
+								}
+							}
+							break;
+						}
+					}
+				}
+				else if (operationType == 2)
+				{
+					for (int j = 0; j<ef.ColumnCount; j++)
+					{
+						if (ea.opCol == 0)
+						{
+							foreach (string text6 in list)
+							{
+								if (ef.Rows[i].Cells[j].Value != null)
+								{
+									// Works like the prefix case but appends each entry. With
+									// entries "A" and "B", the cell "x" becomes "x A B".
+									string value = string.Concat(new object[]
+									{
+										ef.Rows[i].Cells[j].Value,
+										" ",
+										text6
+									});
+									ef.Rows[i].Cells[j].Value = value;
+								}
+								else
+								{
+									string value = text6;
+									ef.Rows[i].Cells[j].Value = value;
+								}
+							}
+						}
+						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText)
+						{
+							foreach (string text7 in list)
+							{
+								if (ef.Rows[i].Cells[j].Value != null)
+								{
+									string text8 = string.Concat(new object[]
+									{
+										ef.Rows[i].Cells[j].Value,
+										" ",
+										text7
+									});
+									ef.Rows[i].Cells[j].Value = text8;
+								}
+								else
+								{
+									string value = text7;
+									ef.Rows[i].Cells[j].Value = value;
+								}
+							}
+							break;
+						}
+					}
+				}
+				else if (operationType == 3)
+				{
+					bool flag = false;
+					for (int j = 0; j<ef.ColumnCount; j++)
+					{
+						if (ea.opCol == 0)
+						{
+							// Case-insensitive substring match: the row is marked if any entry
+							// occurs in any cell's text.
+							if ((from filter in list
+							where filter.Length> 0
+							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => ef.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
+							{
+								flag = true;
+								break;
+							}
+						}
+						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText&&ef.Rows[i].Cells[j].Value != null&&!(ef.Rows[i].Cells[j].Value.Equals("")&&ef.Rows[i].Cells[j].Value.Equals("")))
+						{
+							if ((from filter in list
+							where filter.Length> 0
+							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => ef.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
+							{
+								flag = true;
+								break;
+							}
+						}
+					}
+					if (flag&&ef.RowCount>1)
+					{
+						// After a removal, both i and rowCount go down by one, so the row that
+						// moves up into index i is checked on the next pass.
+						ef.Rows.RemoveAt(i);
+						rowCount--;
+						i--;
+					}
+				}
+				i++;
+			}
+		}
+		private void Activate_Click(object sender, EventArgs e)
+		{
+			// Nothing changes unless co.Activate() returns the same value as es.
+			if (co.Activate() != es)
+			{
+				return;
+			}
+			B90AA.Visible = false;
+			gt.Visible = false;
+			// Setting eg to es opens the checks in SaveFetchedLink, AutoSaveGrid and the two
+			// link-view handlers.
+			eg = es;
+			ef.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+			// The check keeps fi from being started a second time while it is still running.
+			if (!fi.IsBusy)
+			{
+				fi.RunWorkerAsync();
+			}
+		}
+		private void About_Click(object sender, EventArgs e)
+		{
+			About about = new About();
+			about.ShowDialog();
+		}
+		private static void ClearInternetExplorerHistory()
+		{
+			try
+			{
+				// Runs rundll32 with InetCpl.cpl and no window, without waiting for it to finish.
+				// Only a failure to start is reported.
+				ProcessStartInfo processStartInfo = new ProcessStartInfo("rundll32.exe","InetCpl.cpl,ClearMyTracksByProcess 255");
+				processStartInfo.CreateNoWindow = true;
+				processStartInfo.UseShellExecute = false;
+				processStartInfo.RedirectStandardOutput = true;
+				processStartInfo.RedirectStandardInput = true;
+				processStartInfo.RedirectStandardError = true;
+				ProcessStartInfo startInfo = processStartInfo;
+				Process.Start(startInfo);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.ToString());
+			}
+		}
+		private void ClearHistory_Click(object sender, EventArgs e)
+		{
+			if (MessageBox.Show("Would you like to clear the history of crawled pages?"+Environment.NewLine+Environment.NewLine+"Note:- If you clear crawled pages history then already crawled pages will again be crawled on your new search.","LinkedIn Missing Data Extractor ",MessageBoxButtons.YesNo)
+				== DialogResult.Yes)
+			{
+				// A new db and a null da mean later crawls treat every page as unseen and start
+				// with no saved queue.
+				db = new ConcurrentDictionary<string,object>();
+				da = null;
+			}
+			if (MessageBox.Show("Would you like to clear Internet Explorer History?","LinkedIn Missing Data Extractor ",MessageBoxButtons.YesNo)
+				== DialogResult.Yes)
+			{
+				ClearInternetExplorerHistory();
+			}
+		}
+		private void ListViewCols_ItemChecked(object sender, ItemCheckedEventArgs e)
+		{
+			e.Item.BackColor = (e.Item.Checked ? Color.PowderBlue : Color.Azure);
+		}
+		private void ListViewCols_MouseClick(object sender, MouseEventArgs e)
+		{
+			if (fy.SelectedItems.Count > 0)
+			{
+				// A click on an item flips its checked state, and ListViewCols_ItemChecked then
+				// recolours it.
+				fy.SelectedItems[0].Checked= !fy.SelectedItems[0].Checked;
+			}
+		}
+		private void Results_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+		{
+			try
+			{
+				// Draws the 1-based row number near the row's top-left corner. Drawing errors are
+				// ignored so a bad paint never takes down the grid.
+				e.Graphics.DrawString((e.RowIndex+1).ToString(CultureInfo.InvariantCulture),e.InheritedRowStyle.Font,B00AA,(float)(e.RowBounds.Location.X+10),(float)(e.RowBounds.Location.Y+4));
+			}
+			catch (Exception)
+			{
+			}
+		}
+		private void ViewLog_Click(object sender, EventArgs e)
+		{
+			// The relative path resolves against the process's working directory.
+			if (File.Exists("log.txt"))
+			{
+				Process.Start("notepad.exe","log.txt");
+				return;
+			}
+			MessageBox.Show("log file not found.");
+		}
+		private void LoadAutoSave_Click(object sender, EventArgs e)
+		{
+			// Runs on a separate thread, which is why LoadAutoSaveData changes controls only
+			// through Invoke.
+			new Thread(new ThreadStart(LoadAutoSaveData)).Start();
+		}
+		private void SaveFetchedLink(string link)
+		{
+			try
+			{
+				if (eg != es)
+				{
+					return;
+				}
+				if (CFAA1.AutoSave&&CFAA1.bSaveFetchedLinks)
+				{
+					if (C00A1 == null)
+					{
+						// Opening in Append mode keeps earlier links when the writer is reopened
+						// after being closed below.
+						C00A1 = new StreamWriter(File.Open(get_TempFile("LinksProcessed.dat"),FileMode.Append),Encoding.UTF8);
+					}
+					if (C00A1 != null)
+					{
+						StringBuilder stringBuilder = new StringBuilder();
+						stringBuilder.Append(link);
+						stringBuilder.AppendLine("");
+						C00A1.Write(stringBuilder);
+						// Flushing after every link keeps the file current even when the writer is
+						// not closed.
+						C00A1.Flush();
+						stringBuilder.Clear();
+						// The post-increment means the check first succeeds when dh is 21, so the
+						// file is closed and reopened after every 22 links.
+						if (dh++>20)
+						{
+							C00A1.Close();
+							C00A1 = null;
+							dh = 0;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+		private void AutoSaveGrid()
+		{
+			try
+			{
+				if (eg != es)
+				{
+					return;
+				}
+				if (CFAA1.AutoSave&&CFAA1.bAutoSaveGrid)
+				{
+					// df blocks a second save from starting while one is running. Both the success
+					// path and the catch clear it.
+					if (df)
+					{
+						return;
+					}
+					df = true;
+					if (de == null)
+					{
+						// FileMode.Create truncates the file, so each save rewrites the whole
+						// grid.
+						de = new StreamWriter(File.Open(get_TempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
+					}
+					if (de != null)
+					{
+						StringBuilder stringBuilder = new StringBuilder();
+						for (int i = 0; i<ef.Columns.Count; i++)
+						{
+							// The header line holds the column header texts separated by commas,
+							// with no quoting.
+							stringBuilder.Append((i != ef.Columns.Count-1) ? ef.Columns[i].HeaderText+"," : ef.Columns[i].HeaderText);
+						}
+						stringBuilder.AppendLine("");
+						int num = 0;
+						for (int i = 0; i<ef.RowCount-1; i++)
+						{
+							for (int j = 0; j<ef.Columns.Count; j++)
+							{
+								// Commas become semicolons and line breaks are removed, so every
+								// row stays on one CSV line with the same number of fields.
+								stringBuilder.Append((ef.Rows[i].Cells[j].Value != null) ? Regex.Replace(ef.Rows[i].Cells[j].Value.ToString().Replace(',',';') , "\\r\\n|\\n|\\r|"+Environment.NewLine,"" ) : "");
+								if (j<ef.Columns.Count-1)
+								{
+									stringBuilder.Append(",");
+								}
+							}
+							stringBuilder.AppendLine("");
+							num++;
+							// The buffer is written out every 101 rows to limit memory use. The
+							// remainder is written after the loop.
+							if (num>100)
+							{
+								de.Write(stringBuilder);
+								stringBuilder.Clear();
+								num = 0;
+							}
+						}
+						de.Write(stringBuilder);
+						stringBuilder.Clear();
+						de.Close();
+						de = null;
+						using (StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("stats.dat"),FileMode.Create),Encoding.UTF8))
+						{
+							stringBuilder = new StringBuilder();
+							// Five fields are joined with semicolons in the order en, fk, eo, ep,
+							// B40AA. LoadAutoSaveData restores fields 0, 2, 3 and 4 by these
+							// positions.
+							stringBuilder.Append(string.Concat(new string[]
+							{
+								en.Text,
+								";",
+								fk.Text,
+								";",
+								eo.Text,
+								";",
+								ep.Text,
+								";",
+								B40AA.Text
+							}));
+							streamWriter.Write(stringBuilder);
+							stringBuilder.Clear();
+							streamWriter.Close();
+						}
+						df = false;
+					}
+				}
+			}
+			catch (Exception)
+			{
+				df = false;
+			}
+		}
+		private void AddContact(int image, string contact, string pageTitle, string pageUrl)
+		{
+			try
+			{
+				// Locking cn lets only one caller at a time run the duplicate check and queue its
+				// insert.
+				lock (cn)
+				{
+					// Duplicate keys are the lowercased contact, except for images 1 and 3, which
+					// keep only digits. For example "+1 (555) 010-0199" gives the key
+					// "15550100199". An image value outside 0–8 skips the check.
+					switch (image)
+					{
+					case 0:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					case 1:
+						if (!CGAA1.TryAdd(Regex.Replace(contact,"[^0-9]",""),null))
+						{
+							return;
+						}
+						break;
+					case 2:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					case 3:
+						if (!CGAA1.TryAdd(Regex.Replace(contact,"[^0-9]",""),null))
+						{
+							return;
+						}
+						break;
+					case 4:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					case 5:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					case 6:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					case 7:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					case 8:
+						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						{
+							return;
+						}
+						break;
+					}
+					// Invoke runs the insert on the grid's UI thread and waits for it to finish.
+					ef.Invoke(new MethodInvoker(delegate
+					{
+						// New rows go in just before the last row. Columns 0–4 hold the icon from
+						// fj, the contact, the page title, the URL and the image index.
+						bu = ef.RowCount-1;
+						ef.Rows.Insert(bu);
+						ef[0,bu].Value = fj.Images[image];
+						ef[1,bu].Value = contact;
+						ef[2,bu].Value = pageTitle;
+						ef[3,bu].Value = pageUrl;
+						ef[4,bu].Value = image;
+						if (pageUrl != "")
+						{
+							ca.TryAdd(new Uri(pageUrl.Contains("://")?pageUrl:"http://"+pageUrl).Host,null);
+						}
+					}));
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+		private void LoadAutoSaveData()
+		{
+			try
+			{
+				hl.Invoke(new MethodInvoker(delegate
+				{
+					// Centres the message label in its parent while loading runs.
+					hl.Left = (hl.Parent.Width-hl.Width)/2;
+					hl.Top = (hl.Parent.Height-hl.Height)/2;
+					hl.Text = "Loading auto save data. Please Wait...";
+					hl.Visible = true;
+				}));
+				string path = get_TempFile("GridData.csv");
+				if (File.Exists(path))
+				{
+					BEAAA(path,true,true);
+					path = get_TempFile("stats.dat");
+					if (File.Exists(path))
+					{
+						// Only the first line that does not throw is used. The field at index 1,
+						// from fk, is skipped.
+						foreach (string line in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
+						{
+							try
+							{
+								string[] values = line.Split(new char[]{';'});
+								en.Invoke(new MethodInvoker(delegate
+								{
+									en.Text = values[0];
+								}));
+								eo.Invoke(new MethodInvoker(delegate
+								{
+									eo.Text = values[2];
+								}));
+								ep.Invoke(new MethodInvoker(delegate
+								{
+									ep.Text = values[3];
+								}));
+								B40AA.Invoke(new MethodInvoker(delegate
+								{
+									B40AA.Text = values[4];
+								}));
+								break;
+							}
+							catch (Exception)
+							{
+							}
+						}
+					}
+					ep.Invoke(new MethodInvoker(delegate
+					{
+						// Overwrites the restored value with the number of grid rows, not counting
+						// the last row.
+						ep.Text = (ef.Rows.Count-1).ToString();
+					}));
+				}
+				B40AA.Invoke(new MethodInvoker(delegate
+				{
+					B40AA.Text = ca.Count.ToString();
+				}));
+				path = get_TempFile("LinksProcessed.dat");
+				if (File.Exists(path))
+				{
+					foreach (string text2 in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
+					{
+						// Saved links are trimmed before they go into db.
+						db.TryAdd(text2.Trim(),null);
+					}
+					eo.Invoke(new MethodInvoker(delegate
+					{
+						eo.Text = db.Count.ToString();
+					}));
+				}
+				path = get_TempFile("UnprocesssedLinks.dat");
+				if (File.Exists(path))
+				{
+					if (da == null)
+					{
+						da = new ConcurrentQueue<PageToCrawl>();
+					}
+					ConcurrentDictionary<string,object> unCrawled = new ConcurrentDictionary<string,object>();
+					// URLs already in da are collected first, so reloading the file does not queue
+					// them twice.
+					foreach (PageToCrawl page in da)
+					{
+						unCrawled.TryAdd(page.Uri.AbsoluteUri,null);
+					}
+					foreach (string text2 in File.ReadLines(path))
+					{
+						try
+						{
+							// Links already in db are skipped. A line that is not a valid absolute
+							// URI throws in the Uri constructor, and only that line is skipped.
+							if (!db.ContainsKey(text2))
+							{
+								if (unCrawled.TryAdd(text2,null))
+								{
+									// Abot's CrawledPage derives from PageToCrawl, so it can go
+									// into the PageToCrawl queue.
+									CrawledPage crawledPage = new CrawledPage(new Uri(text2));
+									da.Enqueue(crawledPage);
+								}
+							}
+						}
+						catch (Exception)
+						{
+						}
+					}
+					en.Invoke(new MethodInvoker(delegate
+					{
+						en.Text = da.Count.ToString();
+					}));
+				}
+				hl.Invoke(new MethodInvoker(delegate
+				{
+					hl.Visible = false;
+					// Puts back the label's other text, which is shown while the crawler stops.
+					hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+				}));
+			}
+			catch (Exception)
+			{
+				hl.Invoke(new MethodInvoker(delegate
+				{
+					hl.Visible = false;
+					hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+				}));
+			}
+		}
+		private static String get_TempFile(string path)
+		{
+			try
+			{
+				var defaultDomain = AppDomain.CurrentDomain;
+				var userName = defaultDomain.FriendlyName;
+				// Takes the AppDomain friendly name up to its first dot, for example "Tool.exe"
+				// gives "Tool", as the folder name under the temp path. A name with no dot makes
+				// Substring throw, and then an empty string is returned.
+				userName = userName.Substring(0, userName.IndexOf('.'));
+				var folderPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(),userName);
+				// CreateDirectory returns without error when the folder already exists, so this is
+				// safe to call on every use.
+				System.IO.Directory.CreateDirectory(folderPath);
+				return folderPath + @"\" + path; 
+			}
+			catch (Exception){}
+			return "";
+		}
+		private void ResetAutoSaveFiles()
+		{
+			try
+			{
+				if (!CFAA1.AutoSave)
+				{
+					return;
+				}
+				// Both open writers are closed first so their files can be reopened and truncated
+				// below.
+				if (de != null)
+				{
+					de.Close();
+					de = null;
+				}
+				if (C00A1 != null)
+				{
+					C00A1.Close();
+					C00A1 = null;
+				}
+				// FileMode.Create empties each file. The writers are closed straight away, leaving
+				// files of zero length.
+				StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("LinksProcessed.dat"),FileMode.Create),Encoding.UTF8);
+				streamWriter.Close();
+				streamWriter = new StreamWriter(File.Open(get_TempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
+				streamWriter.Close();
+				streamWriter = new StreamWriter(File.Open(get_TempFile("UnprocesssedLinks.dat"),FileMode.Create),Encoding.UTF8);
+				streamWriter.Close();
+				dg = 0;
+			}
+			catch (Exception)
+			{
+			}
+		}
+		private void ViewFetchedLinks_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (eg != es)
+				{
+					MessageBox.Show("We cannot show this in free version. Please register full version","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+					return;
+				}
+				if (!CFAA1.AutoSave||!CFAA1.bSaveFetchedLinks)
+				{
+					MessageBox.Show("You have not enabled this feature. Please go to advance settings and enable this fearture.","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+					return;
+				}
+				if (File.Exists(get_TempFile("LinksProcessed.dat")))
+				{
+					// The path is rebuilt on every call, so the file shown is the one
+					// SaveFetchedLink appends to.
+					Process.Start("notepad.exe",get_TempFile("LinksProcessed.dat"));
+				}
+				else
+				{
+					MessageBox.Show("File not found at path:"+get_TempFile("LinksProcessed.dat"));
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+		private void ViewUnprocessedLinks_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (eg != es)
+				{
+					MessageBox.Show("We cannot show the links in free version. Please register full version","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+					return;
+				}
+				if (!CFAA1.AutoSave||!CFAA1.bSaveUnprocesssedLinks)
+				{
+					MessageBox.Show("You have not enabled this feature. Please go to advance settings and enable this fearture.","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+					return;
+				}
+				if (File.Exists(get_TempFile("UnprocesssedLinks.dat")))
+				{
+					Process.Start("notepad.exe",get_TempFile("UnprocesssedLinks.dat"));
+				}
+				else
+				{
+					MessageBox.Show("File not found at path:"+get_TempFile("UnprocesssedLinks.dat"));
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+		private void SearchHelp_Click(object sender, EventArgs e)
+		{
+			SearchHelp searchHelp = new SearchHelp();
+			searchHelp.ShowDialog();
+		}
+		private void ContactUs_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Process.Start("http://www.vendor-site.example/contactus.html");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show("Error:"+ex.Message);
+			}
+		}
+		private void Import_Click(object sender, EventArgs e)
+		{
+			Import imp = new Import();
+			if (imp.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			// The wait cursor is set and then cleared straight away, so the import thread runs
+			// with the normal cursor.
+			Application.UseWaitCursor = true;
+			Application.UseWaitCursor = false;
+			bs = new Thread(delegate()
+			{
+				// The last argument is false here, while LoadAutoSaveData calls BEAAA with true
+				// for the same position.
+				BEAAA(imp.fileName, imp.hasHeaderCol, false);
+			});
+			bs.Start();
+		}
+	}
+}
