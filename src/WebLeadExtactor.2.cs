@@ -29,7 +29,6 @@ using log4net.Config;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Web;
-using ASPhoneExtactor;
 
 namespace BrideTor
 {
@@ -237,15 +236,15 @@ namespace BrideTor
 
             // The handlers are static and reach the form instance through WebLeadExtactorThis.
             this.crawler.PageCrawlStartingAsync += crawler_ProcessPageCrawlStarting;
-            this.crawler.PageCrawlCompletedAsync += crawler_ProcessPageCrawlCompleted;
+            this.crawler.PageCrawlCompletedAsync += abot_crawler_PageCrawlCompleted;
             this.crawler.PageCrawlDisallowedAsync += crawler_PageCrawlDisallowed;
-            this.crawler.PageLinksCrawlDisallowedAsync += crawler_PageLinksCrawlDisallowed;
-            this.crawler.ELinksHisotry += crawler_LinksHisotry;
-            this.crawler.MyBackupLinksOnStop += crawler_BackupLinksHistory;
+            this.crawler.PageLinksCrawlDisallowedAsync += abot_crawler_PageLinksCrawlDisallowed;
+            this.crawler.ELinksHisotry += crawler_PagesCrawlHistory;
+            this.crawler.MyBackupLinksOnStop += crawler_PagesLeftInMemory;
 
             this.crawler.ESearchComplete += crawler_SearchComplete;
             this.crawler.EErrorMsg += crawler_ErrorMsg;
-            this.crawler.SearchEnginePageLink += crawler_SearchEnginePageLink;
+            this.crawler.SearchEnginePageLink += TakeFromBrowser;
 
             //Start the crawl
             this.crawler.Crawl(uriToCrawl,DepthToCrawl);
@@ -253,9 +252,9 @@ namespace BrideTor
             // end of the crawl.
             this.crawler.StopCrawler();
 
-            LockDownGUI(true);
+            GetProcess(true);
            
-            WebLeadExtactorThis.StopThread();
+            instance.StopThread();
         }
 
         /// <summary>
@@ -289,9 +288,9 @@ namespace BrideTor
                     {
                         wbResult.Visible = false;
                     }));
-                grDataView.Invoke((MethodInvoker)(() =>
+                dgvLeads.Invoke((MethodInvoker)(() =>
                     {
-                        grDataView.Visible = true;
+                        dgvLeads.Visible = true;
                     }));
 
 
@@ -299,10 +298,10 @@ namespace BrideTor
                 // calls skip it.
                 if (!isfirstDataLoad)
                 {
-                    FirstLoadData();
+                    AutoSaveGrid();
                 }
                 isfirstDataLoad = true;
-                LockDownGUI(true);
+                GetProcess(true);
                 iRunning = 0;
                 pnlStatus.Invoke((MethodInvoker)(() =>
                 {
@@ -320,19 +319,19 @@ namespace BrideTor
                     {
                         sControl.Enabled = true;
                     }
-                    EnableDisableControls(true);
+                    EnableAllControls(true);
                 }));
                 // The writers are set to null after closing, so a second cleanup call skips them.
-                if (sw != null)
+                if (writer1 != null)
                 {
-                    sw.Close();
-                    sw = null;
+                    writer1.Close();
+                    writer1 = null;
                 }
 
-                if (error != null)
+                if (writer2 != null)
                 {
-                    error.Close();
-                    error = null;
+                    writer2.Close();
+                    writer2 = null;
                 }
             }
             catch (Exception ex)
@@ -377,7 +376,7 @@ namespace BrideTor
             // Example: client height 700, menu 24, table 200, info 100 and toolstrip 25 give 352.
             // With pnlBtn at 40, the panels become 313 when the status panel is hidden and 268
             // when it is shown.
-            infoPnlHigh = ClientSize.Height + 1 - mnuMain.Height - tableLayoutPanel.Height - infoPanel.Height - toolStrip1.Height;
+            infoPnlHigh = ClientSize.Height + 1 - menuStrip1.Height - tableLayoutPanel.Height - infoPanel.Height - toolStrip1.Height;
             if (!isEnable)
             {
                 if (pnlStatus.Visible)
@@ -415,13 +414,13 @@ namespace BrideTor
                 countTime = countTime + 100;
                 if (countTime > 90000)
                 {
-                    lblInvalidURL.Invoke((MethodInvoker)(() => { lblInvalidURL.Visible = false; }));
+                    lblProcessingText.Invoke((MethodInvoker)(() => { lblProcessingText.Visible = false; }));
                     break;
                 }
             }
 
-            lblInvalidURL.Invoke((MethodInvoker)(() => { lblInvalidURL.Visible = false; }));
-            WebLeadExtactorThis.StopbusyThread();
+            lblProcessingText.Invoke((MethodInvoker)(() => { lblProcessingText.Visible = false; }));
+            instance.StopbusyThread();
         }
 
         /// <summary>
@@ -433,14 +432,14 @@ namespace BrideTor
         {
             if (!isfirstDataLoad)
             {
-                FirstLoadData();
+                AutoSaveGrid();
             }
             isfirstDataLoad = true;
-            t.Abort();
+            workerThread.Abort();
             pnlStatus.Invoke((MethodInvoker)(() => { pnlStatus.Hide(); }));
 
             iRunning = 0;
-            sw_clock.Stop();
+            checkWatch.Stop();
 
             bCrawlStop = false;
             bExistingStop = true;
@@ -452,19 +451,19 @@ namespace BrideTor
                 ctl.Invoke((MethodInvoker)(() => { ctl.Enabled = true; }));
             }
 
-            EnableDisableControls(true);
+            EnableAllControls(true);
 
             try
             {
-                if (sw != null)
+                if (writer1 != null)
                 {
-                    sw.Close();
-                    sw = null;
+                    writer1.Close();
+                    writer1 = null;
 
-                    if (error != null)
+                    if (writer2 != null)
                     {
-                        error.Close();
-                        error = null;
+                        writer2.Close();
+                        writer2 = null;
                     }
                 }
             }
@@ -480,7 +479,7 @@ namespace BrideTor
         private void btnStop_Click(object sender, EventArgs e)
         {
             wbResult.Visible = false;
-            grDataView.Visible = true;
+            dgvLeads.Visible = true;
 
             bUserStop = true;
             // A hidden status panel ends the method early, before the confirmation and before
@@ -494,14 +493,14 @@ namespace BrideTor
             {
                 return;
             }
-            lblInvalidURL.Invoke((MethodInvoker)(() =>
+            lblProcessingText.Invoke((MethodInvoker)(() =>
             {
                 // Centres the notice in its parent: a 400 px label in an 800 px parent gets Left
                 // 200.
-                lblInvalidURL.Left = (lblInvalidURL.Parent.Width - lblInvalidURL.Width) / 2;
-                lblInvalidURL.Top = (lblInvalidURL.Parent.Height - lblInvalidURL.Height) / 2;
-                lblInvalidURL.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
-                lblInvalidURL.Visible = true;
+                lblProcessingText.Left = (lblProcessingText.Parent.Width - lblProcessingText.Width) / 2;
+                lblProcessingText.Top = (lblProcessingText.Parent.Height - lblProcessingText.Height) / 2;
+                lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+                lblProcessingText.Visible = true;
             }));
 
             // Asks the crawler to stop. The wait for completion happens on a new thread so the UI
@@ -526,14 +525,14 @@ namespace BrideTor
                         switch (btnPause.Text)
                         {
                             case "    Pause":
-                                t.Suspend();
+                                workerThread.Suspend();
                                 btnPause.Text = "      Resume";
 
                                 bPause = true;
                                 btnPause.Image = Resources.resume;
                                 break;
                             case "      Resume":
-                                t.Resume();
+                                workerThread.Resume();
                                 btnPause.Text = "    Pause";
 
                                 bPause = false;
@@ -585,7 +584,7 @@ namespace BrideTor
         /// </summary>
         private void UpdateCurrentLink(string link)
         {
-            if (!LockDownGUI(false))
+            if (!GetProcess(false))
                 return;
 
             if (txtCurrentLink.InvokeRequired)
@@ -605,7 +604,7 @@ namespace BrideTor
         /// </summary>
         static void crawler_ProcessPageCrawlStarting(object sender, PageCrawlStartingArgs e)
         {
-            WebLeadExtactorThis.UpdateCurrentLink(e.PageToCrawl.Uri.AbsoluteUri);
+            instance.UpdateCurrentLink(e.PageToCrawl.Uri.AbsoluteUri);
         }
 
         /// <summary>
@@ -718,26 +717,26 @@ namespace BrideTor
 
                     // The lock stays held while the UI thread runs this block, so other crawler
                     // threads calling in wait until the grid write is done.
-                    grDataView.Invoke((MethodInvoker)(() =>
+                    dgvLeads.Invoke((MethodInvoker)(() =>
                     {
-                        iComplete = grDataView.RowCount - 1;
+                        iComplete = dgvLeads.RowCount - 1;
 
                         // A rowID of -1 skips the cell write, but the auto-save check and the
                         // domain recording still run.
                         if (rowID != -1)
                         {
-                            grDataView.Invoke((MethodInvoker)(() =>
+                            dgvLeads.Invoke((MethodInvoker)(() =>
                             {
-                                string value = grDataView[contactTypePhone ? iDataColumnEmail : iDataColumnPhone, rowID].Value != null ?
-                                    grDataView[contactTypePhone ? iDataColumnEmail : iDataColumnPhone, rowID].Value.ToString() : "";
+                                string value = dgvLeads[contactTypePhone ? iDataColumnPhone : iDataColumnEmail, rowID].Value != null ?
+                                    dgvLeads[contactTypePhone ? iDataColumnPhone : iDataColumnEmail, rowID].Value.ToString() : "";
 
                                 // An empty cell receives the contact. Otherwise the contact is
                                 // appended after ", " unless the cell text already contains it as
                                 // a substring. Each write adds one to lblComplete.
                                 if (value == "")
                                 {
-                                    grDataView[contactTypePhone ? iDataColumnEmail : iDataColumnPhone, rowID].Value = Contact;
-                                    grDataView.Invoke((MethodInvoker)(() =>
+                                    dgvLeads[contactTypePhone ? iDataColumnPhone : iDataColumnEmail, rowID].Value = Contact;
+                                    dgvLeads.Invoke((MethodInvoker)(() =>
                                     {
                                         lblComplete.Text = (Convert.ToInt32(lblComplete.Text) + 1).ToString();
                                     }));
@@ -745,8 +744,8 @@ namespace BrideTor
                                 else if (!value.Contains(Contact))
                                 {
                                     value = value + ", " + Contact;
-                                    grDataView[contactTypePhone ? iDataColumnEmail : iDataColumnPhone, rowID].Value = value;
-                                    grDataView.Invoke((MethodInvoker)(() =>
+                                    dgvLeads[contactTypePhone ? iDataColumnPhone : iDataColumnEmail, rowID].Value = value;
+                                    dgvLeads.Invoke((MethodInvoker)(() =>
                                     {
                                         lblComplete.Text = (Convert.ToInt32(lblComplete.Text) + 1).ToString();
                                     }));
@@ -760,7 +759,7 @@ namespace BrideTor
                             // Runs whenever the lblComplete count is a multiple of
                             // iAutoSaveNumRecords, for example at 100 and 200 with a setting of
                             // 100, and also while the count is still 0.
-                            FirstLoadData();
+                            AutoSaveGrid();
                         }
 
                         if (pageUrl != "")
@@ -821,20 +820,20 @@ namespace BrideTor
             try
             {
                 bFilterOn = true;
-                if (phoneOnlystart.Count > 0)
+                if (CountryCode.Count > 0)
                 {
-                    switch (iFilterWith)
+                    switch (intPhoneFilterMatchSide)
                     {
                         case 0:
-                            if (!phoneOnlystart.Any(fContact.StartsWith))
+                            if (!CountryCode.Any(fContact.StartsWith))
                                 bFilterOn = false;
                             break;
                         case 1:
-                            if (!phoneOnlystart.Any(fContact.EndsWith))
+                            if (!CountryCode.Any(fContact.EndsWith))
                                 bFilterOn = false;
                             break;
                         case 2:
-                            if (!phoneOnlystart.Any(fContact.Contains))
+                            if (!CountryCode.Any(fContact.Contains))
                                 bFilterOn = false;
                             break;
                         default:
@@ -852,9 +851,9 @@ namespace BrideTor
                         {
                             bool bFounditem = false;
 
-                            foreach (string item in phoneOnlystart)
+                            foreach (string item in CountryCode)
                             {
-                                switch (iFilterWith)
+                                switch (intPhoneFilterMatchSide)
                                 {
                                     case 0:
                                         if (fContact.StartsWith(item))
@@ -893,7 +892,7 @@ namespace BrideTor
                     }
                 }
                 //phoneOnly filter
-                if (phoneOnlyends.Count > 0 || phoneOnlycontains.Count > 0)
+                if (LandlineCodes.Count > 0 || MobileCodes.Count > 0)
                 {
                     // With both kinds fetched, a match in phoneOnlycontains returns true.
                     // Otherwise phoneOnlyends decides, and an empty ends list leaves the result
@@ -901,20 +900,20 @@ namespace BrideTor
                     if (settings.bFetchLandline && settings.bFetchMobile)
                     {
                         bFilterOn = true;
-                        if (phoneOnlycontains.Count > 0)
+                        if (MobileCodes.Count > 0)
                         {
-                            switch (iFilterWith)
+                            switch (intPhoneFilterMatchSide)
                             {
                                 case 0:
-                                    if (!phoneOnlycontains.Any(fContact.StartsWith))
+                                    if (!MobileCodes.Any(fContact.StartsWith))
                                         bFilterOn = false;
                                     break;
                                 case 1:
-                                    if (!phoneOnlycontains.Any(fContact.EndsWith))
+                                    if (!MobileCodes.Any(fContact.EndsWith))
                                         bFilterOn = false;
                                     break;
                                 case 2:
-                                    if (!phoneOnlycontains.Any(fContact.Contains))
+                                    if (!MobileCodes.Any(fContact.Contains))
                                         bFilterOn = false;
                                     break;
                                 default:
@@ -924,20 +923,20 @@ namespace BrideTor
                                 return true;
                         }
                         bFilterOn = true;
-                        if (phoneOnlyends.Count > 0)
+                        if (LandlineCodes.Count > 0)
                         {
-                            switch (iFilterWith)
+                            switch (intPhoneFilterMatchSide)
                             {
                                 case 0:
-                                    if (!phoneOnlyends.Any(fContact.StartsWith))
+                                    if (!LandlineCodes.Any(fContact.StartsWith))
                                         bFilterOn = false;
                                     break;
                                 case 1:
-                                    if (!phoneOnlyends.Any(fContact.EndsWith))
+                                    if (!LandlineCodes.Any(fContact.EndsWith))
                                         bFilterOn = false;
                                     break;
                                 case 2:
-                                    if (!phoneOnlyends.Any(fContact.Contains))
+                                    if (!LandlineCodes.Any(fContact.Contains))
                                         bFilterOn = false;
                                     break;
                                 default:
@@ -951,20 +950,20 @@ namespace BrideTor
                 // is rejected.
                 if (!settings.bFetchLandline && settings.bFetchMobile)
                 {
-                    if (phoneOnlycontains.Count > 0)
+                    if (MobileCodes.Count > 0)
                     {
-                        switch (iFilterWith)
+                        switch (intPhoneFilterMatchSide)
                         {
                             case 0:
-                                if (!phoneOnlycontains.Any(fContact.StartsWith))
+                                if (!MobileCodes.Any(fContact.StartsWith))
                                     return false;
                                 break;
                             case 1:
-                                if (!phoneOnlycontains.Any(fContact.EndsWith))
+                                if (!MobileCodes.Any(fContact.EndsWith))
                                     return false;
                                 break;
                             case 2:
-                                if (!phoneOnlycontains.Any(fContact.Contains))
+                                if (!MobileCodes.Any(fContact.Contains))
                                     return false;
                                 break;
                             default:
@@ -977,20 +976,20 @@ namespace BrideTor
                 // is rejected.
                 if (settings.bFetchLandline && !settings.bFetchMobile)
                 {
-                    if (phoneOnlyends.Count > 0)
+                    if (LandlineCodes.Count > 0)
                     {
-                        switch (iFilterWith)
+                        switch (intPhoneFilterMatchSide)
                         {
                             case 0:
-                                if (!phoneOnlyends.Any(fContact.StartsWith))
+                                if (!LandlineCodes.Any(fContact.StartsWith))
                                     return false;
                                 break;
                             case 1:
-                                if (!phoneOnlyends.Any(fContact.EndsWith))
+                                if (!LandlineCodes.Any(fContact.EndsWith))
                                     return false;
                                 break;
                             case 2:
-                                if (!phoneOnlyends.Any(fContact.Contains))
+                                if (!LandlineCodes.Any(fContact.Contains))
                                     return false;
                                 break;
                             default:

@@ -33,9 +33,9 @@ namespace BrideTor
 			try
 			{
 				// The Any pre-check skips the loop entirely when no date pattern matches at all.
-				if (CFAA1._dateRegEx.Any((string dateRegx) => Regex.Match(numDate, dateRegx).Success))
+				if (settings._dateRegEx.Any((string dateRegx) => Regex.Match(numDate, dateRegx).Success))
 				{
-					foreach (string dateRegex in CFAA1._dateRegEx)
+					foreach (string dateRegex in settings._dateRegEx)
 					{
 						MatchCollection matches = Regex.Matches(numDate, dateRegex);
 
@@ -129,7 +129,7 @@ namespace BrideTor
 			try
 			{
 				string text = StripHTML(content);
-				MatchCollection matches = Regex.Matches(text, C40A1);
+				MatchCollection matches = Regex.Matches(text, tel);
 
 				int found = 0;
 
@@ -137,7 +137,7 @@ namespace BrideTor
 				{
 					// The cap is checked once per outer match, so pieces split out of one long
 					// match below are all processed before it applies again.
-					if (fromGoogle && CFAA1.googleTopPhones > 0 && found >= CFAA1.googleTopPhones)
+					if (fromGoogle && settings.googleTopPhones > 0 && found >= settings.googleTopPhones)
 					{
 						break;
 					}
@@ -146,15 +146,15 @@ namespace BrideTor
 					// the separator counts can be compared with the CFAA1 limits.
 					string phone = Regex.Replace(matches[i].Groups[0].Value.ToLower().Trim(), "[^0-9+. ,-]", "");
 
-					if (Regex.Matches(phone, "[-]").Count <= CFAA1.Dashes && Regex.Matches(phone, "[.]").Count <= CFAA1.Dots && Regex.Matches(phone, "[ ]").Count <= CFAA1.Spaces && Regex.Matches(phone, ",").Count <= CFAA1.Commas)
+					if (Regex.Matches(phone, "[-]").Count <= settings.Dashes && Regex.Matches(phone, "[.]").Count <= settings.Dots && Regex.Matches(phone, "[ ]").Count <= settings.Spaces && Regex.Matches(phone, ",").Count <= settings.Commas)
 					{
 						int digits = phone.Count((char o) => char.IsDigit(o));
 
 						// A match with fewer than cf digits is dropped; one with more than cg
 						// digits may hold several numbers and is re-scanned for digit runs.
-						if (digits >= cf)
+						if (digits >= intMinLenPhone)
 						{
-							if (digits > cg)
+							if (digits > intMaxLenPhone)
 							{
 								// Each run is an optional '+' or '(' prefix followed by digit
 								// groups joined by single '-', '/', '.' or whitespace characters.
@@ -170,7 +170,7 @@ namespace BrideTor
 									// a run with no single separator is dropped. For example, if
 									// cg were 10, "555-1234 555-9876" has two dashes but one
 									// space, so it splits into "555-1234" and "555-9876".
-									if (digits < cf || digits > cg)
+									if (digits < intMinLenPhone || digits > intMaxLenPhone)
 									{
 										char separator;
 
@@ -201,34 +201,34 @@ namespace BrideTor
 										{
 											separator
 										})
-																		  where bx == null || !bx.Any((string w) => candidate.ToLower().Contains(w.ToLower()))
-																		  where Regex.Match(candidate, ed).Success
+																		  where badcontact == null || !badcontact.Any((string w) => candidate.ToLower().Contains(w.ToLower()))
+																		  where Regex.Match(candidate, phoneRegex).Success
 																		  select candidate;
 
 										foreach (string splitPhone in splitPhones)
 										{
 											// Date-shaped pieces are skipped; when no date
 											// patterns are configured, the date test is bypassed.
-											if (!CFAA1._dateRegEx.Any() || !kj(splitPhone))
+											if (!settings._dateRegEx.Any() || !kj(splitPhone))
 											{
 												// When ch is non-empty, a piece must match the
 												// prefix pattern or contain one of the ch codes.
-												if (ch.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !ch.Any((string countryCode) => splitPhone.Contains(countryCode)))
+												if (CountryCode.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !CountryCode.Any((string countryCode) => splitPhone.Contains(countryCode)))
 												{
 													continue;
 												}
 
-												if (splitPhone.Count(char.IsDigit) <= cg)
+												if (splitPhone.Count(char.IsDigit) <= intMaxLenPhone)
 												{
 													// ki is consulted only when cs, cr or cq has
 													// entries, and it receives the whole run rather than
 													// the piece; otherwise every piece that gets this
 													// far is accepted.
-													if (cs.Count <= 0 && cr.Count <= 0 && cq.Count <= 0 || ki(phone))
+													if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(phone))
 													{
 														// The value passed to kg keeps only digits, '+' and
 														// '-'.
-														kg(1, Regex.Replace(splitPhone.Trim(), "[^0-9+-]", ""), title, url, depth);
+														updateDatagrid(1, Regex.Replace(splitPhone.Trim(), "[^0-9+-]", ""), title, url, depth);
 														found++;
 													}
 												}
@@ -240,22 +240,22 @@ namespace BrideTor
 										// A run already within cf..cg is checked as a whole
 										// through the same chain: excluded words, pattern ed, the
 										// date test, country codes, the digit maximum and ki.
-										if (bx != null && bx.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
+										if (badcontact != null && badcontact.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
 										{
 											continue;
 										}
 
-										if (Regex.Match(more[j].Groups[0].Value, ed).Success)
+										if (Regex.Match(more[j].Groups[0].Value, phoneRegex).Success)
 										{
-											if (!CFAA1._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
+											if (!settings._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
 											{
-												if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+												if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 												{
-													if (phone.Count(char.IsDigit) <= cg)
+													if (phone.Count(char.IsDigit) <= intMaxLenPhone)
 													{
-														if (cs.Count <= 0 && cr.Count <= 0 && cq.Count <= 0 || ki(phone))
+														if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(phone))
 														{
-															kg(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
+															updateDatagrid(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
 															found++;
 														}
 													}
@@ -270,22 +270,22 @@ namespace BrideTor
 								// A match with cf..cg digits needs no splitting. Exclusions and
 								// pattern ed are tested on the raw match text, and the remaining
 								// checks on the cleaned string.
-								if (bx != null && bx.Any((string w) => matches[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
+								if (badcontact != null && badcontact.Any((string w) => matches[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
 								{
 									continue;
 								}
 
-								if (Regex.Match(matches[i].Groups[0].Value, ed).Success)
+								if (Regex.Match(matches[i].Groups[0].Value, phoneRegex).Success)
 								{
-									if (!CFAA1._dateRegEx.Any() || !kj(matches[i].Groups[0].Value))
+									if (!settings._dateRegEx.Any() || !kj(matches[i].Groups[0].Value))
 									{
-										if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+										if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 										{
-											if (phone.Count(char.IsDigit) <= cg)
+											if (phone.Count(char.IsDigit) <= intMaxLenPhone)
 											{
-												if (cs.Count <= 0 && cr.Count <= 0 && cq.Count <= 0 || ki(phone))
+												if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(phone))
 												{
-													kg(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
+													updateDatagrid(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
 													found++;
 												}
 											}
@@ -313,25 +313,25 @@ namespace BrideTor
 			try
 			{
 				int found = 0;
-				MatchCollection mc = Regex.Matches(content, eu);
+				MatchCollection mc = Regex.Matches(content, emailRegex);
 
 				for (int i = 0; i < mc.Count; i++)
 				{
 					// Google result pages stop at CFAA1.googleTopEmails accepted addresses; a
 					// value of zero means no cap.
-					if (fromGoogle && CFAA1.googleTopEmails > 0 && found >= CFAA1.googleTopEmails)
+					if (fromGoogle && settings.googleTopEmails > 0 && found >= settings.googleTopEmails)
 					{
 						break;
 					}
 
-					if (cx.IsValidEmail(mc[i].Groups[0].Value))
+					if (regexUtilities.IsValidEmail(mc[i].Groups[0].Value))
 					{
-						if (cw != null && cw.Count > 0 && !cw.Any((string ext) => mc[i].Groups[0].Value.Contains(ext)))
+						if (emailMustHave != null && emailMustHave.Count > 0 && !emailMustHave.Any((string ext) => mc[i].Groups[0].Value.Contains(ext)))
 						{
 							continue;
 						}
 
-						if (bx != null && bx.Count > 0 && bx.Any((string exclude) => mc[i].Groups[0].Value.ToLower().Contains(exclude)))
+						if (badmailservs != null && badmailservs.Count > 0 && badmailservs.Any((string exclude) => mc[i].Groups[0].Value.ToLower().Contains(exclude)))
 						{
 							continue;
 						}
@@ -341,15 +341,15 @@ namespace BrideTor
 						// when it is not, even if another flag is set.
 						int type = 0;
 
-						if (CFAA1.bMSN && (mc[i].Groups[0].Value.Contains("hotmail.") || mc[i].Groups[0].Value.Contains("msn.")))
+						if (settings.bMSN && (mc[i].Groups[0].Value.Contains("hotmail.") || mc[i].Groups[0].Value.Contains("msn.")))
 						{
 							type = 4;
 						}
-						else if (CFAA1.bYahoo && mc[i].Groups[0].Value.Contains("yahoo."))
+						else if (settings.bYahoo && mc[i].Groups[0].Value.Contains("yahoo."))
 						{
 							type = 7;
 						}
-						else if (CFAA1.bGoogle && mc[i].Groups[0].Value.Contains("gmail."))
+						else if (settings.bGoogle && mc[i].Groups[0].Value.Contains("gmail."))
 						{
 							type = 8;
 						}
@@ -357,7 +357,7 @@ namespace BrideTor
 						// found is incremented before kg runs, so it counts every address that
 						// passed the filters.
 						found++;
-						kg(type, mc[i].Groups[0].Value.ToLower(), title, url, depth);
+						updateDatagrid(type, mc[i].Groups[0].Value.ToLower(), title, url, depth);
 					}
 				}
 			}
@@ -376,14 +376,14 @@ namespace BrideTor
 			{
 				string param0 = StripHTML(content);
 
-				foreach (MatchCollection item in from pattern in BHAAA
+				foreach (MatchCollection item in from pattern in webRegexList
 												 select Regex.Matches(param0, pattern))
 				{
 					for (int n = 0; n < item.Count; n++)
 					{
 						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5 && item[n].Groups[0].Value.ToLower().Trim().Length <= 32)
 						{
-						    string s = nv(item[n].Groups[0].Value);
+						    string s = TrimNonAlphanumeric(item[n].Groups[0].Value);
 
 							int length = s.Length;
 						}
@@ -405,20 +405,20 @@ namespace BrideTor
 			{
 				string param0 = StripHTML(content);
 
-				foreach (MatchCollection mc in from pattern in cl
+				foreach (MatchCollection mc in from pattern in RegEx
 											   select Regex.Matches(param0, pattern))
 				{
 					for (int i = 0; i < mc.Count; i++)
 					{
 						string phone = Regex.Replace(mc[i].Groups[0].Value.ToLower().Trim(), "[^0-9+. ,-]", "");
 
-						if (Regex.Matches(phone, "[-]").Count <= CFAA1.Dashes && Regex.Matches(phone, "[.]").Count <= CFAA1.Dots && Regex.Matches(phone, "[ ]").Count <= CFAA1.Spaces && Regex.Matches(phone, ",").Count <= CFAA1.Commas)
+						if (Regex.Matches(phone, "[-]").Count <= settings.Dashes && Regex.Matches(phone, "[.]").Count <= settings.Dots && Regex.Matches(phone, "[ ]").Count <= settings.Spaces && Regex.Matches(phone, ",").Count <= settings.Commas)
 						{
 							int digits = phone.Count((char o) => char.IsDigit(o));
 
-							if (digits >= cf)
+							if (digits >= intMinLenPhone)
 							{
-								if (digits > cg)
+								if (digits > intMaxLenPhone)
 								{
 									// The run pattern here allows at most two digits in the prefix
 									// group, unlike the one in kk.
@@ -429,7 +429,7 @@ namespace BrideTor
 										phone = Regex.Replace(more[j].Groups[0].Value.ToLower().Trim(), "[^0-9., +-]", "");
 										digits = phone.Count((char o) => char.IsDigit(o));
 
-										if (digits < cf || digits > cg)
+										if (digits < intMinLenPhone || digits > intMaxLenPhone)
 										{
 											char separator;
 
@@ -458,49 +458,49 @@ namespace BrideTor
 											{
 												separator
 											})
-																			  where bx == null || !bx.Any((string w) => candidate.ToLower().Contains(w.ToLower()))
-																			  where Regex.Match(candidate, ed).Success
+																			  where badcontact == null || !badcontact.Any((string w) => candidate.ToLower().Contains(w.ToLower()))
+																			  where Regex.Match(candidate, phoneRegex).Success
 																			  select candidate;
 
 											foreach (string splitPhone in splitPhones)
 											{
-												if (!CFAA1._dateRegEx.Any() || !kj(splitPhone))
+												if (!settings._dateRegEx.Any() || !kj(splitPhone))
 												{
-													if (ch.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !ch.Any((string countryCode) => splitPhone.Contains(countryCode)))
+													if (CountryCode.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !CountryCode.Any((string countryCode) => splitPhone.Contains(countryCode)))
 													{
 														continue;
 													}
 
-													if (splitPhone.Count(char.IsDigit) > cg)
+													if (splitPhone.Count(char.IsDigit) > intMaxLenPhone)
 													{
 														continue;
 													}
 
-													if (cs.Count > 0 || cr.Count > 0 || cq.Count > 0)
+													if (CountryCode.Count > 0 || MobileCodes.Count > 0 || LandlineCodes.Count > 0)
 													{
-														ki(splitPhone);
+														filterContactMethod(splitPhone);
 													}
 												}
 											}
 										}
 										else
 										{
-											if (bx != null && bx.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
+											if (badcontact != null && badcontact.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
 											{
 												continue;
                                             }
 
-											if (Regex.Match(more[j].Groups[0].Value, ed).Success)
+											if (Regex.Match(more[j].Groups[0].Value, phoneRegex).Success)
 											{
-												if (!CFAA1._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
+												if (!settings._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
 												{
-													if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+													if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 													{
-														if (phone.Count(char.IsDigit) <= cg)
+														if (phone.Count(char.IsDigit) <= intMaxLenPhone)
 														{
-															if (cs.Count > 0 || cr.Count > 0 || cq.Count > 0)
+															if (CountryCode.Count > 0 || MobileCodes.Count > 0 || LandlineCodes.Count > 0)
 															{
-																ki(phone);
+																filterContactMethod(phone);
 															}
 														}
 													}
@@ -511,22 +511,22 @@ namespace BrideTor
 								}
 								else
 								{
-									if (bx != null && bx.Any((string w) => mc[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
+									if (badcontact != null && badcontact.Any((string w) => mc[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
 									{
 										continue;
 									}
 
-									if (Regex.Match(mc[i].Groups[0].Value, ed).Success)
+									if (Regex.Match(mc[i].Groups[0].Value, phoneRegex).Success)
 									{
-										if (!CFAA1._dateRegEx.Any() || !kj(mc[i].Groups[0].Value))
+										if (!settings._dateRegEx.Any() || !kj(mc[i].Groups[0].Value))
 										{
-											if (ch.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || ch.Any((string countryCode) => phone.Contains(countryCode)))
+											if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 											{
-												if (phone.Count(char.IsDigit) <= cg)
+												if (phone.Count(char.IsDigit) <= intMaxLenPhone)
 												{
-													if (cs.Count > 0 || cr.Count > 0 || cq.Count > 0)
+													if (CountryCode.Count > 0 || MobileCodes.Count > 0 || LandlineCodes.Count > 0)
 													{
-														ki(phone);
+														filterContactMethod(phone);
 													}
 												}
 											}
@@ -553,14 +553,14 @@ namespace BrideTor
 			{
 				string param0 = StripHTML(content);
 
-				foreach (MatchCollection item in from pattern in CHAA1
+				foreach (MatchCollection item in from pattern in lstICQnumbers
 												 select Regex.Matches(param0, pattern))
 				{
 					for (int n = 0; n < item.Count; n++)
 					{
 						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5)
 						{
-						    string s = nv(item[n].Groups[0].Value);
+						    string s = TrimNonAlphanumeric(item[n].Groups[0].Value);
 
 							int length = s.Length;
 						}
@@ -581,14 +581,14 @@ namespace BrideTor
 			{
 				string param0 = StripHTML(content);
 
-				foreach (MatchCollection item in from pattern in cj
+				foreach (MatchCollection item in from pattern in lstGTalkEmailsTmp
 												 select Regex.Matches(param0, pattern))
 				{
 					for (int n = 0; n < item.Count; n++)
 					{
 						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5)
 						{
-						    string s = nv(item[n].Groups[0].Value);
+						    string s = TrimNonAlphanumeric(item[n].Groups[0].Value);
 
 							int length = s.Length;
 						}
@@ -611,22 +611,22 @@ namespace BrideTor
             // The early exits, in order, are: B8AAA(0) returns true, cd has been set by the row
             // limit below, url contains a cp entry, or cv is non-empty and the page contains none
             // of its words (compared case-insensitively).
-            if (B8AAA(0))
+            if (isRegister(0))
             {
 				return;
 			}
 
-			if (cd)
+			if (blnCondSearchStop)
 			{
 				return;
 			}
 
-			if (url != "" && cp.Any(url.Contains))
+			if (url != "" && skipUrlList.Any(url.Contains))
 			{
 				return;
 			}
 
-			if (cv != null && cv.Count > 0 && !cv.Any((string w) => rawContent.ToLower().Contains(w.ToLower())))
+			if (objList_Types_PageOnlyHaving != null && objList_Types_PageOnlyHaving.Count > 0 && !objList_Types_PageOnlyHaving.Any((string w) => rawContent.ToLower().Contains(w.ToLower())))
 			{
 				return;
 			}
@@ -679,26 +679,26 @@ namespace BrideTor
 			// there is none.
 			string title = Regex.Match(rawContent, "\\<title\\b[^>]*\\>\\s*(?<Title>[\\s\\S]*?)\\</title\\>", RegexOptions.IgnoreCase).Groups["Title"].Value;
 
-			if (CFAA1.bPhone)
+			if (settings.bPhone)
 			{
 				kk(rawContent, title, pageUrl, fromGoogle, depth);
 			}
 
-			if (CFAA1.bEmail)
+			if (settings.bEmail)
 			{
 				kl(rawContent, title, pageUrl, fromGoogle, depth);
 			}
 			
 			// br counts every page that reaches this point, including pages where nothing was
 			// found.
-			br++;
+			g_numb_result++;
 			
 			// Label updates are marshalled to the UI thread through ef.Invoke.
 			if (eo.InvokeRequired)
 			{
-				ef.Invoke((MethodInvoker)delegate
+				dgvLeads.Invoke((MethodInvoker)delegate
 				{
-					eo.Text = br+string.Empty;
+					eo.Text = g_numb_result+string.Empty;
 				}
 				);
 
@@ -706,9 +706,9 @@ namespace BrideTor
 
 			if (eo.InvokeRequired)
 			{
-				ef.Invoke((MethodInvoker)delegate
+				dgvLeads.Invoke((MethodInvoker)delegate
 				{
-					B40AA.Text = ca.Count+string.Empty;
+					B40AA.Text = set_domains.Count+string.Empty;
 				}
 				);
 
@@ -716,52 +716,52 @@ namespace BrideTor
 
 			// The limit gate is skipped when cc is set or when eg equals es; otherwise it applies
 			// once the grid ef holds more than ew rows.
-			if (!cc)
+			if (!bUserStop)
 			{
-				if (eg != es)
+				if (initResult != gridPrinting)
 				{
-					if (ef.RowCount > ew)
+					if (dgvLeads.RowCount > intValue10)
 					{
 						// Locking on cz, with cy as a one-shot flag, means only the first thread
 						// to cross the limit stops the crawl and shows message ev; later threads
 						// find cy false. Setting cd makes every later ko call return at the top.
 						bool lockTaken = false;
-						object syncRoot = cz;
+						object syncRoot = lockObject2;
 
 						try
 						{
 							Monitor.Enter(syncRoot, ref lockTaken);
 							
-							if (cy)
+							if (flag15)
 							{
-								cd = true;
+								blnCondSearchStop = true;
 							
-								ln();
+								StopAndLoad();
 							
-								cy = false;
+								flag15 = false;
 							
-								MessageBox.Show(ev);
+								MessageBox.Show(entryLic);
 							
 								// When co.Activate() returns 1, eg is set to es so that the gate
 								// no longer applies, and fi is started unless it is already busy.
-								if (co.Activate() == 1)
+								if (processor.Activate() == 1)
 								{
-									eg = es;
+									initResult = gridPrinting;
 							
-									B90AA.Visible = false;
+									btnHelp.Visible = false;
 							
-									gt.Visible = false;
+									toolStripSeparator19.Visible = false;
 							
-									if (!fi.IsBusy)
+									if (!backgroundWorker1.IsBusy)
 									{
-										fi.RunWorkerAsync();
+										backgroundWorker1.RunWorkerAsync();
 									}
 							
 									// The grid property is changed through Invoke so that it runs
 									// on the grid's thread.
-									ef.Invoke((MethodInvoker)delegate
+									dgvLeads.Invoke((MethodInvoker)delegate
 									{
-										ef.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+										dgvLeads.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
 									}
 									);
 								}

@@ -37,7 +37,7 @@ namespace BrideTor
           if (flag)
           {
             ko(tuple.Item2, tuple.Item3, tuple.Item1);
-            BCAAA(tuple.Item3);
+            SaveFetchedLink(tuple.Item3);
             Thread.Sleep(10);
           }
           else
@@ -59,14 +59,14 @@ namespace BrideTor
       {
         if (insert)
         {
-          cm.Enqueue(Tuple.Create<int, string, string>(row, rawContent, uri));
+          tupleQueue.Enqueue(Tuple.Create<int, string, string>(row, rawContent, uri));
         }
-        else if (cm.Any<Tuple<int, string, string>>())
+        else if (tupleQueue.Any<Tuple<int, string, string>>())
         {
-          cm.TryDequeue(out uniQue);
+          tupleQueue.TryDequeue(out uniQue);
           flag = true;
         }
-        this.fk.Invoke((MethodInvoker) (() => this.fk.Text = cm.Count + ""));
+        this.fk.Invoke((MethodInvoker) (() => this.fk.Text = tupleQueue.Count + ""));
       }
       catch (Exception)
       {
@@ -78,14 +78,14 @@ namespace BrideTor
 
     private void IndicateFormLoad()
     {
-      kc(null, null);
+      LeadExtactor_Load(null, null);
     }
 
     private static void abot_crawler_PageCrawlCompleted(object sender, PageCrawlCompletedArgs e)
     {
       Tuple<int, string, string> tuple = new Tuple<int, string, string>(-1, "", "");
-      BFAAA.GetQue(e.CrawledPage.rowId, e.CrawledPage.RawContent, e.CrawledPage.Uri.ToString(), ref tuple, true);
-      db.TryAdd(e.CrawledPage.Uri.AbsoluteUri, null);
+      instance.GetQue(e.CrawledPage.rowId, e.CrawledPage.RawContent, e.CrawledPage.Uri.ToString(), ref tuple, true);
+      sharedItems.TryAdd(e.CrawledPage.Uri.AbsoluteUri, null);
     }
 
     private static void abot_crawler_PageLinksCrawlDisallowed(object sender, PageLinksCrawlDisallowedArgs e)
@@ -94,16 +94,16 @@ namespace BrideTor
 
     private static void crawler_PagesCrawlHistory(object sender, PagesCrawlHistoryArgs e)
     {
-      da = e._pagesToCrawl;
+      pageQueue = e._pagesToCrawl;
     }
 
     private static void crawler_PagesLeftInMemory(object sender, MyBackupLinksOnStopArg e)
     {
       try
       {
-        if (db.ContainsKey(e.page.Uri.AbsoluteUri) == false)
+        if (sharedItems.ContainsKey(e.page.Uri.AbsoluteUri) == false)
         {
-          da.Enqueue(e.page);
+          pageQueue.Enqueue(e.page);
         }
       }
       catch (Exception)
@@ -118,14 +118,14 @@ namespace BrideTor
     private void LeadExtactor_Load(object sender, EventArgs e)
     {
       base.WindowState = FormWindowState.Maximized;
-      jy(false);
-      if (this.eg != this.es)
+      DisableTopTwoinfoPanel(false);
+      if (this.initResult != this.gridPrinting)
       {
         return;
       }
-      if (this.CFAA1.AutoSave && this.CFAA1.bLoadLastSearchAndData)
+      if (this.settings.AutoSave && this.settings.bLoadLastSearchAndData)
       {
-        new Thread(new ThreadStart(this.mv)).Start();
+        new Thread(new ThreadStart(this.LoadAutoSaveData)).Start();
       }
     }
 
@@ -141,8 +141,8 @@ namespace BrideTor
 
     private void AdjustControl()
     {
-      this.fy.Columns[0].Width = (this.fy.Width / 2) - 8;
-      this.fy.Columns[1].Width = (this.fy.Width / 2) - 15;
+      this.lvFilters.Columns[0].Width = (this.lvFilters.Width / 2) - 8;
+      this.lvFilters.Columns[1].Width = (this.lvFilters.Width / 2) - 15;
       this.et.Visible = this.ek.Width >= 850;
     }
 
@@ -172,25 +172,25 @@ namespace BrideTor
       {
         return;
       }
-      TimeSpan elapsed = this.bz.Elapsed;
+      TimeSpan elapsed = this.checkWatch.Elapsed;
       string elapsedTime = string.Format("Time Elapse: {0:00}:{1:00}:{2:00}", elapsed.Hours, elapsed.Minutes, elapsed.Seconds);
       if (this.el.InvokeRequired)
       {
         this.el.Invoke((MethodInvoker) (() => this.el.Text = elapsedTime));
       }
-      if (this.cc)
+      if (this.bUserStop)
       {
         return;
       }
-      if (this.co.IsInternetAvailable() == 0)
+      if (this.processor.IsInternetAvailable() == 0)
       {
-        this.bs.Suspend();
+        this.workerThread.Suspend();
         this.er.Invoke((MethodInvoker) (() => this.er.Visible = true));
         this.eq.Invoke((MethodInvoker) (() => this.eq.Visible = false));
       }
-      else if (!this.cb && (this.bs.ThreadState == System.Threading.ThreadState.Suspended))
+      else if (!this.bPause && (this.workerThread.ThreadState == System.Threading.ThreadState.Suspended))
       {
-        this.bs.Resume();
+        this.workerThread.Resume();
         this.er.Invoke((MethodInvoker) (() => this.er.Visible = false));
         this.eq.Invoke((MethodInvoker) (() => this.eq.Visible = true));
       }
@@ -198,7 +198,7 @@ namespace BrideTor
 
     private void StopFromThread()
     {
-      BFAAA.jt();
+      instance.StopThread();
     }
 
     private bool GetProcess(bool stop = false)
@@ -207,12 +207,12 @@ namespace BrideTor
       object lockThis = null;
       try
       {
-        Monitor.Enter(lockThis = this.ec, ref lockTaken);
+        Monitor.Enter(lockThis = this.lockObject3, ref lockTaken);
         if (stop)
         {
-          this.BGAAA = false;
+          this.blnCrawling = false;
         }
-        return this.BGAAA;
+        return this.blnCrawling;
       }
       finally
       {
@@ -385,15 +385,15 @@ namespace BrideTor
 
     private void StopAndLoad()
     {
-      if (this.eh.Visible)
+      if (this.pnlStatus.Visible)
       {
-        this.hl.Invoke((MethodInvoker) (() => {
-                this.hl.Left = (hl.Parent.Width - hl.Width) / 2;
-                this.hl.Top = (hl.Parent.Height - hl.Height) / 2;
-                this.hl.Visible = true;
+        this.lblProcessingText.Invoke((MethodInvoker) (() => {
+                this.lblProcessingText.Left = (lblProcessingText.Parent.Width - lblProcessingText.Width) / 2;
+                this.lblProcessingText.Top = (lblProcessingText.Parent.Height - lblProcessingText.Height) / 2;
+                this.lblProcessingText.Visible = true;
             }));
-        this.bq.StopCrawler();
-        new Thread(new ThreadStart(this.jz)).Start();
+        this.crawler.StopCrawler();
+        new Thread(new ThreadStart(this.span)).Start();
       }
     }
 
@@ -444,7 +444,7 @@ namespace BrideTor
       bool lockTaken = false;
       try
       {
-        Monitor.Enter(lockThis = this.cu, ref lockTaken);
+        Monitor.Enter(lockThis = this.lockObject1, ref lockTaken);
         if (b != 0)
         {
           this.BA0AA = b == 1;
@@ -472,7 +472,7 @@ namespace BrideTor
         client.UseDefaultCredentials = true;
         WebClient client2 = client;
         client2.Headers.Add("user-agent", "ASP.NET WebClient");
-        Stream stream = client2.OpenRead(this.C10A1 + this.CA0A1);
+        Stream stream = client2.OpenRead(this.workerProc + this.importInfo);
         if (stream == null)
         {
           return 0;
@@ -482,20 +482,20 @@ namespace BrideTor
         stream.Close();
         if (str.Contains("true"))
         {
-          this.co.setConnection(this.dp);
+          this.processor.setConnection(this.connValue);
           return 1;
         }
         if (str.Contains("false"))
         {
-          this.co.setConnection(this.dq);
+          this.processor.setConnection(this.nConnValue);
           return 2;
         }
       }
       catch (Exception)
       {
-        return ((this.co.GetConnection() == this.dq) ? 2 : 1);
+        return ((this.processor.GetConnection() == this.nConnValue) ? 2 : 1);
       }
-      if (this.co.GetConnection() != this.dp)
+      if (this.processor.GetConnection() != this.connValue)
       {
         return 2;
       }
@@ -515,7 +515,7 @@ namespace BrideTor
       {
         Thread.Sleep(0x3e8);
         num2 += 0x3e8;
-        if (num2 >= this.dr)
+        if (num2 >= this.startValue)
         {
           num2 = 0;
           num3++;
@@ -612,7 +612,7 @@ namespace BrideTor
 
     private void lbSettings_Click(object sender, EventArgs e)
     {
-      this.CFAA1.ShowDialog();
+      this.settings.ShowDialog();
     }
   }
 }

@@ -19,7 +19,6 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Linq;
-using BelmeRix;
 using LMDEProcessorLib;
 using Abot.Poco;
 
@@ -32,12 +31,12 @@ namespace BrideTor
 			if (MessageBox.Show("Are you sure to clear the Contacts list?","LinkedIn Missing Data Extractor ",MessageBoxButtons.YesNo)
 				== DialogResult.Yes)
 			{
-				ef.Rows.Clear();
+				dgvLeads.Rows.Clear();
 				// New sets for CGAA1 and ca mean contacts seen before can be added again, and the
 				// host count starts from zero.
-				CGAA1 = new ConcurrentDictionary<string,object>();
-				ca = new  ConcurrentDictionary<string,object>();
-				bu = 0;
+				htTele = new ConcurrentDictionary<string,object>();
+				set_domains = new  ConcurrentDictionary<string,object>();
+				iComplete = 0;
 			}
 			// Runs whatever the answer was, so the user is also asked about crawl history and
 			// browser history.
@@ -65,19 +64,19 @@ namespace BrideTor
 		{
 			// A count below 2 means only the grid's last row is present, and the file never treats
 			// that row as holding a contact.
-			if (ef.Rows.Count<2)
+			if (dgvLeads.Rows.Count<2)
 			{
 				MessageBox.Show("Filters cannot be applied to empty data grid","LinkedIn Missing Data Extractor",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (ea.ShowDialog() != DialogResult.OK)
+			if (importFilters.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			// Tabs, line feeds and carriage returns all become one separator. For example
 			// "abc\r\nx\td" becomes "abc\r\rx\rd", splits into "abc", "", "x" and "d", and the
 			// length filter keeps only "abc".
-			string text = Regex.Replace(ea.filtersText,@"\t|\n|\r","\r");
+			string text = Regex.Replace(importFilters.filtersText,@"\t|\n|\r","\r");
 			string[] array = text.Split(new char[]{'\r'});
 			List<string> list = (from item in array
 			let line = item
@@ -85,19 +84,19 @@ namespace BrideTor
 			select line).ToList<string>();
 			// The last row is left out, and the count is lowered whenever a row is removed so the
 			// loop ends on the real data.
-			int rowCount = ef.Rows.Count-1;
+			int rowCount = dgvLeads.Rows.Count-1;
 			int i = 0;
 			while (i<rowCount)
 			{
-				int operationType = ea.operationType;
+				int operationType = importFilters.operationType;
 				// Type 0 replaces cell text, 1 prefixes it, 2 suffixes it and 3 removes matching
 				// rows. An opCol of 0 applies the action to every column. Any other value picks
 				// the column whose header equals eb[opCol-1].
 				if (operationType == 0)
 				{
-					for (int j = 0; j<ef.ColumnCount; j++)
+					for (int j = 0; j<dgvLeads.ColumnCount; j++)
 					{
-						if (ea.opCol == 0)
+						if (importFilters.opCol == 0)
 						{
 							foreach (string current in (from filter in list
 							where filter.Length>0
@@ -105,14 +104,14 @@ namespace BrideTor
 							{
 								// Each entry overwrites the cell in turn, so the cell ends up
 								// holding the last entry.
-								ef.Rows[i].Cells[j].Value = current;
+								dgvLeads.Rows[i].Cells[j].Value = current;
 							}
 						}
-						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText)
+						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText)
 						{
 							// In the chosen column, replacement only happens when the cell already
 							// has a value.
-							if (ef.Rows[i].Cells[j].Value == null|| (ef.Rows[i].Cells[j].Value.Equals("")&&ef.Rows[i].Cells[j].Value.Equals("")))
+							if (dgvLeads.Rows[i].Cells[j].Value == null|| (dgvLeads.Rows[i].Cells[j].Value.Equals("")&&dgvLeads.Rows[i].Cells[j].Value.Equals("")))
 							{
 								break;
 							}
@@ -120,7 +119,7 @@ namespace BrideTor
 							where filter.Length>0
 							select filter).Where((string entry) => entry.Length>0).ToList<string>())
 							{
-								ef.Rows[i].Cells[j].Value = text2;
+								dgvLeads.Rows[i].Cells[j].Value = text2;
 							}
 							break;
 						}
@@ -128,13 +127,13 @@ namespace BrideTor
 				}
 				else if (operationType == 1)
 				{
-					for (int j = 0; j<ef.ColumnCount; j++)
+					for (int j = 0; j<dgvLeads.ColumnCount; j++)
 					{
-						if (ea.opCol == 0)
+						if (importFilters.opCol == 0)
 						{
 							foreach (string text3 in list)
 							{
-								if (ef.Rows[i].Cells[j].Value != null)
+								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
 									// Entries are applied in order, with a space between each one
 									// and the current text. With entries "A" and "B", the cell "x"
@@ -144,35 +143,35 @@ namespace BrideTor
 									{
 										text3,
 										" ",
-										ef.Rows[i].Cells[j].Value
+										dgvLeads.Rows[i].Cells[j].Value
 									});
-									ef.Rows[i].Cells[j].Value = value;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 								else
 								{
 									string value = text3;
-									ef.Rows[i].Cells[j].Value = value;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
 						}
-						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText)
+						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText)
 						{
 							foreach (string text4 in list)
 							{
-								if (ef.Rows[i].Cells[j].Value != null)
+								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
 									string text5 = string.Concat(new object[]
 									{
 										text4,
 										" ",
-										ef.Rows[i].Cells[j].Value
+										dgvLeads.Rows[i].Cells[j].Value
 									});
-									ef.Rows[i].Cells[j].Value = text5;
+									dgvLeads.Rows[i].Cells[j].Value = text5;
 								}
 								else
 								{
 									string value = text4;
-									ef.Rows[i].Cells[j].Value = value;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
 							break;
@@ -181,49 +180,49 @@ namespace BrideTor
 				}
 				else if (operationType == 2)
 				{
-					for (int j = 0; j<ef.ColumnCount; j++)
+					for (int j = 0; j<dgvLeads.ColumnCount; j++)
 					{
-						if (ea.opCol == 0)
+						if (importFilters.opCol == 0)
 						{
 							foreach (string text6 in list)
 							{
-								if (ef.Rows[i].Cells[j].Value != null)
+								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
 									// Works like the prefix case but appends each entry. With
 									// entries "A" and "B", the cell "x" becomes "x A B".
 									string value = string.Concat(new object[]
 									{
-										ef.Rows[i].Cells[j].Value,
+										dgvLeads.Rows[i].Cells[j].Value,
 										" ",
 										text6
 									});
-									ef.Rows[i].Cells[j].Value = value;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 								else
 								{
 									string value = text6;
-									ef.Rows[i].Cells[j].Value = value;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
 						}
-						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText)
+						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText)
 						{
 							foreach (string text7 in list)
 							{
-								if (ef.Rows[i].Cells[j].Value != null)
+								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
 									string text8 = string.Concat(new object[]
 									{
-										ef.Rows[i].Cells[j].Value,
+										dgvLeads.Rows[i].Cells[j].Value,
 										" ",
 										text7
 									});
-									ef.Rows[i].Cells[j].Value = text8;
+									dgvLeads.Rows[i].Cells[j].Value = text8;
 								}
 								else
 								{
 									string value = text7;
-									ef.Rows[i].Cells[j].Value = value;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
 							break;
@@ -233,36 +232,36 @@ namespace BrideTor
 				else if (operationType == 3)
 				{
 					bool flag = false;
-					for (int j = 0; j<ef.ColumnCount; j++)
+					for (int j = 0; j<dgvLeads.ColumnCount; j++)
 					{
-						if (ea.opCol == 0)
+						if (importFilters.opCol == 0)
 						{
 							// Case-insensitive substring match: the row is marked if any entry
 							// occurs in any cell's text.
 							if ((from filter in list
 							where filter.Length> 0
-							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => ef.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
+							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => dgvLeads.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
 							{
 								flag = true;
 								break;
 							}
 						}
-						else if (eb[ea.opCol-1] == ef.Columns[j].HeaderText&&ef.Rows[i].Cells[j].Value != null&&!(ef.Rows[i].Cells[j].Value.Equals("")&&ef.Rows[i].Cells[j].Value.Equals("")))
+						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText&&dgvLeads.Rows[i].Cells[j].Value != null&&!(dgvLeads.Rows[i].Cells[j].Value.Equals("")&&dgvLeads.Rows[i].Cells[j].Value.Equals("")))
 						{
 							if ((from filter in list
 							where filter.Length> 0
-							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => ef.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
+							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => dgvLeads.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
 							{
 								flag = true;
 								break;
 							}
 						}
 					}
-					if (flag&&ef.RowCount>1)
+					if (flag&&dgvLeads.RowCount>1)
 					{
 						// After a removal, both i and rowCount go down by one, so the row that
 						// moves up into index i is checked on the next pass.
-						ef.Rows.RemoveAt(i);
+						dgvLeads.Rows.RemoveAt(i);
 						rowCount--;
 						i--;
 					}
@@ -273,20 +272,20 @@ namespace BrideTor
 		private void Activate_Click(object sender, EventArgs e)
 		{
 			// Nothing changes unless co.Activate() returns the same value as es.
-			if (co.Activate() != es)
+			if (processor.Activate() != gridPrinting)
 			{
 				return;
 			}
-			B90AA.Visible = false;
-			gt.Visible = false;
+			btnHelp.Visible = false;
+			toolStripSeparator19.Visible = false;
 			// Setting eg to es opens the checks in SaveFetchedLink, AutoSaveGrid and the two
 			// link-view handlers.
-			eg = es;
-			ef.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+			initResult = gridPrinting;
+			dgvLeads.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
 			// The check keeps fi from being started a second time while it is still running.
-			if (!fi.IsBusy)
+			if (!backgroundWorker1.IsBusy)
 			{
-				fi.RunWorkerAsync();
+				backgroundWorker1.RunWorkerAsync();
 			}
 		}
 		private void About_Click(object sender, EventArgs e)
@@ -321,8 +320,8 @@ namespace BrideTor
 			{
 				// A new db and a null da mean later crawls treat every page as unseen and start
 				// with no saved queue.
-				db = new ConcurrentDictionary<string,object>();
-				da = null;
+				sharedItems = new ConcurrentDictionary<string,object>();
+				pageQueue = null;
 			}
 			if (MessageBox.Show("Would you like to clear Internet Explorer History?","LinkedIn Missing Data Extractor ",MessageBoxButtons.YesNo)
 				== DialogResult.Yes)
@@ -336,11 +335,11 @@ namespace BrideTor
 		}
 		private void ListViewCols_MouseClick(object sender, MouseEventArgs e)
 		{
-			if (fy.SelectedItems.Count > 0)
+			if (lvFilters.SelectedItems.Count > 0)
 			{
 				// A click on an item flips its checked state, and ListViewCols_ItemChecked then
 				// recolours it.
-				fy.SelectedItems[0].Checked= !fy.SelectedItems[0].Checked;
+				lvFilters.SelectedItems[0].Checked= !lvFilters.SelectedItems[0].Checked;
 			}
 		}
 		private void Results_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -349,7 +348,7 @@ namespace BrideTor
 			{
 				// Draws the 1-based row number near the row's top-left corner. Drawing errors are
 				// ignored so a bad paint never takes down the grid.
-				e.Graphics.DrawString((e.RowIndex+1).ToString(CultureInfo.InvariantCulture),e.InheritedRowStyle.Font,B00AA,(float)(e.RowBounds.Location.X+10),(float)(e.RowBounds.Location.Y+4));
+				e.Graphics.DrawString((e.RowIndex+1).ToString(CultureInfo.InvariantCulture),e.InheritedRowStyle.Font,rowHeaderBrush,(float)(e.RowBounds.Location.X+10),(float)(e.RowBounds.Location.Y+4));
 			}
 			catch (Exception)
 			{
@@ -375,34 +374,34 @@ namespace BrideTor
 		{
 			try
 			{
-				if (eg != es)
+				if (initResult != gridPrinting)
 				{
 					return;
 				}
-				if (CFAA1.AutoSave&&CFAA1.bSaveFetchedLinks)
+				if (settings.AutoSave&&settings.bSaveFetchedLinks)
 				{
-					if (C00A1 == null)
+					if (writer1 == null)
 					{
 						// Opening in Append mode keeps earlier links when the writer is reopened
 						// after being closed below.
-						C00A1 = new StreamWriter(File.Open(get_TempFile("LinksProcessed.dat"),FileMode.Append),Encoding.UTF8);
+						writer1 = new StreamWriter(File.Open(get_TempFile("LinksProcessed.dat"),FileMode.Append),Encoding.UTF8);
 					}
-					if (C00A1 != null)
+					if (writer1 != null)
 					{
 						StringBuilder stringBuilder = new StringBuilder();
 						stringBuilder.Append(link);
 						stringBuilder.AppendLine("");
-						C00A1.Write(stringBuilder);
+						writer1.Write(stringBuilder);
 						// Flushing after every link keeps the file current even when the writer is
 						// not closed.
-						C00A1.Flush();
+						writer1.Flush();
 						stringBuilder.Clear();
 						// The post-increment means the check first succeeds when dh is 21, so the
 						// file is closed and reopened after every 22 links.
 						if (dh++>20)
 						{
-							C00A1.Close();
-							C00A1 = null;
+							writer1.Close();
+							writer1 = null;
 							dh = 0;
 						}
 					}
@@ -416,11 +415,11 @@ namespace BrideTor
 		{
 			try
 			{
-				if (eg != es)
+				if (initResult != gridPrinting)
 				{
 					return;
 				}
-				if (CFAA1.AutoSave&&CFAA1.bAutoSaveGrid)
+				if (settings.AutoSave&&settings.bAutoSaveGrid)
 				{
 					// df blocks a second save from starting while one is running. Both the success
 					// path and the catch clear it.
@@ -429,31 +428,31 @@ namespace BrideTor
 						return;
 					}
 					df = true;
-					if (de == null)
+					if (writer2 == null)
 					{
 						// FileMode.Create truncates the file, so each save rewrites the whole
 						// grid.
-						de = new StreamWriter(File.Open(get_TempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
+						writer2 = new StreamWriter(File.Open(get_TempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
 					}
-					if (de != null)
+					if (writer2 != null)
 					{
 						StringBuilder stringBuilder = new StringBuilder();
-						for (int i = 0; i<ef.Columns.Count; i++)
+						for (int i = 0; i<dgvLeads.Columns.Count; i++)
 						{
 							// The header line holds the column header texts separated by commas,
 							// with no quoting.
-							stringBuilder.Append((i != ef.Columns.Count-1) ? ef.Columns[i].HeaderText+"," : ef.Columns[i].HeaderText);
+							stringBuilder.Append((i != dgvLeads.Columns.Count-1) ? dgvLeads.Columns[i].HeaderText+"," : dgvLeads.Columns[i].HeaderText);
 						}
 						stringBuilder.AppendLine("");
 						int num = 0;
-						for (int i = 0; i<ef.RowCount-1; i++)
+						for (int i = 0; i<dgvLeads.RowCount-1; i++)
 						{
-							for (int j = 0; j<ef.Columns.Count; j++)
+							for (int j = 0; j<dgvLeads.Columns.Count; j++)
 							{
 								// Commas become semicolons and line breaks are removed, so every
 								// row stays on one CSV line with the same number of fields.
-								stringBuilder.Append((ef.Rows[i].Cells[j].Value != null) ? Regex.Replace(ef.Rows[i].Cells[j].Value.ToString().Replace(',',';') , "\\r\\n|\\n|\\r|"+Environment.NewLine,"" ) : "");
-								if (j<ef.Columns.Count-1)
+								stringBuilder.Append((dgvLeads.Rows[i].Cells[j].Value != null) ? Regex.Replace(dgvLeads.Rows[i].Cells[j].Value.ToString().Replace(',',';') , "\\r\\n|\\n|\\r|"+Environment.NewLine,"" ) : "");
+								if (j<dgvLeads.Columns.Count-1)
 								{
 									stringBuilder.Append(",");
 								}
@@ -464,15 +463,15 @@ namespace BrideTor
 							// remainder is written after the loop.
 							if (num>100)
 							{
-								de.Write(stringBuilder);
+								writer2.Write(stringBuilder);
 								stringBuilder.Clear();
 								num = 0;
 							}
 						}
-						de.Write(stringBuilder);
+						writer2.Write(stringBuilder);
 						stringBuilder.Clear();
-						de.Close();
-						de = null;
+						writer2.Close();
+						writer2 = null;
 						using (StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("stats.dat"),FileMode.Create),Encoding.UTF8))
 						{
 							stringBuilder = new StringBuilder();
@@ -481,13 +480,13 @@ namespace BrideTor
 							// positions.
 							stringBuilder.Append(string.Concat(new string[]
 							{
-								en.Text,
+								lblUrlInQueue.Text,
 								";",
 								fk.Text,
 								";",
 								eo.Text,
 								";",
-								ep.Text,
+								lblComplete.Text,
 								";",
 								B40AA.Text
 							}));
@@ -510,7 +509,7 @@ namespace BrideTor
 			{
 				// Locking cn lets only one caller at a time run the duplicate check and queue its
 				// insert.
-				lock (cn)
+				lock (lockObject)
 				{
 					// Duplicate keys are the lowercased contact, except for images 1 and 3, which
 					// keep only digits. For example "+1 (555) 010-0199" gives the key
@@ -518,75 +517,75 @@ namespace BrideTor
 					switch (image)
 					{
 					case 0:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					case 1:
-						if (!CGAA1.TryAdd(Regex.Replace(contact,"[^0-9]",""),null))
+						if (!htTele.TryAdd(Regex.Replace(contact,"[^0-9]",""),null))
 						{
 							return;
 						}
 						break;
 					case 2:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					case 3:
-						if (!CGAA1.TryAdd(Regex.Replace(contact,"[^0-9]",""),null))
+						if (!htTele.TryAdd(Regex.Replace(contact,"[^0-9]",""),null))
 						{
 							return;
 						}
 						break;
 					case 4:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					case 5:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					case 6:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					case 7:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					case 8:
-						if (!CGAA1.TryAdd(contact.ToLower(),null))
+						if (!htTele.TryAdd(contact.ToLower(),null))
 						{
 							return;
 						}
 						break;
 					}
 					// Invoke runs the insert on the grid's UI thread and waits for it to finish.
-					ef.Invoke(new MethodInvoker(delegate
+					dgvLeads.Invoke(new MethodInvoker(delegate
 					{
 						// New rows go in just before the last row. Columns 0–4 hold the icon from
 						// fj, the contact, the page title, the URL and the image index.
-						bu = ef.RowCount-1;
-						ef.Rows.Insert(bu);
-						ef[0,bu].Value = fj.Images[image];
-						ef[1,bu].Value = contact;
-						ef[2,bu].Value = pageTitle;
-						ef[3,bu].Value = pageUrl;
-						ef[4,bu].Value = image;
+						iComplete = dgvLeads.RowCount-1;
+						dgvLeads.Rows.Insert(iComplete);
+						dgvLeads[0,iComplete].Value = imageList2.Images[image];
+						dgvLeads[1,iComplete].Value = contact;
+						dgvLeads[2,iComplete].Value = pageTitle;
+						dgvLeads[3,iComplete].Value = pageUrl;
+						dgvLeads[4,iComplete].Value = image;
 						if (pageUrl != "")
 						{
-							ca.TryAdd(new Uri(pageUrl.Contains("://")?pageUrl:"http://"+pageUrl).Host,null);
+							set_domains.TryAdd(new Uri(pageUrl.Contains("://")?pageUrl:"http://"+pageUrl).Host,null);
 						}
 					}));
 				}
@@ -599,18 +598,18 @@ namespace BrideTor
 		{
 			try
 			{
-				hl.Invoke(new MethodInvoker(delegate
+				lblProcessingText.Invoke(new MethodInvoker(delegate
 				{
 					// Centres the message label in its parent while loading runs.
-					hl.Left = (hl.Parent.Width-hl.Width)/2;
-					hl.Top = (hl.Parent.Height-hl.Height)/2;
-					hl.Text = "Loading auto save data. Please Wait...";
-					hl.Visible = true;
+					lblProcessingText.Left = (lblProcessingText.Parent.Width-lblProcessingText.Width)/2;
+					lblProcessingText.Top = (lblProcessingText.Parent.Height-lblProcessingText.Height)/2;
+					lblProcessingText.Text = "Loading auto save data. Please Wait...";
+					lblProcessingText.Visible = true;
 				}));
 				string path = get_TempFile("GridData.csv");
 				if (File.Exists(path))
 				{
-					BEAAA(path,true,true);
+					new FileLoader { form = this, fileName = path, header = true, loadLastSearch = true }.Load();
 					path = get_TempFile("stats.dat");
 					if (File.Exists(path))
 					{
@@ -621,17 +620,17 @@ namespace BrideTor
 							try
 							{
 								string[] values = line.Split(new char[]{';'});
-								en.Invoke(new MethodInvoker(delegate
+								lblUrlInQueue.Invoke(new MethodInvoker(delegate
 								{
-									en.Text = values[0];
+									lblUrlInQueue.Text = values[0];
 								}));
 								eo.Invoke(new MethodInvoker(delegate
 								{
 									eo.Text = values[2];
 								}));
-								ep.Invoke(new MethodInvoker(delegate
+								lblComplete.Invoke(new MethodInvoker(delegate
 								{
-									ep.Text = values[3];
+									lblComplete.Text = values[3];
 								}));
 								B40AA.Invoke(new MethodInvoker(delegate
 								{
@@ -644,16 +643,16 @@ namespace BrideTor
 							}
 						}
 					}
-					ep.Invoke(new MethodInvoker(delegate
+					lblComplete.Invoke(new MethodInvoker(delegate
 					{
 						// Overwrites the restored value with the number of grid rows, not counting
 						// the last row.
-						ep.Text = (ef.Rows.Count-1).ToString();
+						lblComplete.Text = (dgvLeads.Rows.Count-1).ToString();
 					}));
 				}
 				B40AA.Invoke(new MethodInvoker(delegate
 				{
-					B40AA.Text = ca.Count.ToString();
+					B40AA.Text = set_domains.Count.ToString();
 				}));
 				path = get_TempFile("LinksProcessed.dat");
 				if (File.Exists(path))
@@ -661,24 +660,24 @@ namespace BrideTor
 					foreach (string text2 in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
 					{
 						// Saved links are trimmed before they go into db.
-						db.TryAdd(text2.Trim(),null);
+						sharedItems.TryAdd(text2.Trim(),null);
 					}
 					eo.Invoke(new MethodInvoker(delegate
 					{
-						eo.Text = db.Count.ToString();
+						eo.Text = sharedItems.Count.ToString();
 					}));
 				}
 				path = get_TempFile("UnprocesssedLinks.dat");
 				if (File.Exists(path))
 				{
-					if (da == null)
+					if (pageQueue == null)
 					{
-						da = new ConcurrentQueue<PageToCrawl>();
+						pageQueue = new ConcurrentQueue<PageToCrawl>();
 					}
 					ConcurrentDictionary<string,object> unCrawled = new ConcurrentDictionary<string,object>();
 					// URLs already in da are collected first, so reloading the file does not queue
 					// them twice.
-					foreach (PageToCrawl page in da)
+					foreach (PageToCrawl page in pageQueue)
 					{
 						unCrawled.TryAdd(page.Uri.AbsoluteUri,null);
 					}
@@ -688,14 +687,14 @@ namespace BrideTor
 						{
 							// Links already in db are skipped. A line that is not a valid absolute
 							// URI throws in the Uri constructor, and only that line is skipped.
-							if (!db.ContainsKey(text2))
+							if (!sharedItems.ContainsKey(text2))
 							{
 								if (unCrawled.TryAdd(text2,null))
 								{
 									// Abot's CrawledPage derives from PageToCrawl, so it can go
 									// into the PageToCrawl queue.
 									CrawledPage crawledPage = new CrawledPage(new Uri(text2));
-									da.Enqueue(crawledPage);
+									pageQueue.Enqueue(crawledPage);
 								}
 							}
 						}
@@ -703,24 +702,24 @@ namespace BrideTor
 						{
 						}
 					}
-					en.Invoke(new MethodInvoker(delegate
+					lblUrlInQueue.Invoke(new MethodInvoker(delegate
 					{
-						en.Text = da.Count.ToString();
+						lblUrlInQueue.Text = pageQueue.Count.ToString();
 					}));
 				}
-				hl.Invoke(new MethodInvoker(delegate
+				lblProcessingText.Invoke(new MethodInvoker(delegate
 				{
-					hl.Visible = false;
+					lblProcessingText.Visible = false;
 					// Puts back the label's other text, which is shown while the crawler stops.
-					hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+					lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
 				}));
 			}
 			catch (Exception)
 			{
-				hl.Invoke(new MethodInvoker(delegate
+				lblProcessingText.Invoke(new MethodInvoker(delegate
 				{
-					hl.Visible = false;
-					hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+					lblProcessingText.Visible = false;
+					lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
 				}));
 			}
 		}
@@ -747,21 +746,21 @@ namespace BrideTor
 		{
 			try
 			{
-				if (!CFAA1.AutoSave)
+				if (!settings.AutoSave)
 				{
 					return;
 				}
 				// Both open writers are closed first so their files can be reopened and truncated
 				// below.
-				if (de != null)
+				if (writer2 != null)
 				{
-					de.Close();
-					de = null;
+					writer2.Close();
+					writer2 = null;
 				}
-				if (C00A1 != null)
+				if (writer1 != null)
 				{
-					C00A1.Close();
-					C00A1 = null;
+					writer1.Close();
+					writer1 = null;
 				}
 				// FileMode.Create empties each file. The writers are closed straight away, leaving
 				// files of zero length.
@@ -781,12 +780,12 @@ namespace BrideTor
 		{
 			try
 			{
-				if (eg != es)
+				if (initResult != gridPrinting)
 				{
 					MessageBox.Show("We cannot show this in free version. Please register full version","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (!CFAA1.AutoSave||!CFAA1.bSaveFetchedLinks)
+				if (!settings.AutoSave||!settings.bSaveFetchedLinks)
 				{
 					MessageBox.Show("You have not enabled this feature. Please go to advance settings and enable this fearture.","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					return;
@@ -811,12 +810,12 @@ namespace BrideTor
 		{
 			try
 			{
-				if (eg != es)
+				if (initResult != gridPrinting)
 				{
 					MessageBox.Show("We cannot show the links in free version. Please register full version","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (!CFAA1.AutoSave||!CFAA1.bSaveUnprocesssedLinks)
+				if (!settings.AutoSave||!settings.bSaveUnprocesssedLinks)
 				{
 					MessageBox.Show("You have not enabled this feature. Please go to advance settings and enable this fearture.","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					return;
@@ -862,13 +861,13 @@ namespace BrideTor
 			// with the normal cursor.
 			Application.UseWaitCursor = true;
 			Application.UseWaitCursor = false;
-			bs = new Thread(delegate()
+			workerThread = new Thread(delegate()
 			{
 				// The last argument is false here, while LoadAutoSaveData calls BEAAA with true
 				// for the same position.
-				BEAAA(imp.fileName, imp.hasHeaderCol, false);
+				new FileLoader { form = this, fileName = imp.fileName, header = imp.hasHeaderCol, loadLastSearch = false }.Load();
 			});
-			bs.Start();
+			workerThread.Start();
 		}
 	}
 }

@@ -50,16 +50,16 @@ namespace BrideTor
         {
             // One slot per chosen header; a name with no matching grid header leaves its slot at
             // 0, which points at the first grid column.
-            int[] arCol = new int[lstResults.Items.Count];
+            int[] arCol = new int[lvsearchColumns.Items.Count];
 
             int cnt = 0;
             // Maps each chosen header, in lstResults order, to the first grid column whose
             // HeaderText matches it exactly.
-            foreach (ListViewItem it in lstResults.Items)
+            foreach (ListViewItem it in lvsearchColumns.Items)
             {
-                for (int j = 0; j < (this.dataGridView1.ColumnCount); j++)
+                for (int j = 0; j < (this.dgvLeads.ColumnCount); j++)
                 {
-                    if (this.dataGridView1.Columns[j].HeaderText == it.Text)
+                    if (this.dgvLeads.Columns[j].HeaderText == it.Text)
                     {
                         arCol[cnt++] = j;
                         break;
@@ -69,48 +69,48 @@ namespace BrideTor
 
             // Stops one short of Rows.Count, so the last grid row is never read; in a grid that
             // allows adding rows, that row is the empty new-row entry.
-            for (int i = 0; i < this.dataGridView1.Rows.Count - 1; i++)
+            for (int i = 0; i < this.dgvLeads.Rows.Count - 1; i++)
             {
                 string _key = "";
 
                 for (int j1 = 0; j1 < arCol.Count(); j1++)
                 {
-                    if (this.dataGridView1.Rows[i].Cells[arCol[j1]].Value != null
+                    if (this.dgvLeads.Rows[i].Cells[arCol[j1]].Value != null
                        && (
-                           !this.dataGridView1.Rows[i].Cells[arCol[j1]].Value.Equals("")
-                           || !this.dataGridView1.Rows[i].Cells[arCol[j1]].Value.Equals(""
+                           !this.dgvLeads.Rows[i].Cells[arCol[j1]].Value.Equals("")
+                           || !this.dgvLeads.Rows[i].Cells[arCol[j1]].Value.Equals(""
                           )
                       )
                      )
                     {
                         // Cells that hold only whitespace add nothing, so a row whose chosen cells
                         // are all blank produces no query at all.
-                        if (this.dataGridView1.Rows[i].Cells[arCol[j1]].Value.ToString().Trim() != "")
+                        if (this.dgvLeads.Rows[i].Cells[arCol[j1]].Value.ToString().Trim() != "")
                         {
                             // Phrase mode quotes each value on its own, so the search engine
                             // matches each column's text as an exact phrase.
                             if (rbPhrase.Checked)
                             {
                                 if (_key == "")
-                                    _key = "\"" + this.dataGridView1.Rows[i].Cells[arCol[j1]].Value + "\"";
+                                    _key = "\"" + this.dgvLeads.Rows[i].Cells[arCol[j1]].Value + "\"";
                                 else
                                 {
                                     if (sepTxt != "")
-                                        _key = _key + " " + sepTxt + " " + "\"" + this.dataGridView1.Rows[i].Cells[arCol[j1]].Value + "\"";
+                                        _key = _key + " " + sepTxt + " " + "\"" + this.dgvLeads.Rows[i].Cells[arCol[j1]].Value + "\"";
                                     else
-                                        _key = _key + " " + "\"" + this.dataGridView1.Rows[i].Cells[arCol[j1]].Value + "\"";
+                                        _key = _key + " " + "\"" + this.dgvLeads.Rows[i].Cells[arCol[j1]].Value + "\"";
                                 }
                             }
                             else
                             {
                                 if (_key == "")
-                                    _key = "" + this.dataGridView1.Rows[i].Cells[arCol[j1]].Value;
+                                    _key = "" + this.dgvLeads.Rows[i].Cells[arCol[j1]].Value;
                                 else
                                 {
                                     if (sepTxt != "")
-                                        _key = _key + " " + sepTxt + " " + this.dataGridView1.Rows[i].Cells[arCol[j1]].Value;
+                                        _key = _key + " " + sepTxt + " " + this.dgvLeads.Rows[i].Cells[arCol[j1]].Value;
                                     else
-                                        _key = _key + " " + this.dataGridView1.Rows[i].Cells[arCol[j1]].Value;
+                                        _key = _key + " " + this.dgvLeads.Rows[i].Cells[arCol[j1]].Value;
                                 }
                             }
                         }
@@ -122,21 +122,21 @@ namespace BrideTor
                 // column values.
                 if (!String.IsNullOrEmpty(_key.Trim()))
                 {
-                    if (txtSeparate.Text.Trim().Length > 0 && txtSeparate.Text.Trim() != "e.g email or contact")
+                    if (txtSearchTerm.Text.Trim().Length > 0 && txtSearchTerm.Text.Trim() != "e.g email or contact")
                     {
                         if (rbPhrase.Checked)
                         {
                             if (sepTxt != "")
-                                _key = "\"" + txtSeparate.Text + "\" " + sepTxt + " " + _key;
+                                _key = "\"" + txtSearchTerm.Text + "\" " + sepTxt + " " + _key;
                             else
-                                _key = "\"" + txtSeparate.Text + "\" " + _key;
+                                _key = "\"" + txtSearchTerm.Text + "\" " + _key;
                         }
                         else
                         {
                             if (sepTxt != "")
-                                _key = txtSeparate.Text + " " + sepTxt + " " + _key;
+                                _key = txtSearchTerm.Text + " " + sepTxt + " " + _key;
                             else
-                                _key = txtSeparate.Text + " " + _key;
+                                _key = txtSearchTerm.Text + " " + _key;
                         }
                     }
 
@@ -190,7 +190,7 @@ namespace BrideTor
                         {
                             currentKeywords = currentKeywords + _key;
 
-                            foreach (ListViewItem item in this.listNetwork.CheckedItems)
+                            foreach (ListViewItem item in this.lvFilters.CheckedItems)
                             {
                                 if (item.SubItems[0].Text.IndexOf("Bing", StringComparison.OrdinalIgnoreCase) >= 0)
                                     uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("\0", String.Empty)));
@@ -250,9 +250,9 @@ namespace BrideTor
         /// </summary>
         void CbThreadLevelSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dataGridView1.RowCount > 700 && Convert.ToInt32(cmbThreadLevel.SelectedItem) > 1)
+            if (dgvLeads.RowCount > 700 && Convert.ToInt32(comboDepth.SelectedItem) > 1)
             {
-                MessageBox.Show("You have added " + dataGridView1.RowCount + " keywords and changed crawl depth level to " + cmbThreadLevel.SelectedItem +
+                MessageBox.Show("You have added " + dgvLeads.RowCount + " keywords and changed crawl depth level to " + comboDepth.SelectedItem +
                                     " and software can go out of memory during data extraction process. It is better to keep crawl depth level to 1." + Environment.NewLine +
                                     Environment.NewLine + "Windows allows only 2GB memory to each software."
                                     , "Warning Message",
@@ -269,7 +269,7 @@ namespace BrideTor
         {
             Tuple<int, string, string> t = new Tuple<int, string, string>(-1, "", "");
 
-            ExtractDataonContent(currow, sourcehtml, uri, ref t, true);
+            GetQue(currow, sourcehtml, uri, ref t, true);
             dictNoContact.TryAdd(uri, null);
         }
 
@@ -286,7 +286,7 @@ namespace BrideTor
 
             try
             {
-                webPageURL = webBrowser1.Url.ToString();
+                webPageURL = wbResult.Url.ToString();
 
                 if (browser == null || browser.Document == null) return;
 
@@ -297,8 +297,8 @@ namespace BrideTor
                     // grid. pageCrawlCompleted stays false to hold further navigation, and
                     // captchaEncountered lets webBrowser1_Navigated resume the crawl once the page
                     // changes.
-                    this.webBrowser1.Invoke(new System.Windows.Forms.MethodInvoker(() => { webBrowser1.Visible = true; }));
-                    this.dataGridView1.Invoke(new MethodInvoker(() => { this.dataGridView1.Visible = false; }));
+                    this.wbResult.Invoke(new System.Windows.Forms.MethodInvoker(() => { wbResult.Visible = true; }));
+                    this.dgvLeads.Invoke(new MethodInvoker(() => { this.dgvLeads.Visible = false; }));
 
                     pageCrawlCompleted = false;
                     captchaEncountered = true;
@@ -309,7 +309,7 @@ namespace BrideTor
                     // Clipboard mode copies the rendered page text through SelectAll/Copy and
                     // extracts from it and from the raw HTML as well, so text that appears only
                     // after rendering is also scanned. The clipboard is cleared afterwards.
-                    if (oSet.bUseClipboardforIEContents)
+                    if (settings.bUseClipboardforIEContents)
                     {
                         System.Threading.Thread.Sleep(10);
                         browser.Document.ExecCommand("SelectAll", false, null);
@@ -328,7 +328,7 @@ namespace BrideTor
                     // with id "res" is passed on. If the page has no such element,
                     // Document.ToString() is passed instead. Either way it goes to the crawler
                     // under the same row id, so the links on the page can be followed.
-                    if (!oSet.bExtractDatafromSearchEngineOnly)
+                    if (!settings.bExtractDatafromSearchEngineOnly)
                     {
                         HtmlElement ele = browser.Document.GetElementById("res");
                         crawler.PassSearchEnginePage((ele != null ? ele.InnerHtml : browser.Document.ToString()), webPageURL, currentPageId);
@@ -366,12 +366,12 @@ namespace BrideTor
 
             isSearchCompleted();
 
-            ShowCrawlResult("Link Crawl with Browser: " + uri);
+            UpdateCurrentLink("Link Crawl with Browser: " + uri);
 
             // currentPageId has to be set before Navigate, because DocumentCompleted tags
             // everything it extracts with this value to link it back to its keyword row.
             currentPageId = i;
-            webBrowser1.Navigate(uri);
+            wbResult.Navigate(uri);
         }
 
         /// <summary>
@@ -408,14 +408,14 @@ namespace BrideTor
         {
             try
             {
-                if (oSet.SearchEngineMinDelay <= 0 && oSet.SearchEngineMaxDelay <= 0)
+                if (settings.SearchEngineMinDelay <= 0 && settings.SearchEngineMaxDelay <= 0)
                     return 0;
-                else if (oSet.SearchEngineMinDelay == oSet.SearchEngineMaxDelay)
-                    return oSet.SearchEngineMinDelay;
+                else if (settings.SearchEngineMinDelay == settings.SearchEngineMaxDelay)
+                    return settings.SearchEngineMinDelay;
 
                 // A new Random is created on every call, seeded from the system clock.
                 Random oRandom = new Random();
-                return oRandom.Next(Convert.ToInt32(oSet.SearchEngineMinDelay), Convert.ToInt32(oSet.SearchEngineMaxDelay));
+                return oRandom.Next(Convert.ToInt32(settings.SearchEngineMinDelay), Convert.ToInt32(settings.SearchEngineMaxDelay));
             }
             catch (Exception ex)
             {
@@ -433,7 +433,7 @@ namespace BrideTor
         {
             try
             {
-                objWebLeadExtactor.WebBrowser1Navigate(e.PageToCrawl.rowId, e.PageToCrawl.Uri.AbsoluteUri);
+                instance.WebBrowser1Navigate(e.PageToCrawl.rowId, e.PageToCrawl.Uri.AbsoluteUri);
             }
             catch (Exception ex)
             {
@@ -459,20 +459,20 @@ namespace BrideTor
                     return;
 
                 //check for captcha
-                if (webBrowser1.DocumentText.Contains("action=\"CaptchaRedirect\""))
+                if (wbResult.DocumentText.Contains("action=\"CaptchaRedirect\""))
                     return;
 
-                docText = webBrowser1.Url.AbsoluteUri;
+                docText = wbResult.Url.AbsoluteUri;
                 captchaEncountered = false;
                 pageCrawlCompleted = true;
 
                 crawler.AddURLInSearch(docText);
 
-                if (!dataGridView1.Visible)
-                    this.dataGridView1.Invoke(new System.Windows.Forms.MethodInvoker(() => { dataGridView1.Visible = true; }));
+                if (!dgvLeads.Visible)
+                    this.dgvLeads.Invoke(new System.Windows.Forms.MethodInvoker(() => { dgvLeads.Visible = true; }));
 
-                if (webBrowser1.Visible)
-                    this.webBrowser1.Invoke(new System.Windows.Forms.MethodInvoker(() => { webBrowser1.Visible = false; }));
+                if (wbResult.Visible)
+                    this.wbResult.Invoke(new System.Windows.Forms.MethodInvoker(() => { wbResult.Visible = false; }));
 
             }
             catch (Exception exc)
@@ -491,18 +491,18 @@ namespace BrideTor
         {
             try
             {
-                if (webBrowser1.Visible)
+                if (wbResult.Visible)
                 {
-                    webBrowser1.Visible = false;
-                    dataGridView1.Visible = true;
+                    wbResult.Visible = false;
+                    dgvLeads.Visible = true;
                     CopyAllText2(null, null);
-                    btnVisit.BackgroundImage = BrideTor.Properties.Resources.internet_explorer;
+                    pToggle.BackgroundImage = BrideTor.Properties.Resources.internet_explorer;
                 }
                 else
                 {
-                    webBrowser1.Visible = true;
-                    dataGridView1.Visible = false;
-                    btnVisit.BackgroundImage = BrideTor.Properties.Resources.grid_16;
+                    wbResult.Visible = true;
+                    dgvLeads.Visible = false;
+                    pToggle.BackgroundImage = BrideTor.Properties.Resources.grid_16;
                 }
             }
             catch (Exception exp)
@@ -511,13 +511,24 @@ namespace BrideTor
             }
         }
 
+        /// <summary>
+        /// Hands the text of the page shown in the browser to extraction under currentPageId, as
+        /// webBrowser1_DocumentCompleted does. Nothing happens while no page is loaded.
+        /// </summary>
+        private void CopyAllText2(object sender, EventArgs e)
+        {
+            if (wbResult.Document == null || wbResult.Url == null)
+                return;
+            ExtractDataonContent(currentPageId, wbResult.DocumentText, wbResult.Url.ToString());
+        }
+
         void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
                 // A double-click on a header has row index -1, and it is ignored.
                 if (e.RowIndex < 0) return;
-                this.dataGridView1.Rows[e.RowIndex].Selected = true;
+                this.dgvLeads.Rows[e.RowIndex].Selected = true;
             }
             catch (Exception ex)
             {
@@ -557,8 +568,8 @@ namespace BrideTor
                 {
                     if (!forSearchHistory)
                     {
-                        tblNew.Columns.Add(oSet.strNewEmailCol, typeof(string));
-                        tblNew.Columns.Add(oSet.strNewPhoneCol, typeof(string));
+                        tblNew.Columns.Add(settings.strNewEmailCol, typeof(string));
+                        tblNew.Columns.Add(settings.strNewPhoneCol, typeof(string));
                     }
 
                     currentButtonX = 0;
@@ -579,7 +590,7 @@ namespace BrideTor
                                 totCols++;
 
                                 tblNew.Columns.Add(value.ToString().Trim(), typeof(string));
-                                lstWords.Items.Add(new ListViewItem(value.ToString()));
+                                lvDgvColumns.Items.Add(new ListViewItem(value.ToString()));
                                 lstKeyword.Add(value.ToString());
 
                                 if (k++ >= oSheet.Columns.Count) break;
@@ -593,8 +604,8 @@ namespace BrideTor
                     i = 1;
                     if (!forSearchHistory)
                     {
-                        tblNew.Columns.Add(oSet.strNewEmailCol, typeof(string));
-                        tblNew.Columns.Add(oSet.strNewPhoneCol, typeof(string));
+                        tblNew.Columns.Add(settings.strNewEmailCol, typeof(string));
+                        tblNew.Columns.Add(settings.strNewPhoneCol, typeof(string));
                     }
 
                     currentButtonX = 0;
@@ -604,7 +615,7 @@ namespace BrideTor
                     {
                         totCols++;
                         tblNew.Columns.Add("Column " + k, typeof(string));
-                        lstWords.Items.Add(new ListViewItem("Column " + k));
+                        lvDgvColumns.Items.Add(new ListViewItem("Column " + k));
                     }
                 }
 
@@ -640,13 +651,13 @@ namespace BrideTor
                 // file. It then quits Excel and releases each COM object through releaseObject.
                 oWB.Close(0, Type.Missing, Type.Missing);
                 oXL.Quit();
-                releaseObject(oXL);
-                releaseObject(oWB);
-                releaseObject(oSheet);
+                ReleaseObject(oXL);
+                ReleaseObject(oWB);
+                ReleaseObject(oSheet);
 
                 // The table is bound through the grid's Invoke, which puts the binding on the
                 // control's thread.
-                this.dataGridView1.Invoke(new MethodInvoker(BindKeywordData));
+                this.dgvLeads.Invoke(new MethodInvoker(new GridReloader { tblNew = tblNew, totCols = totCols, form = this }.Reload));
             }
             catch (Exception ex)
             {
@@ -662,33 +673,33 @@ namespace BrideTor
             // Each control is emptied through its own Invoke so the call can come from a worker
             // thread. Removing all grid columns as well means the next ReadData starts from an
             // empty layout.
-            lstWords.Invoke(new MethodInvoker(() =>
+            lvDgvColumns.Invoke(new MethodInvoker(() =>
             {
                 // Iterate the collection backwards because we will be removing items
                 // as we go:
-                for (int i = lstWords.Items.Count - 1; i >= 0; i--)
+                for (int i = lvDgvColumns.Items.Count - 1; i >= 0; i--)
                 {
-                    ListViewItem item = lstWords.Items[i];
-                    lstWords.Items.Remove(item);
+                    ListViewItem item = lvDgvColumns.Items[i];
+                    lvDgvColumns.Items.Remove(item);
                 }
             }));
 
-            lstResults.Invoke(new MethodInvoker(() =>
+            lvsearchColumns.Invoke(new MethodInvoker(() =>
             {
                 // Iterate the collection backwards because we will be removing items
                 // as we go:
-                for (int i = lstResults.Items.Count - 1; i >= 0; i--)
+                for (int i = lvsearchColumns.Items.Count - 1; i >= 0; i--)
                 {
-                    ListViewItem item = lstResults.Items[i];
-                    lstResults.Items.Remove(item);
+                    ListViewItem item = lvsearchColumns.Items[i];
+                    lvsearchColumns.Items.Remove(item);
                 }
             }));
 
-            this.dataGridView1.Invoke(new MethodInvoker(() =>
+            this.dgvLeads.Invoke(new MethodInvoker(() =>
             {
-                for (int i = dataGridView1.Columns.Count - 1; i >= 0; i--)
+                for (int i = dgvLeads.Columns.Count - 1; i >= 0; i--)
                 {
-                    dataGridView1.Columns.Remove(dataGridView1.Columns[i]);
+                    dgvLeads.Columns.Remove(dgvLeads.Columns[i]);
                 }
             }));
         }
@@ -707,39 +718,39 @@ namespace BrideTor
             {
                 if (forSearchHistory == false)
                 {
-                    this.lblLoadData.Invoke(new System.Windows.Forms.MethodInvoker(() =>
+                    this.lblProcessingText.Invoke(new System.Windows.Forms.MethodInvoker(() =>
                     {
                         // Centres the label in its parent; for example, a parent 800 wide and a
                         // label 300 wide give Left = 250.
-                        this.lblLoadData.Left = (this.lblLoadData.Parent.Width - this.lblLoadData.Width) / 2;
-                        this.lblLoadData.Top = (this.lblLoadData.Parent.Height - this.lblLoadData.Height) / 2;
-                        this.lblLoadData.Text = "Loading selected file data. Please Wait...";
-                        this.lblLoadData.Visible = true;
+                        this.lblProcessingText.Left = (this.lblProcessingText.Parent.Width - this.lblProcessingText.Width) / 2;
+                        this.lblProcessingText.Top = (this.lblProcessingText.Parent.Height - this.lblProcessingText.Height) / 2;
+                        this.lblProcessingText.Text = "Loading selected file data. Please Wait...";
+                        this.lblProcessingText.Visible = true;
                     }));
 
                     // IsBackground set to true keeps crawlerThread from holding the process open
                     // after the form closes.
-                    crawlerThread.IsBackground = true;
+                    workerThread.IsBackground = true;
                 } //don't show if going through search keyword selection
 
                 this.ClearResults();
-                this.dataGridView1.Invoke(new MethodInvoker(() => this.ReadData(filename, header, forSearchHistory)));
+                this.dgvLeads.Invoke(new MethodInvoker(() => this.ReadData(filename, header, forSearchHistory)));
 
                 if (forSearchHistory == false)
                 {
-                    this.lblLoadData.Invoke(new System.Windows.Forms.MethodInvoker(() => { this.lblLoadData.Visible = false; this.lblLoadData.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait..."; }));
+                    this.lblProcessingText.Invoke(new System.Windows.Forms.MethodInvoker(() => { this.lblProcessingText.Visible = false; this.lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait..."; }));
                 }
             }
             catch (Exception ex)
             {
                 if (forSearchHistory == false)
                 {
-                    this.lblLoadData.Invoke(new System.Windows.Forms.MethodInvoker(() => { this.lblLoadData.Visible = false; this.lblLoadData.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait..."; }));
+                    this.lblProcessingText.Invoke(new System.Windows.Forms.MethodInvoker(() => { this.lblProcessingText.Visible = false; this.lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait..."; }));
                 }
                 MessageBox.Show("Data Loading Error from File: " + ex.Message);
             }
 
-            this.lblTotal.Invoke(new MethodInvoker(() => this.lblTotal.Text = "0"));
+            this.lblComplete.Invoke(new MethodInvoker(() => this.lblComplete.Text = "0"));
         }
 
         #endregion //startLoad
@@ -754,10 +765,10 @@ namespace BrideTor
         /// </summary>
         void btnIncludeColumn_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem i in lstWords.SelectedItems)
+            foreach (ListViewItem i in lvDgvColumns.SelectedItems)
             {
-                lstResults.Items.Add(new ListViewItem(i.Text));
-                lstWords.Items.Remove(i);
+                lvsearchColumns.Items.Add(new ListViewItem(i.Text));
+                lvDgvColumns.Items.Remove(i);
             }
 
             PrepareSearchKeyword();
@@ -768,10 +779,10 @@ namespace BrideTor
         /// </summary>
         void btnRemoveColumn_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem i in lstResults.SelectedItems)
+            foreach (ListViewItem i in lvsearchColumns.SelectedItems)
             {
-                lstWords.Items.Add(new ListViewItem(i.Text));
-                lstResults.Items.Remove(i);
+                lvDgvColumns.Items.Add(new ListViewItem(i.Text));
+                lvsearchColumns.Items.Remove(i);
             }
 
             PrepareSearchKeyword();
@@ -783,13 +794,13 @@ namespace BrideTor
         /// </summary>
         void cmbSeparate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            sepTxt = cmbSeparate.SelectedItem.ToString();
+            sepTxt = cbconLink.SelectedItem.ToString();
             PrepareSearchKeyword();
         }
 
         void cmbSeparate_TextChanged(object sender, EventArgs e)
         {
-            sepTxt = cmbSeparate.Text;
+            sepTxt = cbconLink.Text;
             PrepareSearchKeyword();
         }
 
@@ -802,14 +813,14 @@ namespace BrideTor
         void PrepareSearchKeyword()
         {
             txtKeywordSearch.Text = "";
-            int[] arCol = new int[lstResults.Items.Count];
+            int[] arCol = new int[lvsearchColumns.Items.Count];
 
             int cnt = 0;
-            foreach (ListViewItem it in lstResults.Items)
+            foreach (ListViewItem it in lvsearchColumns.Items)
             {
-                for (int j = 0; j < (this.dataGridView1.ColumnCount); j++)
+                for (int j = 0; j < (this.dgvLeads.ColumnCount); j++)
                 {
-                    if (this.dataGridView1.Columns[j].HeaderText == it.Text)
+                    if (this.dgvLeads.Columns[j].HeaderText == it.Text)
                     {
                         arCol[cnt++] = j;
                         break;
@@ -818,7 +829,7 @@ namespace BrideTor
             }
 
             int kwFound = 0;
-            for (int i = 0; i < this.dataGridView1.Rows.Count - 1; i++)
+            for (int i = 0; i < this.dgvLeads.Rows.Count - 1; i++)
             {
                 // kwFound is checked before each row, so the preview stops after four queries have
                 // been written.
@@ -830,10 +841,10 @@ namespace BrideTor
                 for (int j = 0; j < arCol.Count(); j++)
                 {
                     if (
-                        this.dataGridView1.Rows[i].Cells[arCol[j]].Value != null
+                        this.dgvLeads.Rows[i].Cells[arCol[j]].Value != null
                         && (
-                               !this.dataGridView1.Rows[i].Cells[arCol[j]].Value.Equals("")
-                               || !this.dataGridView1.Rows[i].Cells[arCol[j]].Value.Equals(""
+                               !this.dgvLeads.Rows[i].Cells[arCol[j]].Value.Equals("")
+                               || !this.dgvLeads.Rows[i].Cells[arCol[j]].Value.Equals(""
                               )
                           )
                         )
@@ -841,19 +852,19 @@ namespace BrideTor
                         if (rbPhrase.Checked)
                         {
                             if (_key == "")
-                                _key = "\"" + this.dataGridView1.Rows[i].Cells[arCol[j]].Value + "\"";
+                                _key = "\"" + this.dgvLeads.Rows[i].Cells[arCol[j]].Value + "\"";
                             else
                             {
-                                _key = _key + " " + sepTxt + " " + "\"" + this.dataGridView1.Rows[i].Cells[arCol[j]].Value + "\"";
+                                _key = _key + " " + sepTxt + " " + "\"" + this.dgvLeads.Rows[i].Cells[arCol[j]].Value + "\"";
                             }
                         }
                         else
                         {
                             if (_key == "")
-                                _key = "" + this.dataGridView1.Rows[i].Cells[arCol[j]].Value;
+                                _key = "" + this.dgvLeads.Rows[i].Cells[arCol[j]].Value;
                             else
                             {
-                                _key = _key + " " + sepTxt + " " + this.dataGridView1.Rows[i].Cells[arCol[j]].Value;
+                                _key = _key + " " + sepTxt + " " + this.dgvLeads.Rows[i].Cells[arCol[j]].Value;
                             }
                         }
                     }
@@ -864,12 +875,12 @@ namespace BrideTor
                     kwFound++;
                     // The prefix is added only when txtSeparate holds real text and not the
                     // placeholder.
-                    if (txtSeparate.Text != "e.g email or contact" && txtSeparate.Text.Trim().Length > 0)
+                    if (txtSearchTerm.Text != "e.g email or contact" && txtSearchTerm.Text.Trim().Length > 0)
                     {
                         if (rbPhrase.Checked)
-                            _key = "\"" + txtSeparate.Text + "\" " + sepTxt + " " + _key;
+                            _key = "\"" + txtSearchTerm.Text + "\" " + sepTxt + " " + _key;
                         else
-                            _key = txtSeparate.Text + " " + sepTxt + " " + _key;
+                            _key = txtSearchTerm.Text + " " + sepTxt + " " + _key;
                     }
 
                     if (rbAllwords.Checked)

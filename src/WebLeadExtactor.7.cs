@@ -250,10 +250,10 @@ namespace BrideTor
         /// </summary>
         private void ShowSavingMessage()
         {
-            hl.Left = (hl.Parent.Width - hl.Width) / 2;
-            hl.Top = (hl.Parent.Height - hl.Height) / 2;
-            hl.Text = "Saving data in file. Please Wait...";
-            hl.Visible = true;
+            lblProcessingText.Left = (lblProcessingText.Parent.Width - lblProcessingText.Width) / 2;
+            lblProcessingText.Top = (lblProcessingText.Parent.Height - lblProcessingText.Height) / 2;
+            lblProcessingText.Text = "Saving data in file. Please Wait...";
+            lblProcessingText.Visible = true;
         }
 
         /// <summary>
@@ -262,20 +262,20 @@ namespace BrideTor
         /// </summary>
         private void HideStatusMessage()
         {
-            hl.Visible = false;
-            hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+            lblProcessingText.Visible = false;
+            lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
         }
 
         private void HideStatusMessage2()
         {
-            hl.Visible = false;
-            hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+            lblProcessingText.Visible = false;
+            lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
         }
 
         private void HideStatusMessage3()
         {
-            hl.Visible = false;
-            hl.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
+            lblProcessingText.Visible = false;
+            lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
         }
 
         private static string TrimEmail3(string em)
@@ -658,7 +658,7 @@ namespace BrideTor
             {
                 // Passes the shared uriList, true, the form's bq and this worker's tab number to
                 // DoWork, so a worker built per tab differs from the others only in tab.
-                this.state.form.DoWork(this.state.uriList, true, this.state.form.bq, this.tab);
+                this.state.form.DoWork(this.state.uriList, true, this.state.form.crawler, this.tab);
             }
 
             public WebLeadExtactor.CrawlState state;
@@ -681,28 +681,28 @@ namespace BrideTor
             {
                 // Guards the other members, which call Value.ToString() and would throw on a null
                 // cell.
-                return this.form.ef.Rows[this.row.n].Cells[this.j].Value != null && (!this.form.ef.Rows[this.row.n].Cells[this.j].Value.Equals("") || !this.form.ef.Rows[this.row.n].Cells[this.j].Value.Equals(""));
+                return this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value != null && (!this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.Equals("") || !this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.Equals(""));
             }
 
             public bool ContainsFilter(string flt)
             {
                 // Only the cell is lower-cased, so flt has to be lower-case already to match.
-                return this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
+                return this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
             }
 
             public string RemoveFilter(string flt)
             {
-                return Regex.Replace(this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString(), Regex.Escape(flt), "", RegexOptions.IgnoreCase);
+                return Regex.Replace(this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString(), Regex.Escape(flt), "", RegexOptions.IgnoreCase);
             }
 
             public bool ContainsFilter2(string flt)
             {
-                return this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
+                return this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
             }
 
             public string RemoveFilter2(string flt)
             {
-                return Regex.Replace(this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString(), Regex.Escape(flt), "", RegexOptions.IgnoreCase);
+                return Regex.Replace(this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString(), Regex.Escape(flt), "", RegexOptions.IgnoreCase);
             }
 
             public WebLeadExtactor.RowIndex row;
@@ -720,29 +720,29 @@ namespace BrideTor
         {
             public bool HasValue(string flt)
             {
-                return this.form.ef.Rows[this.row.n].Cells[this.j].Value != null && (!this.form.ef.Rows[this.row.n].Cells[this.j].Value.Equals("") || !this.form.ef.Rows[this.row.n].Cells[this.j].Value.Equals(""));
+                return this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value != null && (!this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.Equals("") || !this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.Equals(""));
             }
 
             public bool ContainsFilter(string flt)
             {
-                return this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
+                return this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
             }
 
             public string RemoveFilter(string flt)
             {
                 // flt is a pattern here, so "\d+" turns "Room 12" into "Room ". A malformed
                 // pattern throws ArgumentException.
-                return Regex.Replace(this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString(), flt, "", RegexOptions.IgnoreCase);
+                return Regex.Replace(this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString(), flt, "", RegexOptions.IgnoreCase);
             }
 
             public bool ContainsFilter2(string flt)
             {
-                return this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
+                return this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString().ToLower().Contains(flt);
             }
 
             public string RemoveFilter2(string flt)
             {
-                return Regex.Replace(this.form.ef.Rows[this.row.n].Cells[this.j].Value.ToString(), flt, "", RegexOptions.IgnoreCase);
+                return Regex.Replace(this.form.dgvLeads.Rows[this.row.n].Cells[this.j].Value.ToString(), flt, "", RegexOptions.IgnoreCase);
             }
 
             public WebLeadExtactor.RowIndex row;
@@ -760,7 +760,7 @@ namespace BrideTor
         {
             public void UpdateFirstLabel()
             {
-                this.form.en.Text = this.param[0];
+                this.form.lblUrlInQueue.Text = this.param[0];
             }
 
             public void UpdateSecondLabel()
@@ -770,7 +770,7 @@ namespace BrideTor
 
             public void UpdateThirdLabel()
             {
-                this.form.ep.Text = this.param[3];
+                this.form.lblComplete.Text = this.param[3];
             }
 
             public void UpdateFourthLabel()
@@ -792,10 +792,10 @@ namespace BrideTor
             /// </summary>
             public void Reload()
             {
-                this.form.ef.DataSource = null;
-                this.form.dy.Clear();
-                this.form.dy = this.tblNew;
-                this.form.ef.DataSource = this.form.dy;
+                this.form.dgvLeads.DataSource = null;
+                this.form.dataTable.Clear();
+                this.form.dataTable = this.tblNew;
+                this.form.dgvLeads.DataSource = this.form.dataTable;
             }
 
             public DataTable tblNew;
@@ -845,15 +845,15 @@ namespace BrideTor
                 {
                     // nm fills ef itself. This branch then only rebuilds eb from ef's header texts
                     // and hands them to ea, and it returns before the wait cursor is set.
-                    form.nm(fileName, header, loadLastSearch);
-                    form.ea.RemoveColumns();
-                    form.eb.Clear();
-                    for (var i = 0; i < form.ef.ColumnCount; i++)
+                    form.StartLoad(fileName, header, loadLastSearch);
+                    form.importFilters.RemoveColumns();
+                    form.lstKeyword.Clear();
+                    for (var i = 0; i < form.dgvLeads.ColumnCount; i++)
                     {
-                        form.eb.Add(form.ef.Columns[i].HeaderText);
+                        form.lstKeyword.Add(form.dgvLeads.Columns[i].HeaderText);
                     }
 
-                    form.ea.AddColumns(form.eb);
+                    form.importFilters.AddColumns(form.lstKeyword);
                     return;
                 }
 
@@ -889,12 +889,12 @@ namespace BrideTor
                         columnsCreated = true;
                         if (!loadLastSearch)
                         {
-                            binder.tblNew.Columns.Add(form.CFAA1.strNewEmailCol, typeof(string));
-                            binder.tblNew.Columns.Add(form.CFAA1.strNewPhoneCol, typeof(string));
+                            binder.tblNew.Columns.Add(form.settings.strNewEmailCol, typeof(string));
+                            binder.tblNew.Columns.Add(form.settings.strNewPhoneCol, typeof(string));
                         }
 
-                        form.B20AA = 0;
-                        form.C20A1 = 1;
+                        form.currentButtonX = 0;
+                        form.currentButtonY = 1;
                         if (header)
                         {
                             // Header names become column names and items in BD0AA. A repeated
@@ -904,7 +904,7 @@ namespace BrideTor
                             {
                                 columnCount++;
                                 binder.tblNew.Columns.Add(name, typeof(string));
-                                form.BD0AA.Items.Add(new ListViewItem(name));
+                                form.lvDgvColumns.Items.Add(new ListViewItem(name));
                             }
 
                             // Skips adding the header line as a data row.
@@ -917,7 +917,7 @@ namespace BrideTor
                         {
                             columnCount++;
                             binder.tblNew.Columns.Add("Column " + n, typeof(string));
-                            form.BD0AA.Items.Add(new ListViewItem("Column " + n));
+                            form.lvDgvColumns.Items.Add(new ListViewItem("Column " + n));
                         }
                     }
 
@@ -953,17 +953,17 @@ namespace BrideTor
 
                 // Invoke runs Bind on the thread that owns ef and waits for it, so the table swap
                 // is safe while Load runs on another thread.
-                form.ef.Invoke(new MethodInvoker(binder.Bind));
-                form.ea.RemoveColumns();
-                form.eb.Clear();
+                form.dgvLeads.Invoke(new MethodInvoker(binder.Bind));
+                form.importFilters.RemoveColumns();
+                form.lstKeyword.Clear();
                 // Lists ef's header texts in eb after the swap, so ea is rebuilt from the columns
                 // ef now shows.
-                for (var i = 0; i < form.ef.ColumnCount; i++)
+                for (var i = 0; i < form.dgvLeads.ColumnCount; i++)
                 {
-                    form.eb.Add(form.ef.Columns[i].HeaderText);
+                    form.lstKeyword.Add(form.dgvLeads.Columns[i].HeaderText);
                 }
 
-                form.ea.AddColumns(form.eb);
+                form.importFilters.AddColumns(form.lstKeyword);
                 Cursor.Current = Cursors.Default;
             }
 
@@ -978,10 +978,10 @@ namespace BrideTor
                 /// </summary>
                 public void Bind()
                 {
-                    this.loader.form.ef.DataSource = null;
-                    this.loader.form.dy.Clear();
-                    this.loader.form.dy = this.tblNew;
-                    this.loader.form.ef.DataSource = this.loader.form.dy;
+                    this.loader.form.dgvLeads.DataSource = null;
+                    this.loader.form.dataTable.Clear();
+                    this.loader.form.dataTable = this.tblNew;
+                    this.loader.form.dgvLeads.DataSource = this.loader.form.dataTable;
                 }
             }
         }

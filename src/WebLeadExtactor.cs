@@ -47,52 +47,52 @@ namespace BrideTor
         /// window.
         /// </summary>
         private static WebLeadExtactor instance;
-        private IWebCrawler webCrawler;
-        private static int sharedCount;
+        private IWebCrawler crawler;
+        private static int dg;
         private Thread workerThread;
         private Thread checkThread;
-        private int intValue1;
+        private int g_numb_result;
         private int windowHandle;
-        private List<string> stringList1;
-        private List<string> stringList2;
+        private List<string> badcontact;
+        private List<string> badmailservs;
         /// <summary>
         /// Created and started by RunCheckThread and stopped when its loop ends, so it times one
         /// whole polling run.
         /// </summary>
         private Stopwatch checkWatch;
-        private bool flag1;
-        private bool flag2;
-        private bool flag3;
-        private bool flag4;
-        private int intValue2;
+        private bool blnCrawling;
+        private bool blnCondSearchStop;
+        private bool bUserStop;
+        private bool bPause;
+        private int iComplete;
         private ConcurrentQueue<Tuple<int, string, string>> tupleQueue;
         /// <summary>
         /// The COM object created in RegisterDll; every later processor call depends on it, which
         /// is why the constructor calls RegisterDll before anything else.
         /// </summary>
         private Crawler processor;
-        private int intValue3;
-        private bool flag5;
+        private int intMinLenPhone;
+        private bool BA0AA;
         private string workerProc;
-        private List<string> stringList3;
-        private List<string> stringList4;
-        private bool flag6;
+        private List<string> emailMustHave;
+        private List<string> objList_Types_PageOnlyHaving;
+        private bool pageCrawlCompleted = true;
         private static ConcurrentQueue<PageToCrawl> pageQueue;
-        private string textValue1;
+        private string previousPageUrl;
 
         //Brushes
         private readonly SolidBrush rowHeaderBrush;
 
         private StreamWriter writer1;
         private StreamWriter writer2;
-        private bool flag7;
-        private int intValue4;
-        private int intValue5;
-        private static bool staticFlag1;
-        private static bool staticFlag2;
-        private List<string> stringList5;
-        private List<string> stringList6;
-        private bool flag8;
+        private bool isfirstDataLoad;
+        private int intMaxLenPhone;
+        private int intPhoneFilterMatchSide;
+        private static bool bSearchComplete;
+        private static bool bCrawlStop;
+        private List<string> objList_Types_dotSymbol;
+        private List<string> objList_Types_atratemarkSymbol;
+        private bool df;
         /// <summary>
         /// Read from the processor as GridPropertyA in RegisterDll and handed back to it as
         /// GridProptery in the constructor.
@@ -102,14 +102,14 @@ namespace BrideTor
         private int connValue;
         private int nConnValue;
         private int startValue;
-        private bool flag9;
-        private bool flag10;
-        private bool flag11;
-        private bool flag12;
-        private bool flag13;
-        private bool flag14;
-        private int intValue6;
-        private int intValue7;
+        private bool captchaEncountered;
+        private bool dx;
+        private bool stopCrawling;
+        private bool stopCrawlingByUser;
+        private bool readyForNav;
+        private bool bExistingStop;
+        private int currentButtonX;
+        private int currentButtonY;
 
         private IContainer components;
         private DataGridView dgvLeads;
@@ -120,27 +120,27 @@ namespace BrideTor
         private int initResult;
         private Panel pnlEntry;
         private PictureBox pictureBox1;
-        private Label label1;
-        private Button button1;
-        private Button button2;
-        private Panel panel1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
-        private Label label5;
-        private TextBox textBox1;
-        private Label label6;
+        private Label eo;
+        private Button btnPause;
+        private Button btnStopCrawling;
+        private Panel pnlStatus;
+        private Label B40AA;
+        private Label lblUrlInQueue;
+        private Label lblComplete;
+        private Label er;
+        private TextBox txtCurrentLink;
+        private Label eq;
         private int gridPrinting;
-        private Label label7;
-        private Label label8;
+        private Label fk;
+        private Label el;
         private MenuStrip menuStrip1;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private ToolStripMenuItem toolStripMenuItem3;
-        private ToolStripMenuItem toolStripMenuItem4;
-        private ToolStripMenuItem toolStripMenuItem5;
-        private ToolStripMenuItem toolStripMenuItem6;
-        private ToolStripMenuItem toolStripMenuItem7;
+        private ToolStripMenuItem fe;
+        private ToolStripMenuItem ey;
+        private ToolStripMenuItem fb;
+        private ToolStripMenuItem fd;
+        private ToolStripMenuItem tsClearContLists;
+        private ToolStripMenuItem tsOptions;
+        private ToolStripMenuItem tsFeatureTile;
         private ToolStripMenuItem toolStripMenuItem8;
         private ToolStripMenuItem toolStripMenuItem9;
         private ToolStripSeparator toolStripSeparator1;
@@ -148,26 +148,26 @@ namespace BrideTor
         private ToolStripSeparator toolStripSeparator3;
         private BackgroundWorker backgroundWorker1;
         private ImageList imageList2;
-        private Label label9;
-        private Panel panel2;
+        private Label et;
+        private Panel pnlBtn;
         private Label label10;
         private Label label11;
         private Label label12;
         private Label label13;
         private Label label14;
-        private Panel panel3;
+        private Panel pnlWeb;
         private Label label15;
-        private Panel panel4;
+        private Panel pnlGrid;
         private Label label16;
-        private Panel panel5;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
+        private Panel gw;
+        private RadioButton rbPhrase;
+        private RadioButton rbAllwords;
         private RadioButton radioButton3;
-        private ComboBox comboBox1;
+        private ComboBox comboDepth;
         private Label label17;
-        private ComboBox comboBox2;
+        private ComboBox comboThread;
         private ListView lvFilters;
-        private Panel panel6;
+        private Panel infoPanel;
         private Label label18;
         private Label label19;
         private Label label20;
@@ -176,28 +176,28 @@ namespace BrideTor
         private Label label23;
         private Label label24;
         private ToolStrip toolStrip1;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton tsStartCrawling;
         private ToolStripSeparator toolStripSeparator4;
-        private ToolStripButton toolStripButton2;
+        private ToolStripButton tsImport;
         private ToolStripSeparator toolStripSeparator5;
-        private ToolStripButton toolStripButton3;
-        private ToolStripButton toolStripButton4;
+        private ToolStripButton tsExport;
+        private ToolStripButton tsFilteronlyUSContacts;
         private ToolStripSeparator toolStripSeparator6;
-        private ToolStripButton toolStripButton5;
+        private ToolStripButton tsClearContactsList;
         private ToolStripSeparator toolStripSeparator7;
-        private ToolStripButton toolStripButton6;
-        private ToolStripButton toolStripButton7;
+        private ToolStripButton tsClearHistory;
+        private ToolStripButton tsConfigCrawl;
         private ToolStripSeparator toolStripSeparator8;
         private ToolStripButton btnHelp;
-        private ToolStripButton toolStripButton8;
+        private ToolStripButton tsAbout;
         private ToolStripSeparator toolStripSeparator9;
         private ToolStripSeparator toolStripSeparator19;
-        private Panel panel7;
+        private Panel ek;
         private ToolStripSeparator toolStripSeparator10;
-        private CheckBox checkBox1;
+        private CheckBox chkSkipProcessedUrls;
         private Panel panel8;
         private Panel panel9;
-        private ToolStripButton toolStripButton9;
+        private ToolStripButton tsHelp;
         private ToolStripSeparator toolStripSeparator11;
         private Label label25;
         private Label label26;
@@ -211,7 +211,7 @@ namespace BrideTor
         private ToolStripMenuItem toolStripMenuItem13;
         private ToolStripSeparator toolStripSeparator14;
         private Panel panel10;
-        private Label label28;
+        private Label lblProcessingText;
         private Button button3;
         private Button pbImportLinkFile;
         private ToolStripMenuItem toolStripMenuItem14;
@@ -230,51 +230,71 @@ namespace BrideTor
         private ListView lvsearchColumns;
         private TextBox txtSearchTerm;
         private Label label34;
-        private RadioButton radioButton4;
+        private RadioButton rtLink;
         private ComboBox cbconLink;
         private Label label35;
-        private RadioButton radioButton5;
+        private RadioButton rtSearchEngine;
         private RadioButton radioButton6;
         private Label label36;
         private Panel panel12;
         private Label label37;
-        private TextBox textBox2;
+        private TextBox txtKeywordSearch;
+        private TableLayoutPanel tableLayoutPanel;
+        private GroupBox grpConfigDetail1;
+        private CheckBox fu;
+        private CheckBox fv;
+        private CheckBox fw;
 
         /// <summary>
         /// Loads its URL and phone filter lists at the end of the constructor, after all controls
         /// are set up.
         /// </summary>
-        private Settings conn = new Settings();
+        private Settings settings = new Settings();
         private PhoneFilters phoneFilters = new PhoneFilters();
-        private ConcurrentDictionary<string, object> dictionary1 = new ConcurrentDictionary<string, object>();
-        private ConcurrentDictionary<string, object> dictionary2 = new ConcurrentDictionary<string, object>();
+        private ConcurrentDictionary<string, object> htTele = new ConcurrentDictionary<string, object>();
+        private ConcurrentDictionary<string, object> set_domains = new ConcurrentDictionary<string, object>();
+        private int currentPageId = -1;
+        private int iEngine;
+        private int dh;
+        private int iRunning;
+        private int icurrentrowindex;
+        private int previousUrl;
+        private bool blnReCrawl;
+        private bool blnSetBrowser;
+        private bool blnContactSave;
+        private bool blnParseClient;
+        private bool blnProxyWarn;
+        private bool blnAvailableProx;
+        private bool blnAlertReturnContor;
+        private bool blnYahooMarkPrevCrawled;
+        private ConcurrentDictionary<string, object> dictNoContact = new ConcurrentDictionary<string, object>();
         private int conAtmpt = 8;
         private int conAtmpt2 = 12;
-        private List<string> stringList7 = new List<string>();
-        private List<string> stringList8 = new List<string>();
-        private List<string> stringList9 = new List<string>();
+        private List<string> RegEx = new List<string>();
+        private List<string> CountryCode = new List<string>();
+        private List<string> MobileCodes = new List<string>();
         /// <summary>
         /// Starts with one pattern: a lookbehind for "skype:" plus optional spaces, then the
         /// non-space run in the named group account, so "skype: jdoe" yields account "jdoe".
         /// </summary>
         private List<string> webRegexList = new List<string>();
-        private List<string> stringList10 = new List<string>();
-        private List<string> stringList11 = new List<string>();
-        private List<string> stringList12 = new List<string>();
-        private List<string> stringList13 = new List<string>();
-        private List<string> stringList14 = new List<string>();
+        private List<string> LandlineCodes = new List<string>();
+        private List<string> lstICQnumbers = new List<string>();
+        private List<string> lstGTalkEmailsTmp = new List<string>();
+        private List<string> skipUrlList = new List<string>();
+        private List<string> lstPhoneNumbers = new List<string>();
         private List<string> stringList15 = new List<string>();
         private List<string> stringList16 = new List<string>();
         private Object lockObject1 = new Object();
         private RegexUtilities regexUtilities = new RegexUtilities();
         private Object lockObject2 = new Object();
-        private int intValue8 = -1;
+        private int iDataColumnEmail = -1;
         private bool flag15 = true;
         private DataTable dataTable = new DataTable();
         public string sepTxt = "";
-        private int intValue9 = -1;
+        private int iDataColumnPhone = -1;
         private ImportFilters importFilters = new ImportFilters();
-        private List<string> stringList17 = new List<string>();
+        private List<string> lstKeyword = new List<string>();
         private readonly Object lockObject3 = new Object();
         /// <summary>
         /// Matches a whole string that holds at least ten digits with any non-digits between them:
@@ -307,7 +327,7 @@ namespace BrideTor
             txtSearchTerm.Text = "e.g email or contact";
             txtSearchTerm.Leave += Tb_Leave;
             txtSearchTerm.Enter += Tb_Enter;
-            checkBox1.Checked = true;
+            chkSkipProcessedUrls.Checked = true;
             ResizeRedraw = true;
 
             instance = this;
@@ -318,15 +338,15 @@ namespace BrideTor
             // find "10" and "1" with IndexOf on the item text.
             for (int i = 1; i < 101; i++)
             {
-                comboBox2.Items.Add(i.ToString());
-                comboBox1.Items.Add(i.ToString());
+                comboThread.Items.Add(i.ToString());
+                comboDepth.Items.Add(i.ToString());
             }
             gridPrinting = processor.GridPrinting;
 
             webRegexList.Add(@"(?<=skype:\s*)(?<account>[^\s]+)");
-            ApplyOptions(false);
-            comboBox2.SelectedIndex = comboBox2.Items.IndexOf("10");
-            comboBox1.SelectedIndex = comboBox1.Items.IndexOf("1");
+            AdjustCheckBoxMore(false);
+            comboThread.SelectedIndex = comboThread.Items.IndexOf("10");
+            comboDepth.SelectedIndex = comboDepth.Items.IndexOf("1");
 
             processor.GridProptery = gridProperty;
             importInfo = processor.GetImportInfo;
@@ -435,8 +455,8 @@ namespace BrideTor
             toolTip1.SetToolTip(pToggle, "Click to toggle data grid and browser.");
 
             toolTip1.SetToolTip(pbImportLinkFile, "Click to import LinkedIn Extractor exported data file (.CSV or Excel).");
-            conn.LoadUrlFitlers();
-            conn.LoadPhoneFitlers();
+            settings.LoadUrlFitlers();
+            settings.LoadPhoneFitlers();
 
             ToggleAllowUnsafeHeaderParsing(true);
             // F1 opens Help.chm through the Help class.
@@ -446,7 +466,7 @@ namespace BrideTor
             rowHeaderBrush = b;
             // The entry panel ends visible, although pnlEntry.Hide() was called earlier in this
             // constructor.
-            label28.Visible = false;
+            lblProcessingText.Visible = false;
             pnlEntry.Visible = true;
         }
 
@@ -523,7 +543,7 @@ namespace BrideTor
             var lines = File.ReadAllLines("se.ini");
             // Keeps only non-empty lines that contain "[" and pass IsFilterLine, so key=value
             // lines are skipped.
-            foreach (var Line in lines.Where(x => !string.IsNullOrEmpty(x)).Where(line => line.Contains("[")).Where(IsFilterLine))
+            foreach (var Line in lines.Where(x => !string.IsNullOrEmpty(x)).Where(line => line.Contains("[")).Where(StartsWithOpeningBracket).Where(HasClosingBracket))
             {
                 // Brackets become spaces and are trimmed, so "[Google International]" becomes the
                 // section name "Google International".
@@ -568,6 +588,15 @@ namespace BrideTor
                     li.Checked = true;
                 }
             }
+        }
+
+        /// <summary>
+        /// The data handed to processor.Initialize: the names of the search engines that
+        /// LoadFilters listed, separated by semicolons.
+        /// </summary>
+        private string GetInitData()
+        {
+            return string.Join(";", lvFilters.Items.Cast<ListViewItem>().Select(item => item.Text));
         }
 
         /// <summary>
@@ -690,9 +719,9 @@ namespace BrideTor
             checkWatch.Start();
             // Keeps going while RunCheckUrlCount(false) returns true, calling CheckInitializeState
             // on each pass, one second apart; the loop and the timing stop once it returns false.
-            while (RunCheckUrlCount(false))
+            while (GetProcess(false))
             {
-                CheckInitializeState();
+                CheckInternet();
                 Thread.Sleep(1000);
             }
             checkWatch.Stop();

@@ -12,7 +12,6 @@ using Abot.Crawler;
 using Abot.Poco;
 using Abot.Util;
 using HtmlAgilityPack;
-using BrideTor.Mils;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using System;
@@ -44,7 +43,7 @@ namespace BrideTor
         /// </summary>
         void FormWebLeadExtactor_Shown(Object sender, EventArgs e)
         {
-            { if (SavedMachineInfo()) { MessageBox.Show(this.Parent, "Your registration has been canceled due to refunding amount, changing computer or any reason. Your software copy will not work properly." + Environment.NewLine + "Please contact support@vendor.example with your purchase information.", "Registeraton Cancelled"); return; } }
+            { if (isRegister()) { MessageBox.Show(this.Parent, "Your registration has been canceled due to refunding amount, changing computer or any reason. Your software copy will not work properly." + Environment.NewLine + "Please contact support@vendor.example with your purchase information.", "Registeraton Cancelled"); return; } }
 
             // Resets the run flags before the internet and input checks, so they start clean even
             // when the run is refused below.
@@ -54,38 +53,38 @@ namespace BrideTor
             blnAvailableProx = false;
             blnAlertReturnContor = false;
 
-            if (m_utility.IsInternetAvailable() == false)
+            if (processor.IsInternetAvailable() == 0)
             {
                 MessageBox.Show("Internet connection is not available. Please check your internet connection.", "Internet Failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // Settings are loaded here, before any CFG value is read; every list built below comes
             // from these values.
-            CFG.LoadSettings();
+            settings.LoadSettings();
             var uriList = new List<Tuple<int, string>>();
             bool blnAppendExport = false;
-            intMinLenPhone = CFG.PhoneMinLen;
-            intMaxLenPhone = CFG.PhoneMaxLen;
+            intMinLenPhone = settings.PhoneMinLen;
+            intMaxLenPhone = settings.PhoneMaxLen;
 
             string keywordTmp = "";
 
             blnReCrawl = false; blnYahooMarkPrevCrawled = false;
             // With no imported rows, the method opens the import dialog and returns, so the user
             // has to start again after importing.
-            if (dgBaseUrls.Items.Count < 1)
+            if (lvDgvColumns.Items.Count < 1)
             {
                 MessageBox.Show("Please import LinkedIn Extractor exported data file then try again.");
-                btnbtnImport_Click(null, null);
+                Import_Click(null, null);
                 return;
             }
 
-            if (mainColumnsList.Items.Count < 1)
+            if (lvsearchColumns.Items.Count < 1)
             {
                 MessageBox.Show("Please select atleast one colum on the base search will be performed.");
                 return;
             }
 
-            if (lstConfigSelSearchEng.CheckedItems.Count == 0)
+            if (lvFilters.CheckedItems.Count == 0)
             {
                 MessageBox.Show("Please select one or more search engines from search engine list.");
                 return;
@@ -95,14 +94,14 @@ namespace BrideTor
             LoadKeywordList(ref uriList, ref keywordTmp);
             // A fresh queue for each run, and the row index is reset to -1, so nothing from a
             // previous run is consumed.
-            cqueue = new ConcurrentQueue<Tuple<int, string, string>>();
+            tupleQueue = new ConcurrentQueue<Tuple<int, string, string>>();
             icurrentrowindex = -1;
 
             // Re-reads the phone length limits and also takes the side setting used for phone
             // filter matching.
-            intMinLenPhone = CFG.PhoneMinLen;
-            intMaxLenPhone = CFG.PhoneMaxLen;
-            intPhoneFilterMatchSide = CFG.PhoneFilterMatchSide;
+            intMinLenPhone = settings.PhoneMinLen;
+            intMaxLenPhone = settings.PhoneMaxLen;
+            intPhoneFilterMatchSide = settings.PhoneFilterMatchSide;
 
             if (uriList.Count == 0)
             {
@@ -113,18 +112,18 @@ namespace BrideTor
             // Accepts any text with at least intMinLenPhone digits, whatever the separators. With
             // a minimum of 7, the pattern is ^\D*(?:\d\D*){7,}$, so "(555) 123-4567", which has
             // ten digits, matches, while "12-34" does not.
-            strIsPnMatch = @"^\D*(?:\d\D*){" + intMinLenPhone + @",}$";
+            phoneRegex = @"^\D*(?:\d\D*){" + intMinLenPhone + @",}$";
 
-            if (!pnlLeftSection.Visible)
+            if (!pnlStatus.Visible)
             {
-                pnlProcessDetail(true);
+                DisableTopTwoinfoPanel(true);
             }
 
-            if (CFG.OmitPhoneContainging != null)
+            if (settings.OmitPhoneContainging != null)
             {
                 // Tabs and line breaks become spaces, and splitting on the space makes each
                 // whitespace-separated token one lower-cased entry of badcontact.
-                string BoxText = Regex.Replace(CFG.OmitPhoneContainging, @"\t|\n|\r", " ");
+                string BoxText = Regex.Replace(settings.OmitPhoneContainging, @"\t|\n|\r", " ");
                 string[] strList = BoxText.Split(' ');
                 badcontact = new List<string>();
 
@@ -136,7 +135,7 @@ namespace BrideTor
 
             // One pattern per line. Spaces are kept here because they can be part of a regex,
             // unlike the code lists below, where a space also separates entries.
-            string text = Regex.Replace(CFG.RegExTxt, @"\t|\n|\r", "\r");
+            string text = Regex.Replace(settings.RegExTxt, @"\t|\n|\r", "\r");
 
             string[] strListTmp = text.Split('\r');
 
@@ -159,7 +158,7 @@ namespace BrideTor
 
             // Country codes may be separated by tabs, spaces or line breaks. Each non-blank token
             // is trimmed and added.
-            text = Regex.Replace(CFG.CountryCodes, @"\t| |\n|\r", "\r");
+            text = Regex.Replace(settings.CountryCodes, @"\t| |\n|\r", "\r");
             string[] strListCountrycodes = text.Split('\r');
 
             foreach (var value in strListCountrycodes.Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)))
@@ -172,7 +171,7 @@ namespace BrideTor
                 MobileCodes.Clear();
             }
 
-            text = Regex.Replace(CFG.MobileCodes, @"\t| |\n|\r", "\r");
+            text = Regex.Replace(settings.MobileCodes, @"\t| |\n|\r", "\r");
             string[] strListMobilecodes = text.Split('\r');
 
             foreach (var value in strListMobilecodes.Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)))
@@ -185,7 +184,7 @@ namespace BrideTor
                 LandlineCodes.Clear();
             }
 
-            text = Regex.Replace(CFG.LandlineCodes, @"\t| |\n|\r", "\r");
+            text = Regex.Replace(settings.LandlineCodes, @"\t| |\n|\r", "\r");
             string[] strListLandlinecodes = text.Split('\r');
 
             foreach (var value in strListLandlinecodes.Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)))
@@ -193,11 +192,11 @@ namespace BrideTor
                 LandlineCodes.Add(value.Trim());
             }
 
-            if (CFG.OmitEamilsContainging != null)
+            if (settings.OmitEamilsContainging != null)
             {
                 // The space is also a separator here, so each word of the omit-email setting
                 // becomes its own lower-cased entry of badmailservs.
-                string text2 = Regex.Replace(CFG.OmitEamilsContainging, @"\t|\n|\r| ", "\r");
+                string text2 = Regex.Replace(settings.OmitEamilsContainging, @"\t|\n|\r| ", "\r");
                 string[] strListOmitEmailContaining = text2.Split('\r');
                 badmailservs = new List<string>();
 
@@ -214,25 +213,25 @@ namespace BrideTor
             {
                 emailMustHave.Clear();                
             }
-            if (CFG.EmailMustHave != null)
+            if (settings.EmailMustHave != null)
             {
-                string text3 = Regex.Replace(CFG.EmailMustHave.ToLower(), @"\t|\n|\r", "\r");
+                string text3 = Regex.Replace(settings.EmailMustHave.ToLower(), @"\t|\n|\r", "\r");
                 string[] strListEmailMusthave = text3.Split('\r');
                 emailMustHave = strListEmailMusthave.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)).ToList();
             }
 
-            lstSocialmediaURLs.Clear();
+            webRegexList.Clear();
 
             List<string> listtmp;
             // listtmp is only another reference to the same list object, so Add through it fills
             // lstSocialmediaURLs itself.
-            listtmp = lstSocialmediaURLs;
+            listtmp = webRegexList;
 
             // The lookbehinds match "Skype", "Skype id" or "Skype name", case-insensitive,
             // followed by one or more characters from CFG.strSepSkype, which are placed inside a
             // character class. The match then runs over word characters and certain punctuation.
             // With ":" as the separator, "Skype: john.smith" yields "john.smith".
-            listtmp.Add(@"((?<=(?i)Skype\s*[" + CFG.strSepSkype + @"]+[-]?\s*)|(?<=(?i)Skype id\s*[" + CFG.strSepSkype + @"]+[-]?\s*)|(?<=(?i)Skype name\s*[" + CFG.strSepSkype + @"]+[-*]?\s*))([_,-.:]?\w*)+");
+            listtmp.Add(@"((?<=(?i)Skype\s*[" + settings.strSepSkype + @"]+[-]?\s*)|(?<=(?i)Skype id\s*[" + settings.strSepSkype + @"]+[-]?\s*)|(?<=(?i)Skype name\s*[" + settings.strSepSkype + @"]+[-*]?\s*))([_,-.:]?\w*)+");
 
             lstPhoneNumbers.Clear();
 
@@ -241,7 +240,7 @@ namespace BrideTor
             // The fax pattern goes into lstPhoneNumbers. After "Fax No", "Fax Number" or "fax"
             // plus a separator from CFG.strSepFax, it takes a digit or "+" and the following
             // digits, brackets, spaces and dashes. For example, "Fax: +1 (555) 123-4567".
-            listtmp.Add(@"((?<=(?i)Fax No[" + CFG.strSepFax + @"]+\s*)|(?<=(?i)Fax Number[" + CFG.strSepFax + @"]+\s*)|(?<=(?i)fax[" + CFG.strSepFax + @"]+\s*))([0-9+][0-9() -.]*)");
+            listtmp.Add(@"((?<=(?i)Fax No[" + settings.strSepFax + @"]+\s*)|(?<=(?i)Fax Number[" + settings.strSepFax + @"]+\s*)|(?<=(?i)fax[" + settings.strSepFax + @"]+\s*))([0-9+][0-9() -.]*)");
 
             lstGTalkEmailsTmp.Clear();
 
@@ -256,13 +255,13 @@ namespace BrideTor
 
             listtmp = lstICQnumbers;
 
-            listtmp.Add(@"((?<=(?i)QQ\s*[" + CFG.strSepICQ + @"]+\s*)|(?<=(?i)ICQ\s*[" + CFG.strSepICQ + @"]+\s*))(\d*)+");
+            listtmp.Add(@"((?<=(?i)QQ\s*[" + settings.strSepICQ + @"]+\s*)|(?<=(?i)ICQ\s*[" + settings.strSepICQ + @"]+\s*))(\d*)+");
 
 
             g_numb_result = 0;
             // Emptying log.txt is best effort. If the file is locked or missing, the error is
             // ignored and the run goes on.
-            if (CFG.ChkClearLogs)
+            if (settings.ChkClearLogs)
             {
                 try
                 {
@@ -277,9 +276,9 @@ namespace BrideTor
                 objList_Types_PageOnlyHaving.Clear();
             }
 
-            if (CFG.TextBoxParsePageonlyHaving != null)
+            if (settings.TextBoxParsePageonlyHaving != null)
             {
-                string txtbox = Regex.Replace(CFG.TextBoxParsePageonlyHaving.ToLower(), @"\t|\n|\r", "\r");
+                string txtbox = Regex.Replace(settings.TextBoxParsePageonlyHaving.ToLower(), @"\t|\n|\r", "\r");
                 string[] strListParsePageonlyhaving = txtbox.Split('\r');
 
                 var strList = from source in strListParsePageonlyhaving where !String.IsNullOrEmpty(source) && !String.IsNullOrWhiteSpace(source) select source.ToLower().Trim();
@@ -293,9 +292,9 @@ namespace BrideTor
             {
                 objList_Types_dotSymbol.Clear();
             }
-            if (CFG.TextDotSymbol != null)
+            if (settings.TextDotSymbol != null)
             {
-                string txtbox = Regex.Replace(CFG.TextDotSymbol.ToLower(), @"\t|\n|\r", "\r");
+                string txtbox = Regex.Replace(settings.TextDotSymbol.ToLower(), @"\t|\n|\r", "\r");
                 string[] strListdotSymbol = txtbox.Split('\r');
 
                 var strList = strListdotSymbol.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)).ToList();
@@ -306,9 +305,9 @@ namespace BrideTor
             {
                 objList_Types_atratemarkSymbol.Clear();
             }
-            if (CFG.TextAtRateOfSymbol != null)
+            if (settings.TextAtRateOfSymbol != null)
             {
-                string txtbox = Regex.Replace(CFG.TextAtRateOfSymbol.ToLower(), @"\t|\n|\r", "\r");
+                string txtbox = Regex.Replace(settings.TextAtRateOfSymbol.ToLower(), @"\t|\n|\r", "\r");
                 string[] strListAtRatesymbol = txtbox.Split('\r');
 
                 var strList = strListAtRatesymbol.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)).ToList();
@@ -319,9 +318,9 @@ namespace BrideTor
             // the skip-processed block hands it the history and before the worker threads start.
             blnCrawling = true;
             blnSetBrowser = true;
-            SetBrowserVersion();
+            SetWebBrowserFeatures(System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe");
             LoadKeywordforParsing();
-            process = CreateCrawlProcess(blnAppendExport);
+            crawler = BuildCrawler(blnAppendExport);
             blnCondSearchStop = false;
             int tab = 0;
 
@@ -336,17 +335,17 @@ namespace BrideTor
                     int intTmpKeyword;
                     intTmpKeyword = uriList[k].Item1;
 
-                    if (PreviousCrawledPages.ContainsKey(strPreviousCrawled))
+                    if (sharedItems.ContainsKey(strPreviousCrawled))
                     {
                         uriList.RemoveAt(k);
                     }
-                    else if (PreviousCrawledPages.ContainsKey(strPreviousCrawled.Replace("http://", "https://")))
+                    else if (sharedItems.ContainsKey(strPreviousCrawled.Replace("http://", "https://")))
                     {
                         uriList.RemoveAt(k);
                     }
                     else
                     {
-                        if (strPreviousCrawled.Contains("google.") && PreviousCrawledPages.ContainsKey(strPreviousCrawled.Replace("http://", "https://") + "&gws_rd=ssl"))
+                        if (strPreviousCrawled.Contains("google.") && sharedItems.ContainsKey(strPreviousCrawled.Replace("http://", "https://") + "&gws_rd=ssl"))
                         {
                             uriList.RemoveAt(k);
                         }
@@ -358,11 +357,11 @@ namespace BrideTor
                     // reset and the panel is hidden.
                     if (uriList.Count < 1)
                     {
-                        if (dequeueuris != null && dequeueuris.Count > 0)
+                        if (pageQueue != null && pageQueue.Count > 0)
                         {
                             PageToCrawl outvb = null;
 
-                            dequeueuris.TryDequeue(out outvb);
+                            pageQueue.TryDequeue(out outvb);
 
                             if (outvb == null)
                             {
@@ -380,9 +379,9 @@ namespace BrideTor
                             blnReCrawl = true;
                             blnCrawling = false;
                             blnSetBrowser = false;
-                            if (pnlLeftSection.Visible)
+                            if (pnlStatus.Visible)
                             {
-                                pnlProcessDetail(false);
+                                DisableTopTwoinfoPanel(false);
                             }
                             return;
                         }
@@ -396,62 +395,62 @@ namespace BrideTor
                 // after asking. Answering No discards the leftover queue.
                 if (previousUrl == tab)
                 {
-                    if (previousPageUrl != keywordTmp && dequeueuris != null && dequeueuris.Count > 0)
+                    if (previousPageUrl != keywordTmp && pageQueue != null && pageQueue.Count > 0)
                     {
-                        if (MessageBox.Show("In the last search there were " + dequeueuris.Count + " pages in the queque to crawl. Would you like to keep this list of pages instead of recrawling links again?", "Extractor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                        if (MessageBox.Show("In the last search there were " + pageQueue.Count + " pages in the queque to crawl. Would you like to keep this list of pages instead of recrawling links again?", "Extractor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         {
-                            dequeueuris = null;
+                            pageQueue = null;
                         }
                         previousPageUrl = keywordTmp;
                     }
                 }
-                else if (dequeueuris != null)
+                else if (pageQueue != null)
                 {
-                    if (MessageBox.Show("In the last search there were " + dequeueuris.Count + " pages in the queque to crawl. Would you like to keep this list of pages instead of recrawling links again?", "Extractor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    if (MessageBox.Show("In the last search there were " + pageQueue.Count + " pages in the queque to crawl. Would you like to keep this list of pages instead of recrawling links again?", "Extractor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
-                        dequeueuris = null;
+                        pageQueue = null;
                     }
                 }
 
                 // The leftover queue, which may be null after a No answer, and the crawled-page
                 // history go to the crawl process only when at least one of them has entries.
-                if ((dequeueuris != null && dequeueuris.Count > 0) || (PreviousCrawledPages != null && PreviousCrawledPages.Count > 0))
+                if ((pageQueue != null && pageQueue.Count > 0) || (sharedItems != null && sharedItems.Count > 0))
                 {
-                    process.PreviousCrawledPagesHistory(dequeueuris, PreviousCrawledPages);
+                    crawler.PreviousCrawledPagesHistory(pageQueue, sharedItems);
                 }
             }
             previousUrl = 0;
             // Half the configured thread count fill the crawl queue, with integer division. A
             // setting of 10 starts 5 threads and 3 starts 1. A setting of 0 or 1, or no selection,
             // which Convert.ToInt32 turns into 0, still starts one thread.
-            int numberofthreads = Convert.ToInt32(cboConfigMaxThreads.SelectedItem);
+            int numberofthreads = Convert.ToInt32(comboThread.SelectedItem);
             if (!blnAppendExport)
             {
-                numberofthreads = Convert.ToInt32(cboConfigMaxThreads.SelectedItem);
+                numberofthreads = Convert.ToInt32(comboThread.SelectedItem);
             }
 
             if (numberofthreads >= 2)
             {
                 for (int i = 0; i < numberofthreads / 2; i++)
                 {
-                    Thread thread = new Thread(this.Populatecrawlqueue);
+                    Thread thread = new Thread(this.TakeData);
                     thread.Start();
                 }
             }
             else
             {
-                Thread thread = new Thread(this.Populatecrawlqueue);
+                Thread thread = new Thread(this.TakeData);
                 thread.Start();
             }
             {
-                // Besides the queue fillers, one thread runs pagereader.ContactManager and another
-                // runs SearchEnginesCrawl. All of them share the fields set above.
-                thManageContacts = new Thread(pagereader.ContactManager);
+                // Besides the queue fillers, one thread runs RunCheckThread and another runs the
+                // crawl through CrawlTabWorker. All of them share the fields set above.
+                checkThread = new Thread(RunCheckThread);
             }
-            thManageContacts.Start();
+            checkThread.Start();
 
-            thSearchEngineCrawl = new Thread(SearchEnginesCrawl);
-            thSearchEngineCrawl.Start();
+            workerThread = new Thread(new CrawlTabWorker { state = new CrawlState { uriList = uriList, form = this }, tab = tab }.Run);
+            workerThread.Start();
 
 
             // The configuration controls are locked while the crawl runs. EnableAllControls(false)
@@ -489,11 +488,11 @@ namespace BrideTor
             {
                 // If the grid check does not return the expected total, the method returns without
                 // any message.
-                if (m_utility.CheckGridVals() != intTotalGridVales) {
+                if (processor.CheckGridVals() != gridProperty) {
                     return;
                 }
 
-                if (SavedMachineInfo())
+                if (isRegister())
                 {
                     MessageBox.Show(this.Parent, "Your registration has been canceled due to refunding amount or any reason. Your software copy will not work properly."  + Environment.NewLine + "Please contact support@vendor.example with your purchase information.", "Registeraton Cancelled");
                     return;
@@ -501,18 +500,18 @@ namespace BrideTor
 
                 // The grid counts as empty below two rows, which fits the Excel loop below: that
                 // loop stops one row short of Rows.Count.
-                if (dgKeywordcontacts.RowCount < 2)
+                if (dgvLeads.RowCount < 2)
                 {
                     MessageBox.Show("contact list is empty.");
                     return;
                 }
                 // If the stop button is still showing, it is hidden along with its picture, and
                 // clipboard copies of the grid no longer include header text.
-                if (btnStopProcess.Visible)
+                if (btnHelp.Visible)
                 {
-                    btnStopProcess.Visible = false;
-                    picStopProcess.Visible = false;
-                    dgKeywordcontacts.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+                    btnHelp.Visible = false;
+                    toolStripSeparator19.Visible = false;
+                    dgvLeads.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
                 }
 
                 sfd = new SaveFileDialog();
@@ -554,29 +553,29 @@ namespace BrideTor
                         Excelrange.NumberFormat = "@";
                         ws.Name = "Contact List";
                         i = 1;
-                        for (j = 0; j < dgKeywordcontacts.ColumnCount; j++)
+                        for (j = 0; j < dgvLeads.ColumnCount; j++)
                         {
                             // Excel indexes from 1. Headers go into row 1 and grid row l goes into
                             // row l + 2, so grid row 0 lands in Excel row 2.
-                            ws.Cells[1, i++] = dgKeywordcontacts.Columns[j].HeaderText;
+                            ws.Cells[1, i++] = dgvLeads.Columns[j].HeaderText;
                         }
                         k = 0;
-                        for (l = 0; l < dgKeywordcontacts.Rows.Count - 1; l++)
+                        for (l = 0; l < dgvLeads.Rows.Count - 1; l++)
                         {
                             i = 1;
-                            for (n = 0; n < dgKeywordcontacts.Columns.Count; n++)
+                            for (n = 0; n < dgvLeads.Columns.Count; n++)
                             {
 
                                 // Line breaks are removed so that each grid value stays on a
                                 // single line in its cell. Null cells become empty strings.
-                                ws.Cells[k + 2, i++] = dgKeywordcontacts.Rows[l].Cells[n].Value != null ? Regex.Replace(dgKeywordcontacts.Rows[l].Cells[n].Value.ToString(), @"\r\n|\n|\r|" + Environment.NewLine, "") : "";
+                                ws.Cells[k + 2, i++] = dgvLeads.Rows[l].Cells[n].Value != null ? Regex.Replace(dgvLeads.Rows[l].Cells[n].Value.ToString(), @"\r\n|\n|\r|" + Environment.NewLine, "") : "";
                             }
                             k++;
                         }
 
                         Excelrange = (Microsoft.Office.Interop.Excel.Range)ws.Rows[1];
                         Excelrange.Font.Bold = true;
-                        for (i = 0; i < dgKeywordcontacts.ColumnCount; i++)
+                        for (i = 0; i < dgvLeads.ColumnCount; i++)
                         {
                             // Turns column index i into a letter range by adding it to 'A'. i = 2
                             // gives "C:C". Each column is then set to width 20.
@@ -594,10 +593,10 @@ namespace BrideTor
                         wb.Saved = true;
                         wb.Close(0, Missing.Value, Missing.Value);
                         xl.Quit();
-                        releaseObject(xl);
-                        releaseObject(wb);
-                        releaseObject(ws);
-                        releaseObject(Excelrange);
+                        ReleaseObject(xl);
+                        ReleaseObject(wb);
+                        ReleaseObject(ws);
+                        ReleaseObject(Excelrange);
                     }
                     catch (Exception ex)
                     {
@@ -615,13 +614,13 @@ namespace BrideTor
                     // text in UTF-8, and an existing file is overwritten.
                     using (var sw = new StreamWriter(File.Open(sfd.FileName.Trim(), FileMode.Create), Encoding.UTF8))
                     {
-                        var rowsTotal = dgKeywordcontacts.Rows.Count;
+                        var rowsTotal = dgvLeads.Rows.Count;
 
                         var sb = new StringBuilder();
 
-                        for (j = 0; j < dgKeywordcontacts.Columns.Count; j++)
+                        for (j = 0; j < dgvLeads.Columns.Count; j++)
                         {
-                            sb.Append(j != dgKeywordcontacts.Columns.Count - 1 ? dgKeywordcontacts.Columns[j].HeaderText + ',' : dgKeywordcontacts.Columns[j].HeaderText);
+                            sb.Append(j != dgvLeads.Columns.Count - 1 ? dgvLeads.Columns[j].HeaderText + ',' : dgvLeads.Columns[j].HeaderText);
 
                         }
                         sb.AppendLine("");
@@ -629,13 +628,13 @@ namespace BrideTor
                         i = 0;
                         for (j = 0; j < rowsTotal; j++)
                         {
-                            for (k = 0; k < dgKeywordcontacts.Columns.Count; k++)
+                            for (k = 0; k < dgvLeads.Columns.Count; k++)
                             {
                                 // Values are not quoted, so commas inside a value become
                                 // semicolons to keep the columns aligned. "Acme, Inc" is written
                                 // as "Acme; Inc". Line breaks are removed as well.
-                                sb.Append(dgKeywordcontacts.Rows[j].Cells[k].Value != null ? Regex.Replace(dgKeywordcontacts.Rows[j].Cells[k].Value.ToString().Replace(',', ';'), @"\r\n|\n|\r|" + Environment.NewLine, "") : "");
-                                if (k < dgKeywordcontacts.Columns.Count - 1)
+                                sb.Append(dgvLeads.Rows[j].Cells[k].Value != null ? Regex.Replace(dgvLeads.Rows[j].Cells[k].Value.ToString().Replace(',', ';'), @"\r\n|\n|\r|" + Environment.NewLine, "") : "");
+                                if (k < dgvLeads.Columns.Count - 1)
                                 { sb.Append(","); }
                             }
 
@@ -660,18 +659,18 @@ namespace BrideTor
                 {
                     using (var sw = new StreamWriter(File.Open(sfd.FileName.Trim(), FileMode.Create), Encoding.UTF8))
                     {
-                        var rowsTotal = dgKeywordcontacts.Rows.Count;
+                        var rowsTotal = dgvLeads.Rows.Count;
 
                         var sb = new StringBuilder();
 
                         sb.Clear();
-                        for (j = 0; j < dgKeywordcontacts.Columns.Count; j++)
+                        for (j = 0; j < dgvLeads.Columns.Count; j++)
                         {
                             // PadLeft only pads values shorter than 16 characters: "Email" becomes
                             // eleven spaces plus "Email", and longer values stay whole. Columns
                             // are separated by two tabs.
-                            sb.Append(dgKeywordcontacts.Columns[j].HeaderText.PadLeft(16, ' '));
-                            if (j < dgKeywordcontacts.Columns.Count - 1)
+                            sb.Append(dgvLeads.Columns[j].HeaderText.PadLeft(16, ' '));
+                            if (j < dgvLeads.Columns.Count - 1)
                             {
                                 sb.Append("\t\t");
                             }
@@ -681,13 +680,13 @@ namespace BrideTor
                         i = 0;
                         for (j = 0; j < rowsTotal; j++)
                         {
-                            for (k = 0; k < dgKeywordcontacts.Columns.Count; k++)
+                            for (k = 0; k < dgvLeads.Columns.Count; k++)
                             {
                                 // Padding happens before line breaks are removed, so a value with
                                 // line breaks can end up shorter than 16 characters. A null cell
                                 // becomes 16 spaces, which keeps the columns in line.
-                                sb.Append(dgKeywordcontacts.Rows[j].Cells[k].Value != null ? Regex.Replace(dgKeywordcontacts.Rows[j].Cells[k].Value.ToString().PadLeft(16, ' '), @"\r\n|\n|\r|" + Environment.NewLine, "") : "".PadLeft(16,' '));
-                                if (k < dgKeywordcontacts.Columns.Count - 1)
+                                sb.Append(dgvLeads.Rows[j].Cells[k].Value != null ? Regex.Replace(dgvLeads.Rows[j].Cells[k].Value.ToString().PadLeft(16, ' '), @"\r\n|\n|\r|" + Environment.NewLine, "") : "".PadLeft(16,' '));
+                                if (k < dgvLeads.Columns.Count - 1)
                                 { sb.Append("\t\t"); }
                             }
 
@@ -729,12 +728,29 @@ namespace BrideTor
         }
 
         /// <summary>
+        /// Finds the grid columns that receive the contacts of a run: the columns headed with the
+        /// settings' e-mail and phone column names, or -1 when the grid has no such column.
+        /// </summary>
+        private void LoadKeywordforParsing()
+        {
+            iDataColumnEmail = -1;
+            iDataColumnPhone = -1;
+            foreach (DataGridViewColumn column in dgvLeads.Columns)
+            {
+                if (column.HeaderText == settings.strNewEmailCol)
+                    iDataColumnEmail = column.Index;
+                else if (column.HeaderText == settings.strNewPhoneCol)
+                    iDataColumnPhone = column.Index;
+            }
+        }
+
+        /// <summary>
         /// Turns automatic sorting of the contacts grid columns on or off. The default argument
         /// turns it off.
         /// </summary>
         void EnableDisablecontrols(bool booleantest = false)
         {
-            foreach (DataGridViewColumn column in dgKeywordcontacts.Columns)
+            foreach (DataGridViewColumn column in dgvLeads.Columns)
             {
                 column.SortMode = booleantest ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             }
@@ -755,7 +771,7 @@ namespace BrideTor
                     tsExport.Enabled = booltest;
                     tsFilteronlyUSContacts.Enabled = booltest;
                     tsConfigCrawl.Enabled = booltest;
-                    btnStopProcess.Enabled = booltest;
+                    btnHelp.Enabled = booltest;
                     tsClearContactsList.Enabled = booltest;
                     tsClearContLists.Enabled = booltest;
                     tsImport.Enabled = booltest;
@@ -765,7 +781,7 @@ namespace BrideTor
                     tsFeatureTile.Enabled = booltest;
                     tsOptions.Enabled = booltest;
                 });
-                dgKeywordcontacts.Invoke((MethodInvoker)delegate ()
+                dgvLeads.Invoke((MethodInvoker)delegate ()
                 {
                     EnableDisablecontrols(booltest);
                 });

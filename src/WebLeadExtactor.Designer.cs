@@ -1,0 +1,392 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BrideTor
+{
+    public partial class WebLeadExtactor
+    {
+        /// <summary>
+        /// The designer code of the main window: creates every control, lays them out from top to
+        /// bottom (menu, toolbar, entry panel, hint bar, status panel, then the grid and the browser
+        /// in the same place over the button bar) and wires the handlers of the other files.
+        /// </summary>
+        private void PrepareControls()
+        {
+            components = new Container();
+            menuStrip1 = new MenuStrip();
+            toolStripMenuItem8 = new ToolStripMenuItem("&File");
+            ey = new ToolStripMenuItem("&Export...", null, tsExport_Click);
+            toolStripMenuItem9 = new ToolStripMenuItem("&Tools");
+            tsClearContLists = new ToolStripMenuItem("Clear contacts list", null, ClearContacts_Click);
+            tsOptions = new ToolStripMenuItem("&Settings...", null, lbSettings_Click);
+            fb = new ToolStripMenuItem("&Proxy");
+            fe = new ToolStripMenuItem("Allow unsafe header parsing", null, proxyToolStripMenuItem_Click);
+            fd = new ToolStripMenuItem("&Register");
+            toolStripMenuItem10 = new ToolStripMenuItem("Activate...", null, Activate_Click);
+            toolStripMenuItem11 = new ToolStripMenuItem("&Help");
+            toolStripMenuItem12 = new ToolStripMenuItem("Help", null, Help_Click);
+            tsFeatureTile = new ToolStripMenuItem("Search help", null, SearchHelp_Click);
+            toolStripMenuItem13 = new ToolStripMenuItem("Contact us", null, ContactUs_Click);
+            toolStripMenuItem14 = new ToolStripMenuItem("Products");
+            toolStripSeparator1 = new ToolStripSeparator();
+            toolStripSeparator2 = new ToolStripSeparator();
+            toolStripSeparator3 = new ToolStripSeparator();
+            toolStrip1 = new ToolStrip();
+            tsStartCrawling = new ToolStripButton("Start", null, FormWebLeadExtactor_Shown);
+            toolStripSeparator4 = new ToolStripSeparator();
+            tsImport = new ToolStripButton("Import", null, Import_Click);
+            tsExport = new ToolStripButton("Export", null, tsExport_Click);
+            toolStripSeparator5 = new ToolStripSeparator();
+            tsFilteronlyUSContacts = new ToolStripButton("Apply filters", null, ApplyFilters_Click);
+            tsClearContactsList = new ToolStripButton("Clear contacts", null, ClearContacts_Click);
+            tsClearHistory = new ToolStripButton("Clear history", null, ClearHistory_Click);
+            toolStripSeparator6 = new ToolStripSeparator();
+            tsConfigCrawl = new ToolStripButton("Settings", null, btnOption_Click);
+            toolStripSeparator7 = new ToolStripSeparator();
+            tsAbout = new ToolStripButton("About", null, btnAbout_Click);
+            tsHelp = new ToolStripButton("Help", null, btnHelp_Click);
+            toolStripSeparator19 = new ToolStripSeparator();
+            btnHelp = new ToolStripButton("Register", null, Activate_Click);
+            backgroundWorker1 = new BackgroundWorker();
+            imageList1 = new ImageList(components);
+            imageList2 = new ImageList(components);
+            pnlEntry = new Panel();
+            tableLayoutPanel = new TableLayoutPanel();
+            panel8 = new Panel();
+            label10 = new Label();
+            lvFilters = new ListView();
+            panel9 = new Panel();
+            label11 = new Label();
+            lvDgvColumns = new ListView();
+            button4 = new Button();
+            button5 = new Button();
+            label12 = new Label();
+            lvsearchColumns = new ListView();
+            panel10 = new Panel();
+            label13 = new Label();
+            cbconLink = new ComboBox();
+            rbPhrase = new RadioButton();
+            rbAllwords = new RadioButton();
+            radioButton3 = new RadioButton();
+            label14 = new Label();
+            txtSearchTerm = new TextBox();
+            label15 = new Label();
+            txtKeywordSearch = new TextBox();
+            grpConfigDetail1 = new GroupBox();
+            rtLink = new RadioButton();
+            rtSearchEngine = new RadioButton();
+            radioButton6 = new RadioButton();
+            fu = new CheckBox();
+            fv = new CheckBox();
+            fw = new CheckBox();
+            gw = new Panel();
+            label16 = new Label();
+            comboDepth = new ComboBox();
+            label17 = new Label();
+            comboThread = new ComboBox();
+            chkSkipProcessedUrls = new CheckBox();
+            infoPanel = new Panel();
+            ek = new Panel();
+            et = new Label();
+            pnlStatus = new Panel();
+            label18 = new Label();
+            txtCurrentLink = new TextBox();
+            btnPause = new Button();
+            btnStopCrawling = new Button();
+            label19 = new Label();
+            lblUrlInQueue = new Label();
+            label20 = new Label();
+            fk = new Label();
+            label21 = new Label();
+            eo = new Label();
+            label22 = new Label();
+            lblComplete = new Label();
+            label23 = new Label();
+            B40AA = new Label();
+            el = new Label();
+            eq = new Label();
+            er = new Label();
+            pnlWeb = new Panel();
+            pnlGrid = new Panel();
+            dgvLeads = new DataGridView();
+            wbResult = new WebBrowser();
+            lblProcessingText = new Label();
+            pnlBtn = new Panel();
+            pbImportLinkFile = new Button();
+            pToggle = new Button();
+            ((ISupportInitialize)dgvLeads).BeginInit();
+            SuspendLayout();
+
+            // menuStrip1
+            ey.MouseEnter += saveasMenuItem_MouseEnter;
+            ey.MouseLeave += saveasMenuItem_MouseLeave;
+            toolStripMenuItem8.DropDownItems.Add("&Import...", null, Import_Click);
+            toolStripMenuItem8.DropDownItems.Add(ey);
+            toolStripMenuItem8.DropDownItems.Add("Load auto-save", null, LoadAutoSave_Click);
+            toolStripMenuItem8.DropDownItems.Add(toolStripSeparator1);
+            toolStripMenuItem8.DropDownItems.Add("View fetched links", null, ViewFetchedLinks_Click);
+            toolStripMenuItem8.DropDownItems.Add("View unprocessed links", null, ViewUnprocessedLinks_Click);
+            toolStripMenuItem8.DropDownItems.Add("View log", null, ViewLog_Click);
+            toolStripMenuItem8.DropDownItems.Add("Open temp folder", null, btnAdd_Click);
+            toolStripMenuItem8.DropDownItems.Add(toolStripSeparator2);
+            toolStripMenuItem8.DropDownItems.Add("E&xit", null, Exit_Click);
+            toolStripMenuItem9.DropDownItems.Add("Apply filters...", null, ApplyFilters_Click);
+            toolStripMenuItem9.DropDownItems.Add(tsClearContLists);
+            toolStripMenuItem9.DropDownItems.Add("Clear history", null, ClearHistory_Click);
+            toolStripMenuItem9.DropDownItems.Add(tsOptions);
+            fb.MouseEnter += proxyMenuItem_MouseEnter;
+            fb.MouseLeave += proxyMenuItem_MouseLeave;
+            fe.Checked = true;
+            fb.DropDownItems.Add(fe);
+            fd.MouseEnter += registerMenuItem_MouseEnter;
+            fd.MouseLeave += registerMenuItem_MouseLeave;
+            fd.DropDownItems.Add(toolStripMenuItem10);
+            toolStripMenuItem12.ShortcutKeys = Keys.F1;
+            toolStripMenuItem14.DropDownItems.Add("Call recording", null, SMSGadget_Click);
+            toolStripMenuItem14.DropDownItems.Add("Bulk SMS sender", null, phoneToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Web phone number extractor", null, webPhoneNumberExtractorToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Web e-mail extractor", null, webEmailExtractorToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Lead extractor", null, linkedInLeadExtractorToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Sales navigator extractor", null, linkedInSaleNavigatorExtractorToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Recruiter extractor", null, linkedInRecruiterExtractorToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Company extractor", null, linkedInCompanyExtractorToolStripMenuItem_Click);
+            toolStripMenuItem14.DropDownItems.Add("Vendor site", null, linkLabel1_LinkClicked);
+            toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem12);
+            toolStripMenuItem11.DropDownItems.Add(tsFeatureTile);
+            toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem13);
+            toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem14);
+            toolStripMenuItem11.DropDownItems.Add(toolStripSeparator3);
+            toolStripMenuItem11.DropDownItems.Add("&About", null, About_Click);
+            menuStrip1.Items.AddRange(new ToolStripItem[] { toolStripMenuItem8, toolStripMenuItem9, fb, fd, toolStripMenuItem11 });
+
+            // toolStrip1
+            toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
+            toolStrip1.Items.AddRange(new ToolStripItem[]
+            {
+                tsStartCrawling, toolStripSeparator4, tsImport, tsExport, toolStripSeparator5, tsFilteronlyUSContacts,
+                tsClearContactsList, tsClearHistory, toolStripSeparator6, tsConfigCrawl, toolStripSeparator7, tsAbout, tsHelp,
+                toolStripSeparator19, btnHelp
+            });
+
+            backgroundWorker1.DoWork += RegisterInterent;
+            backgroundWorker1.RunWorkerCompleted += RegisterInterent;
+            imageList1.ImageSize = new Size(16, 16);
+            imageList2.ImageSize = new Size(16, 16);
+
+            // Search engines
+            label10.Text = "Search engines";
+            label10.Dock = DockStyle.Top;
+            lvFilters.Dock = DockStyle.Fill;
+            lvFilters.Size = new Size(270, 190);
+            lvFilters.ItemChecked += ListViewCols_ItemChecked;
+            lvFilters.MouseClick += ListViewCols_MouseClick;
+            panel8.Dock = DockStyle.Fill;
+            panel8.Controls.Add(lvFilters);
+            panel8.Controls.Add(label10);
+
+            // Columns of the table and of the query
+            label11.Text = "Available columns";
+            label11.SetBounds(0, 0, 180, 16);
+            lvDgvColumns.SetBounds(0, 18, 180, 200);
+            button4.Text = ">";
+            button4.SetBounds(186, 80, 36, 26);
+            button4.Click += btnIncludeColumn_Click;
+            button5.Text = "<";
+            button5.SetBounds(186, 114, 36, 26);
+            button5.Click += btnRemoveColumn_Click;
+            label12.Text = "Columns in the query, in order";
+            label12.SetBounds(228, 0, 190, 16);
+            lvsearchColumns.SetBounds(228, 18, 180, 200);
+            panel9.Dock = DockStyle.Fill;
+            panel9.Controls.AddRange(new Control[] { label11, lvDgvColumns, button4, button5, label12, lvsearchColumns });
+
+            // Query options
+            label13.Text = "Connector:";
+            label13.SetBounds(0, 4, 70, 16);
+            cbconLink.SetBounds(74, 0, 80, 21);
+            cbconLink.SelectedIndexChanged += cmbSeparate_SelectedIndexChanged;
+            cbconLink.TextChanged += cmbSeparate_TextChanged;
+            rbPhrase.Text = "Phrase";
+            rbPhrase.Checked = true;
+            rbPhrase.SetBounds(0, 28, 80, 20);
+            rbPhrase.CheckedChanged += rbPhrase_CheckedChanged;
+            rbAllwords.Text = "All words";
+            rbAllwords.SetBounds(84, 28, 90, 20);
+            rbAllwords.CheckedChanged += rbPhrase_CheckedChanged;
+            radioButton3.Text = "None";
+            radioButton3.SetBounds(178, 28, 80, 20);
+            label14.Text = "Prefix:";
+            label14.SetBounds(0, 58, 70, 16);
+            txtSearchTerm.SetBounds(74, 55, 220, 20);
+            txtSearchTerm.TextChanged += txtSeparate_TextChanged;
+            label15.Text = "Preview of the first queries:";
+            label15.SetBounds(0, 82, 250, 16);
+            txtKeywordSearch.Multiline = true;
+            txtKeywordSearch.ReadOnly = true;
+            txtKeywordSearch.ScrollBars = ScrollBars.Both;
+            txtKeywordSearch.WordWrap = false;
+            txtKeywordSearch.SetBounds(0, 100, 294, 118);
+            panel10.Dock = DockStyle.Fill;
+            panel10.Controls.AddRange(new Control[] { label13, cbconLink, rbPhrase, rbAllwords, radioButton3, label14, txtSearchTerm, label15, txtKeywordSearch });
+
+            // Crawl options
+            rtLink.Text = "Crawl the rows' links";
+            rtLink.SetBounds(10, 18, 230, 20);
+            rtSearchEngine.Text = "Search engine pages only";
+            rtSearchEngine.SetBounds(10, 38, 230, 20);
+            radioButton6.Text = "Search engines and their results";
+            radioButton6.Checked = true;
+            radioButton6.SetBounds(10, 58, 230, 20);
+            fu.SetBounds(10, 80, 230, 18);
+            fv.SetBounds(10, 98, 230, 18);
+            fw.SetBounds(10, 116, 230, 18);
+            label16.Text = "Crawl depth:";
+            label16.SetBounds(0, 4, 90, 16);
+            comboDepth.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboDepth.SetBounds(96, 0, 60, 21);
+            comboDepth.SelectedIndexChanged += CbThreadLevelSelectedIndexChanged;
+            label17.Text = "Threads:";
+            label17.SetBounds(0, 32, 90, 16);
+            comboThread.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboThread.SetBounds(96, 28, 60, 21);
+            chkSkipProcessedUrls.Text = "Skip pages already crawled";
+            chkSkipProcessedUrls.SetBounds(0, 56, 230, 20);
+            gw.SetBounds(10, 146, 240, 80);
+            gw.Controls.AddRange(new Control[] { label16, comboDepth, label17, comboThread, chkSkipProcessedUrls });
+            grpConfigDetail1.Text = "Crawl";
+            grpConfigDetail1.Dock = DockStyle.Fill;
+            grpConfigDetail1.Controls.AddRange(new Control[] { rtLink, rtSearchEngine, radioButton6, fu, fv, fw, gw });
+
+            // tableLayoutPanel, inside the entry panel
+            tableLayoutPanel.ColumnCount = 4;
+            tableLayoutPanel.RowCount = 1;
+            tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 250F));
+            tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 400F));
+            tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 300F));
+            tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            tableLayoutPanel.Controls.Add(panel8, 0, 0);
+            tableLayoutPanel.Controls.Add(panel9, 1, 0);
+            tableLayoutPanel.Controls.Add(panel10, 2, 0);
+            tableLayoutPanel.Controls.Add(grpConfigDetail1, 3, 0);
+            tableLayoutPanel.Dock = DockStyle.Fill;
+            tableLayoutPanel.Height = 240;
+            pnlEntry.Dock = DockStyle.Top;
+            pnlEntry.Height = 240;
+            pnlEntry.Controls.Add(tableLayoutPanel);
+
+            // Hint bar
+            et.Text = "Import a table, move the columns that make each query to the right-hand list, check the search engines, then press Start.";
+            et.Dock = DockStyle.Fill;
+            et.TextAlign = ContentAlignment.MiddleLeft;
+            ek.Dock = DockStyle.Fill;
+            ek.Controls.Add(et);
+            infoPanel.Dock = DockStyle.Top;
+            infoPanel.Height = 24;
+            infoPanel.Controls.Add(ek);
+
+            // Status panel, shown while a crawl runs
+            label18.Text = "Current link:";
+            label18.SetBounds(4, 5, 80, 16);
+            txtCurrentLink.ReadOnly = true;
+            txtCurrentLink.SetBounds(88, 2, 600, 20);
+            btnPause.Text = "    Pause";
+            btnPause.Image = Properties.Resources.pause;
+            btnPause.ImageAlign = ContentAlignment.MiddleLeft;
+            btnPause.SetBounds(700, 1, 90, 22);
+            btnPause.Click += btnPause_Click;
+            btnStopCrawling.Text = "Stop";
+            btnStopCrawling.SetBounds(796, 1, 70, 22);
+            btnStopCrawling.Click += btnStop_Click;
+            SetStatus(label19, "Links in queue:", lblUrlInQueue, "0", 4);
+            SetStatus(label20, "Pages to parse:", fk, "0", 164);
+            SetStatus(label21, "Pages processed:", eo, "0", 324);
+            SetStatus(label22, "Contacts:", lblComplete, "0", 484);
+            SetStatus(label23, "Domains:", B40AA, "0", 644);
+            el.Text = "Time Elapse: 00:00:00";
+            el.SetBounds(804, 27, 150, 16);
+            eq.Text = "Internet connected";
+            eq.ForeColor = Color.DarkGreen;
+            eq.SetBounds(960, 27, 160, 16);
+            er.Text = "Internet connection lost";
+            er.ForeColor = Color.Red;
+            er.Visible = false;
+            er.SetBounds(960, 27, 160, 16);
+            pnlStatus.Dock = DockStyle.Top;
+            pnlStatus.Height = 46;
+            pnlStatus.Controls.AddRange(new Control[]
+            {
+                label18, txtCurrentLink, btnPause, btnStopCrawling, label19, lblUrlInQueue, label20, fk, label21, eo, label22,
+                lblComplete, label23, B40AA, el, eq, er
+            });
+
+            // The grid and the browser share one place; pToggle swaps them.
+            dgvLeads.Dock = DockStyle.Fill;
+            dgvLeads.RowHeadersWidth = 60;
+            dgvLeads.RowPostPaint += Results_RowPostPaint;
+            dgvLeads.CellDoubleClick += dataGridView1_CellDoubleClick;
+            dgvLeads.CellContentClick += dataGridView1_CellContentClick;
+            wbResult.Dock = DockStyle.Fill;
+            wbResult.DocumentCompleted += webBrowser1_DocumentCompleted;
+            wbResult.Navigated += webBrowser1_Navigated;
+            lblProcessingText.AutoSize = true;
+            lblProcessingText.Font = new Font(Font.FontFamily, 11F, FontStyle.Bold);
+            lblProcessingText.BackColor = Color.LightYellow;
+            lblProcessingText.BorderStyle = BorderStyle.FixedSingle;
+            lblProcessingText.Padding = new Padding(8);
+            lblProcessingText.Text = "Please Wait...";
+            pnlGrid.Dock = DockStyle.Fill;
+            pnlGrid.Controls.Add(lblProcessingText);
+            pnlGrid.Controls.Add(dgvLeads);
+            pnlGrid.Controls.Add(wbResult);
+            pnlWeb.Dock = DockStyle.Fill;
+            pnlWeb.Controls.Add(pnlGrid);
+
+            // Button bar
+            pbImportLinkFile.Text = "Import file...";
+            pbImportLinkFile.SetBounds(4, 4, 110, 26);
+            pbImportLinkFile.Click += Import_Click;
+            pToggle.BackgroundImage = Properties.Resources.internet_explorer;
+            pToggle.BackgroundImageLayout = ImageLayout.Center;
+            pToggle.SetBounds(120, 4, 30, 26);
+            pToggle.Click += btnVisitClick;
+            pnlBtn.Dock = DockStyle.Bottom;
+            pnlBtn.Height = 34;
+            pnlBtn.Controls.Add(pbImportLinkFile);
+            pnlBtn.Controls.Add(pToggle);
+
+            // WebLeadExtactor
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(1260, 760);
+            MinimumSize = new Size(1000, 600);
+            Text = "Lead Extractor";
+            MainMenuStrip = menuStrip1;
+            Controls.Add(pnlWeb);
+            Controls.Add(pnlBtn);
+            Controls.Add(pnlStatus);
+            Controls.Add(infoPanel);
+            Controls.Add(pnlEntry);
+            Controls.Add(toolStrip1);
+            Controls.Add(menuStrip1);
+            Load += LeadExtactor_Load;
+            FormClosing += LeadExtactor_FormClosing;
+            Resize += LeadExtactor_Resize;
+            ((ISupportInitialize)dgvLeads).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        /// <summary>
+        /// Places one caption and its counter on the second line of the status panel.
+        /// </summary>
+        private static void SetStatus(Label caption, string text, Label counter, string value, int left)
+        {
+            caption.Text = text;
+            caption.SetBounds(left, 27, 105, 16);
+            counter.Text = value;
+            counter.SetBounds(left + 106, 27, 50, 16);
+        }
+    }
+}
