@@ -1,0 +1,32 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BrideTor.Tests
+{
+    [Collection("window")]
+    public class StartTests
+    {
+        /// <summary>Job 1: the window opens unregistered with the engines of se.ini listed.</summary>
+        [Fact]
+        public void StartShowsEnginesAndRegisterButton()
+        {
+            using (var host = new FormHost())
+            {
+                var engines = host.Get<ListView>("lvFilters");
+                var names = engines.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                Assert.Contains("Google International", names);
+                Assert.Contains("Bing", names);
+                var google = engines.Items.Cast<ListViewItem>().First(i => i.Text == "Google International");
+                Assert.True(google.Checked);
+                Assert.False(engines.Items.Cast<ListViewItem>().First(i => i.Text == "Bing").Checked);
+                Assert.StartsWith("https://www.google.com/search?q=%search%", google.SubItems[2].Text);
+                bool registerVisible = false;
+                host.Do(() => registerVisible = host.Get<ToolStripButton>("btnHelp").Visible);
+                Assert.True(registerVisible);
+                Assert.Equal(0, host.Get<DataGridView>("dgvLeads").ColumnCount);
+                Assert.Empty(host.TakeMessages());
+            }
+        }
+    }
+}
