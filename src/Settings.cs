@@ -655,13 +655,13 @@ namespace BrideTor{
 			GetPrivateProfileString("AdvanceSettings","EmailAdditionalCol","NewEmail",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			st=Encoding.Default.GetString(byt);
 			if(st.Trim().Length>0)
-				strNewEmailCol=txtEmailAdditionalCol.Text=st;
+				strNewEmailCol=txtEmailAdditionalCol.Text=st.TrimEnd('\0');
 
 			byt=new byte[10000];
 			GetPrivateProfileString("AdvanceSettings","AdditionalPhoneCol","NewPhone",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			st=Encoding.Default.GetString(byt);
 			if(st.Trim().Length>0)
-				strNewPhoneCol=txtAdditionalPhoneCol.Text=st;
+				strNewPhoneCol=txtAdditionalPhoneCol.Text=st.TrimEnd('\0');
 			LoadDates();
 		}
 		public long MaxPagesPerSearch;

@@ -31,7 +31,7 @@ namespace BrideTor
       bool flag = true;
       try
       {
-        while (GetProcess(false) || flag)
+        while (GetProcess(false) || flag || tupleQueue.Any())
         {
           flag = GetQue(-1, "", "", ref tuple, false);
           if (flag)

@@ -74,7 +74,7 @@ namespace BrideTor
             txtSearchTerm = new TextBox();
             label15 = new Label();
             txtKeywordSearch = new TextBox();
-            grpConfigDetail1 = new GroupBox();
+            var grpCrawl = new GroupBox();
             rtLink = new RadioButton();
             rtSearchEngine = new RadioButton();
             radioButton6 = new RadioButton();
@@ -255,9 +255,9 @@ namespace BrideTor
             chkSkipProcessedUrls.SetBounds(0, 56, 230, 20);
             gw.SetBounds(10, 146, 240, 80);
             gw.Controls.AddRange(new Control[] { label16, comboDepth, label17, comboThread, chkSkipProcessedUrls });
-            grpConfigDetail1.Text = "Crawl";
-            grpConfigDetail1.Dock = DockStyle.Fill;
-            grpConfigDetail1.Controls.AddRange(new Control[] { rtLink, rtSearchEngine, radioButton6, fu, fv, fw, gw });
+            grpCrawl.Text = "Crawl";
+            grpCrawl.Dock = DockStyle.Fill;
+            grpCrawl.Controls.AddRange(new Control[] { rtLink, rtSearchEngine, radioButton6, fu, fv, fw, gw });
 
             // tableLayoutPanel, inside the entry panel
             tableLayoutPanel.ColumnCount = 4;
@@ -270,7 +270,7 @@ namespace BrideTor
             tableLayoutPanel.Controls.Add(panel8, 0, 0);
             tableLayoutPanel.Controls.Add(panel9, 1, 0);
             tableLayoutPanel.Controls.Add(panel10, 2, 0);
-            tableLayoutPanel.Controls.Add(grpConfigDetail1, 3, 0);
+            tableLayoutPanel.Controls.Add(grpCrawl, 3, 0);
             tableLayoutPanel.Dock = DockStyle.Fill;
             tableLayoutPanel.Height = 240;
             pnlEntry.Dock = DockStyle.Top;

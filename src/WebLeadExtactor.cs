@@ -240,7 +240,6 @@ namespace BrideTor
         private Label label37;
         private TextBox txtKeywordSearch;
         private TableLayoutPanel tableLayoutPanel;
-        private GroupBox grpConfigDetail1;
         private CheckBox fu;
         private CheckBox fv;
         private CheckBox fw;

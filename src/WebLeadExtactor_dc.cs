@@ -456,7 +456,7 @@ namespace BrideTor
             // The configuration controls are locked while the crawl runs. EnableAllControls(false)
             // also disables the toolbar and grid sorting, but it leaves the stop-crawling button
             // enabled.
-            foreach (Control item in grpConfigDetail1.Controls)
+            foreach (Control item in tableLayoutPanel.Controls)
             {
                 item.Enabled = false;
             }
