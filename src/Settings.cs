@@ -655,13 +655,13 @@ namespace BrideTor{
 			GetPrivateProfileString("AdvanceSettings","EmailAdditionalCol","NewEmail",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			if(st.Trim().Length>0)
-				strNewEmailCol=txtEmailAdditionalCol.Text=st.TrimEnd('\0');
+				strNewEmailCol=txtEmailAdditionalCol.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("AdvanceSettings","AdditionalPhoneCol","NewPhone",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			if(st.Trim().Length>0)
-				strNewPhoneCol=txtAdditionalPhoneCol.Text=st.TrimEnd('\0');
+				strNewPhoneCol=txtAdditionalPhoneCol.Text=st;
 			LoadDates();
 		}
 		public long MaxPagesPerSearch;
