@@ -355,7 +355,7 @@ namespace BrideTor
             {
                 System.Threading.Thread.Sleep(100);
                 Application.DoEvents(); //stops webbroser from getting hung
-                if (stopCrawling || stopCrawlingByUser) return;
+                if (stopCrawling || bUserStop) return;
             }
 
             // All three flags are reset before the delay and the navigation, so the
@@ -377,7 +377,7 @@ namespace BrideTor
         /// <summary>
         /// Sleeps for GetRandomDelay milliseconds in 10 ms steps and pumps messages between steps.
         /// A delay of 2500 therefore takes 250 steps. Only stopCrawling ends the wait early;
-        /// stopCrawlingByUser does not.
+        /// bUserStop does not.
         /// </summary>
         private void isSearchCompleted()
         {

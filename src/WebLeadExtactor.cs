@@ -105,7 +105,6 @@ namespace BrideTor
         private bool captchaEncountered;
         private bool dx;
         private bool stopCrawling;
-        private bool stopCrawlingByUser;
         private bool readyForNav;
         private bool bExistingStop;
         private int currentButtonX;

@@ -322,6 +322,8 @@ namespace BrideTor
             LoadKeywordforParsing();
             crawler = BuildCrawler(blnAppendExport);
             blnCondSearchStop = false;
+            bUserStop = false;
+            bSearchComplete = false;
             int tab = 0;
 
             if (chkSkipProcessedUrls.Checked)

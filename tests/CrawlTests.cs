@@ -2,6 +2,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,10 +14,13 @@ namespace BrideTor.Tests
     {
         /// <summary>
         /// Imports a table, puts Company in the query, checks one engine served here (its section
-        /// name contains "Bing"), and presses Start: the engine page leads to each company's site.
+        /// name contains "Bing") and sets the Settings boxes that Start reads: no delays, then the
+        /// given extra values.
         /// </summary>
-        private static void Prepare(FormHost host, LocalSite site, TempDir dir, string csv)
+        private static void Prepare(FormHost host, LocalSite site, TempDir dir, string csv, params string[] boxes)
         {
+            host.Reply = text => text.Contains("Internet Explorer") ? DialogResult.No : DialogResult.Yes;
+            host.Click("ClearHistory_Click");
             var file = dir.File("leads.csv", csv);
             var loaderType = typeof(WebLeadExtactor).GetNestedType("FileLoader", System.Reflection.BindingFlags.NonPublic);
             var loader = Activator.CreateInstance(loaderType);
@@ -23,6 +28,8 @@ namespace BrideTor.Tests
             loaderType.GetField("fileName").SetValue(loader, file);
             loaderType.GetField("header").SetValue(loader, true);
             loaderType.GetMethod("Load").Invoke(loader, null);
+            if (site.Search == null)
+                site.Search = q => "<a href='" + site.Site("/" + q.Trim('"').ToLower()) + "'>" + q + "</a> <a href='/search?q=next'>more</a>";
             host.Do(() =>
             {
                 var columns = host.Get<ListView>("lvDgvColumns");
@@ -33,10 +40,33 @@ namespace BrideTor.Tests
                 local.SubItems.Add("International");
                 local.SubItems.Add(site.EngineUrl);
                 local.Checked = true;
+                var settings = host.Get<Settings>("settings");
+                var values = new[] { "textBoxDelay", "0", "txtSearchEngineMinDelay", "0", "txtSearchEngineMaxDelay", "0" }.Concat(boxes).ToArray();
+                for (int i = 0; i < values.Length; i += 2)
+                    ((Control)FormHost.Read(settings, values[i])).Text = values[i + 1];
             });
             host.Click("btnIncludeColumn_Click");
+            host.TakeMessages();
         }
 
+        private static void Start(FormHost host)
+        {
+            host.Click("FormWebLeadExtactor_Shown");
+            Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 120));
+            Assert.True(FormHost.WaitFor(() => host.Get<ConcurrentQueue<Tuple<int, string, string>>>("tupleQueue").IsEmpty, 30));
+            Thread.Sleep(1500);
+        }
+
+        private static void Company(LocalSite site)
+        {
+            site.Pages["/acme"] = "Call +44 20 7946 0958 or write to info@acme.test. <a href='/acme/team'>team</a>";
+            site.Pages["/acme/team"] = "Sales: sales@acme.test <a href='/acme/deep'>deep</a> <a href='/acme/skipme'>x</a>"
+                + " <a href='http://127.0.0.1:" + site.Port + "/outside'>out</a>";
+            site.Pages["/globex"] = "Phone: 0049 30 1234567, mail hello@globex.test";
+            site.Pages["/initech"] = "Nothing here but 12-05-2019.";
+        }
+
+        /// <summary>Job 4: each row's query leads to its site, whose contacts land in that row only.</summary>
         [Fact]
         public void StartPutsEachSitesContactsIntoItsRow()
         {
@@ -44,16 +74,9 @@ namespace BrideTor.Tests
             using (var site = new LocalSite())
             using (var host = new FormHost())
             {
-                site.Search = q => "<a href='" + site.Site("/" + q.Trim('"').ToLower()) + "'>" + q + "</a> <a href='/search?q=next'>more</a>";
-                site.Pages["/acme"] = "Call +44 20 7946 0958 or write to info@acme.test. <a href='/acme/team'>team</a>";
-                site.Pages["/acme/team"] = "Sales: sales@acme.test";
-                site.Pages["/globex"] = "Phone: 0049 30 1234567, mail hello@globex.test";
-                site.Pages["/initech"] = "Nothing here but 12-05-2019.";
+                Company(site);
                 Prepare(host, site, dir, "Company,City\nAcme,Paris\nGlobex,Berlin\nInitech,Rome\n");
-                host.Click("FormWebLeadExtactor_Shown");
-                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 120));
-                Assert.True(FormHost.WaitFor(() => host.Get<ConcurrentQueue<Tuple<int, string, string>>>("tupleQueue").IsEmpty, 30));
-                System.Threading.Thread.Sleep(1500);
+                Start(host);
                 var table = host.Get<DataTable>("dataTable");
                 Assert.Equal("info@acme.test, sales@acme.test", table.Rows[0]["NewEmail"]);
                 Assert.Equal("+442079460958", table.Rows[0]["NewPhone"]);
@@ -62,7 +85,123 @@ namespace BrideTor.Tests
                 Assert.Equal("", table.Rows[2]["NewEmail"]);
                 Assert.Equal("", table.Rows[2]["NewPhone"]);
                 Assert.Equal(1, site.Count("/search?q=%22Acme%22"));
+                Assert.Equal("5", host.Get<Label>("lblComplete").Text);
+                host.Do(() =>
+                {
+                    Assert.True(host.Get<ToolStripButton>("tsStartCrawling").Enabled);
+                    Assert.True(host.Get<TableLayoutPanel>("tableLayoutPanel").Controls.Cast<Control>().All(c => c.Enabled));
+                    Assert.False(host.Get<Panel>("pnlStatus").Visible);
+                });
                 Assert.Empty(host.TakeMessages());
+            }
+        }
+
+        /// <summary>Depth, the skip list and the same-domain rule of the settings, then the engine page limit.</summary>
+        [Fact]
+        public void CrawlFollowsDepthSkipListDomainAndPageLimits()
+        {
+            using (var dir = new TempDir())
+            using (var site = new LocalSite())
+            {
+                Company(site);
+                using (var host = new FormHost())
+                {
+                    Prepare(host, site, dir, "Company,City\nAcme,Paris\n", "richSkipURLParsing", "SKIPME");
+                    Start(host);
+                }
+                Assert.Equal(1, site.Count("localhost/acme/team"));
+                Assert.Equal(0, site.Count("/acme/deep"));
+                Assert.Equal(0, site.Count("/acme/skipme"));
+                Assert.Equal(0, site.Count("/outside"));
+                PageLimit(site, dir);
+            }
+        }
+
+        private static void PageLimit(LocalSite site, TempDir dir)
+        {
+            using (var host = new FormHost())
+            {
+                Prepare(host, site, dir, "Company,City\nGlobex,Berlin\nInitech,Rome\nUmbrella,Oslo\n", "textBoxMaxSearchEnginePages", "1");
+                Start(host);
+                Assert.Equal(1, site.Requests.Count(r => r.StartsWith("127.0.0.1/search?q=%22") && !r.Contains("Acme")));
+            }
+        }
+
+        /// <summary>Job 6: a rerun with "skip processed" fetches nothing until the history is cleared.</summary>
+        [Fact]
+        public void RerunSkipsCrawledPagesUntilHistoryIsCleared()
+        {
+            using (var dir = new TempDir())
+            using (var site = new LocalSite())
+            using (var host = new FormHost())
+            {
+                Company(site);
+                Prepare(host, site, dir, "Company,City\nGlobex,Berlin\n");
+                host.Do(() => host.Get<RadioButton>("radioButton3").Checked = true);
+                Start(host);
+                var first = site.Total;
+                host.TakeMessages();
+                host.Click("FormWebLeadExtactor_Shown");
+                Assert.Contains(host.TakeMessages(), m => m.StartsWith("Already crawled and processed"));
+                Assert.Equal(first, site.Total);
+                host.Click("ClearHistory_Click");
+                Start(host);
+                Assert.Equal(2, site.Count("localhost/globex"));
+            }
+        }
+
+        /// <summary>Job 5: pause holds the crawl, resume lets it go on, stop asks and ends the run.</summary>
+        [Fact]
+        public void PauseResumeAndStop()
+        {
+            using (var dir = new TempDir())
+            using (var site = new LocalSite())
+            using (var host = new FormHost())
+            {
+                site.Delay = 300;
+                var rows = new StringBuilder("Company,City\n");
+                for (int i = 0; i < 12; i++) rows.Append("C" + i + ",X\n");
+                Prepare(host, site, dir, rows.ToString());
+                host.Do(() => host.Get<ComboBox>("comboThread").SelectedItem = "1");
+                host.Click("FormWebLeadExtactor_Shown");
+                Assert.True(FormHost.WaitFor(() => site.Total >= 2, 30));
+                host.Click("btnPause_Click");
+                Thread.Sleep(1000);
+                var paused = site.Total;
+                Thread.Sleep(2000);
+                Assert.Equal(paused, site.Total);
+                Assert.Equal("      Resume", host.Get<Button>("btnPause").Text);
+                host.Click("btnPause_Click");
+                Assert.True(FormHost.WaitFor(() => site.Total > paused, 20));
+                host.Click("btnStop_Click");
+                Assert.Contains(host.TakeMessages(), m => m.StartsWith("Are you sure to stop"));
+                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60));
+                Assert.True(FormHost.WaitFor(() => { bool on = false; host.Do(() => on = host.Get<ToolStripButton>("tsStartCrawling").Enabled && !host.Get<Label>("lblProcessingText").Visible); return on; }, 30));
+                Assert.True(site.Total < 24);
+            }
+        }
+
+        /// <summary>Job 11: past the free row limit the run stops with the program's message, and activation is refused.</summary>
+        [Fact]
+        public void FreeVersionStopsAtTheRowLimit()
+        {
+            using (var dir = new TempDir())
+            using (var site = new LocalSite())
+            using (var host = new FormHost())
+            {
+                var rows = new StringBuilder("Company,City\n");
+                for (int i = 0; i < 1001; i++) rows.Append("C" + i + ",X\n");
+                Prepare(host, site, dir, rows.ToString(), "txtSearchEngineMinDelay", "200", "txtSearchEngineMaxDelay", "300");
+                host.Click("FormWebLeadExtactor_Shown");
+                Assert.True(FormHost.WaitFor(() => host.Messages.Any(m => m.Contains("Please get registered")), 60));
+                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60));
+                Assert.True(site.Total < 50);
+                bool visible = false;
+                host.Do(() => visible = host.Get<ToolStripButton>("btnHelp").Visible);
+                Assert.True(visible);
+                host.Click("Activate_Click");
+                host.Do(() => visible = host.Get<ToolStripButton>("btnHelp").Visible);
+                Assert.True(visible);
             }
         }
     }

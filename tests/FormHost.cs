@@ -19,6 +19,8 @@ namespace BrideTor.Tests
         public readonly WebLeadExtactor Form;
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.Yes;
+        /// <summary>When set, answers each Yes/No message box from its text instead of Answer.</summary>
+        public Func<string, DialogResult> Reply;
         public Func<Form, bool> OnDialog;
         private readonly Thread ui;
         private readonly Thread watcher;
@@ -91,7 +93,8 @@ namespace BrideTor.Tests
             {
                 lock (Messages) Messages.Add((string)text.GetValue(dialog));
                 var buttons = (MessageBoxButtons)dialog.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                dialog.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK : Answer;
+                var message = (string)text.GetValue(dialog);
+                dialog.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK : Reply != null ? Reply(message) : Answer;
                 return;
             }
             lock (Messages) Messages.Add(dialog.GetType().Name);

@@ -17,6 +17,7 @@ namespace BrideTor.Tests
         public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
         public readonly List<string> Requests = new List<string>();
         public Func<string, string> Search;
+        public int Delay;
         private readonly HttpListener listener = new HttpListener();
 
         public LocalSite()
@@ -45,6 +46,7 @@ namespace BrideTor.Tests
                 string body;
                 var path = c.Request.Url.AbsolutePath;
                 lock (Requests) Requests.Add(c.Request.Url.Host + path + c.Request.Url.Query);
+                Thread.Sleep(Delay);
                 if (path == "/search" && Search != null)
                     body = Search(c.Request.QueryString["q"] ?? "");
                 else if (!Pages.TryGetValue(path, out body))
@@ -56,6 +58,8 @@ namespace BrideTor.Tests
                 catch (Exception) { }
             }
         }
+
+        public int Total { get { lock (Requests) return Requests.Count; } }
 
         public int Count(string pathAndQuery)
         {
