@@ -436,6 +436,8 @@ namespace BrideTor
             }
             isfirstDataLoad = true;
             workerThread.Abort();
+            // The aborted crawl thread may not have reached its own GetProcess(true).
+            GetProcess(true);
             pnlStatus.Invoke((MethodInvoker)(() => { pnlStatus.Hide(); }));
 
             iRunning = 0;

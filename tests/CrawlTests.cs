@@ -175,8 +175,8 @@ namespace BrideTor.Tests
                 Assert.True(FormHost.WaitFor(() => site.Total > paused, 20));
                 host.Click("btnStop_Click");
                 Assert.Contains(host.TakeMessages(), m => m.StartsWith("Are you sure to stop"));
-                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60));
-                Assert.True(FormHost.WaitFor(() => { bool on = false; host.Do(() => on = host.Get<ToolStripButton>("tsStartCrawling").Enabled && !host.Get<Label>("lblProcessingText").Visible); return on; }, 30));
+                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60), "still crawling");
+                Assert.True(FormHost.WaitFor(() => { bool on = false; host.Do(() => on = host.Get<ToolStripButton>("tsStartCrawling").Enabled && !host.Get<Label>("lblProcessingText").Visible); return on; }, 30), "controls");
                 Assert.True(site.Total < 24);
             }
         }
