@@ -96,6 +96,33 @@ namespace BrideTor.Tests
             }
         }
 
+        /// <summary>Start refuses with its message: no table (and opens Import), no query column, no engine.</summary>
+        [Fact]
+        public void StartRefusesWithoutTableColumnOrEngine()
+        {
+            using (var dir = new TempDir())
+            using (var site = new LocalSite())
+            using (var host = new FormHost())
+            {
+                host.Click("FormWebLeadExtactor_Shown");
+                var messages = host.TakeMessages();
+                Assert.StartsWith("Please import", messages[0]);
+                Assert.Equal("Import", messages[1]);
+                Prepare(host, site, dir, "Company,City\nAcme,Paris\n");
+                host.Click("btnRemoveColumn_Click");
+                host.Do(() => host.Get<ListView>("lvsearchColumns").Items[0].Selected = true);
+                host.Click("btnRemoveColumn_Click");
+                host.Click("FormWebLeadExtactor_Shown");
+                Assert.Equal(new[] { "Please select atleast one colum on the base search will be performed." }, host.TakeMessages());
+                host.Do(() => host.Get<ListView>("lvDgvColumns").Items.Cast<ListViewItem>().First(i => i.Text == "Company").Selected = true);
+                host.Click("btnIncludeColumn_Click");
+                host.Do(() => host.Get<ListView>("lvFilters").Items.Cast<ListViewItem>().Last().Checked = false);
+                host.Click("FormWebLeadExtactor_Shown");
+                Assert.Equal(new[] { "Please select one or more search engines from search engine list." }, host.TakeMessages());
+                Assert.Equal(0, site.Total);
+            }
+        }
+
         /// <summary>Depth, the skip list and the same-domain rule of the settings, then the engine page limit.</summary>
         [Fact]
         public void CrawlFollowsDepthSkipListDomainAndPageLimits()
