@@ -90,9 +90,11 @@ namespace BrideTor
             {
                 try
                 {
-                    // Throws when obj is not a COM object. The catch then reports the error in a
-                    // message box instead of passing the exception on.
-                    Marshal.ReleaseComObject(obj);
+                    // The Excel stand-in's objects are not COM objects and have nothing to release
+                    // (ReleaseComObject would throw on them). An error is reported in a message box
+                    // instead of being passed on.
+                    if (Marshal.IsComObject(obj))
+                        Marshal.ReleaseComObject(obj);
                     obj = null;
                 }
                 catch (Exception ex)
