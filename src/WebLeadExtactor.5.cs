@@ -260,8 +260,9 @@ namespace BrideTor
 					if (flag&&dgvLeads.RowCount>1)
 					{
 						// After a removal, both i and rowCount go down by one, so the row that
-						// moves up into index i is checked on the next pass.
-						dgvLeads.Rows.RemoveAt(i);
+						// moves up into index i is checked on the next pass. The row is deleted from
+						// the bound table: Mono's grid does not pass Rows.RemoveAt on to its source.
+						((System.Data.DataRowView)dgvLeads.Rows[i].DataBoundItem).Delete();
 						rowCount--;
 						i--;
 					}
