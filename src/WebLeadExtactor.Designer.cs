@@ -339,6 +339,10 @@ namespace BrideTor
             lblProcessingText.Text = "Please Wait...";
             pnlGrid.Dock = DockStyle.Fill;
             pnlGrid.Controls.Add(lblProcessingText);
+            // Mono runs Invoke on a control that has no handle yet on the calling thread, so the
+            // hidden label would get its handle (and message queue) on the import thread: it is
+            // given one on the window's thread.
+            pnlGrid.HandleCreated += delegate { IntPtr unused = lblProcessingText.Handle; };
             pnlGrid.Controls.Add(dgvLeads);
             pnlGrid.Controls.Add(wbResult);
             pnlWeb.Dock = DockStyle.Fill;
