@@ -73,7 +73,7 @@ namespace BrideTor.Tests
 
         static string[] Headers(FormHost h)
         {
-            return On(h, () => h.Get<DataGridView>("dgvLeads").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText.TrimEnd('\0')).ToArray());
+            return On(h, () => h.Get<DataGridView>("dgvLeads").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
         }
 
         static string[][] Rows(FormHost h)
@@ -119,7 +119,7 @@ namespace BrideTor.Tests
                 Assert.Equal(new[] { "", "", "Gamma", "", "" }, Rows(h)[2]);
                 Assert.Equal(new[] { "Company", "City", "Site" }, Items(h, "lvDgvColumns"));
                 var filters = h.Get<ImportFilters>("importFilters");
-                Assert.Equal(Headers(h), ((List<string>)Field(filters, "columnNames")).Select(n => n.TrimEnd('\0')));
+                Assert.Equal(Headers(h), ((List<string>)Field(filters, "columnNames")));
                 h.TakeMessages();
 
                 h.OnDialog = null;
@@ -159,7 +159,7 @@ namespace BrideTor.Tests
                 h.TakeMessages();
 
                 Export(h, Path.Combine(dir.Path, "out.csv"));
-                var csv = File.ReadAllLines(Path.Combine(dir.Path, "out.csv")).Select(l => l.Replace("\0", "")).ToArray();
+                var csv = File.ReadAllLines(Path.Combine(dir.Path, "out.csv")).ToArray();
                 Assert.Equal("NewEmail,NewPhone,Company,City,Site", csv[0]);
                 Assert.Equal(",,Acme; Inc,Paris,http://acme.example/a", csv[1]);
 
@@ -173,7 +173,7 @@ namespace BrideTor.Tests
                 var wb = new Excel.Application().Workbooks.Open(xlsx);
                 var ws = (Excel.Worksheet)wb.Sheets[1];
                 Assert.Equal("Contact List", ws.Name);
-                Func<int, string[]> row = r => ((Array)ws.get_Range("A" + r, "E" + r).Cells.Value).Cast<object>().Select(v => v == null ? null : v.ToString().Replace("\0", "")).ToArray();
+                Func<int, string[]> row = r => ((Array)ws.get_Range("A" + r, "E" + r).Cells.Value).Cast<object>().Select(v => v == null ? null : v.ToString()).ToArray();
                 Assert.Equal(new[] { "NewEmail", "NewPhone", "Company", "City", "Site" }, row(1));
                 Assert.Equal(new[] { null, null, "Acme, Inc", "Paris", "http://acme.example/a" }, row(2));
                 Assert.Equal(4, ws.Cells.SpecialCells(Excel.XlCellType.xlCellTypeLastCell).Row);
@@ -206,7 +206,7 @@ namespace BrideTor.Tests
                 // Empty cells are left out of a row read from Excel, so later values move left.
                 Assert.Equal(new[] { "", "", "Beta", "x", "" }, Rows(h)[1]);
                 Assert.Equal(new[] { "Company", "City", "Zip" }, Items(h, "lvDgvColumns"));
-                Assert.Equal(Headers(h), ((List<string>)Field(h.Get<ImportFilters>("importFilters"), "columnNames")).Select(n => n.TrimEnd('\0')));
+                Assert.Equal(Headers(h), ((List<string>)Field(h.Get<ImportFilters>("importFilters"), "columnNames")));
                 Assert.Equal(new[] { "Import" }, h.TakeMessages());
 
                 Import(h, dir.File("bad.xlsx", "not a workbook"), true);
