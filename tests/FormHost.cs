@@ -165,7 +165,12 @@ namespace BrideTor.Tests
 
         private static FieldInfo Find(Type type, string name)
         {
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            for (var t = type; t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+                if (f != null) return f;
+            }
+            throw new MissingFieldException(name);
         }
 
         public void Dispose()

@@ -16,16 +16,6 @@ namespace BrideTor.Tests
     {
         const string Csv = "Company,City,Site\nAcme,Paris,http://acme.example/a\nBeta, Co,Rome,y,extra\nGamma\n";
 
-        static object Field(object o, string name)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
         static void Invoke(object o, string method, params object[] args)
         {
             for (var t = o.GetType(); t != null; t = t.BaseType)
@@ -41,8 +31,8 @@ namespace BrideTor.Tests
         {
             h.OnDialog = d =>
             {
-                ((TextBox)Field(d, "txtFilePath")).Text = path;
-                ((CheckBox)Field(d, "chkHeaderRow")).Checked = header;
+                ((TextBox)FormHost.Read(d, "txtFilePath")).Text = path;
+                ((CheckBox)FormHost.Read(d, "chkHeaderRow")).Checked = header;
                 Invoke(d, "btnOK_Click", null, EventArgs.Empty);
                 return true;
             };
@@ -56,8 +46,8 @@ namespace BrideTor.Tests
         {
             h.OnDialog = d =>
             {
-                var dialog = Field(d, "owner");
-                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                var dialog = FormHost.Read(d, "owner");
+                ((ComboBox)FormHost.Read(dialog, "fileNameComboBox")).Text = path;
                 Invoke(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
                 return true;
             };
@@ -92,9 +82,9 @@ namespace BrideTor.Tests
         {
             h.OnDialog = d =>
             {
-                ((ComboBox)Field(d, "cmbColumn")).SelectedIndex = column;
-                ((ComboBox)Field(d, "cmbAction")).SelectedIndex = action;
-                ((TextBox)Field(d, "txtEntries")).Text = entries;
+                ((ComboBox)FormHost.Read(d, "cmbColumn")).SelectedIndex = column;
+                ((ComboBox)FormHost.Read(d, "cmbAction")).SelectedIndex = action;
+                ((TextBox)FormHost.Read(d, "txtEntries")).Text = entries;
                 Invoke(d, "btnOK_Click", null, EventArgs.Empty);
                 return true;
             };
@@ -119,7 +109,7 @@ namespace BrideTor.Tests
                 Assert.Equal(new[] { "", "", "Gamma", "", "" }, Rows(h)[2]);
                 Assert.Equal(new[] { "Company", "City", "Site" }, Items(h, "lvDgvColumns"));
                 var filters = h.Get<ImportFilters>("importFilters");
-                Assert.Equal(Headers(h), ((List<string>)Field(filters, "columnNames")));
+                Assert.Equal(Headers(h), ((List<string>)FormHost.Read(filters, "columnNames")));
                 h.TakeMessages();
 
                 h.OnDialog = null;
@@ -206,7 +196,7 @@ namespace BrideTor.Tests
                 // Empty cells are left out of a row read from Excel, so later values move left.
                 Assert.Equal(new[] { "", "", "Beta", "x", "" }, Rows(h)[1]);
                 Assert.Equal(new[] { "Company", "City", "Zip" }, Items(h, "lvDgvColumns"));
-                Assert.Equal(Headers(h), ((List<string>)Field(h.Get<ImportFilters>("importFilters"), "columnNames")));
+                Assert.Equal(Headers(h), ((List<string>)FormHost.Read(h.Get<ImportFilters>("importFilters"), "columnNames")));
                 Assert.Equal(new[] { "Import" }, h.TakeMessages());
 
                 Import(h, dir.File("bad.xlsx", "not a workbook"), true);
