@@ -475,8 +475,9 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// The grid is shown and bUserStop is set before any check, so both happen even if the user
-        /// cancels or the status panel is hidden.
+        /// The grid is shown and bUserStop is set before any check, so both happen even if the status
+        /// panel is hidden; a No answer sets bUserStop back to false. A paused crawl is resumed before
+        /// it is stopped.
         /// </summary>
         private void btnStop_Click(object sender, EventArgs e)
         {
@@ -493,7 +494,12 @@ namespace BrideTor
 
             if (MessageBox.Show("Are you sure to stop the Lead Extractor?", "LinkedIn Missing Data Extractor", MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
+                bUserStop = false;
                 return;
+            }
+            if (bPause)
+            {
+                btnPause_Click(sender, e);
             }
             lblProcessingText.Invoke((MethodInvoker)(() =>
             {

@@ -122,7 +122,6 @@ namespace BrideTor
             // menuStrip1
             ey.MouseEnter += saveasMenuItem_MouseEnter;
             ey.MouseLeave += saveasMenuItem_MouseLeave;
-            toolStripMenuItem8.DropDownItems.Add("&Import...", null, Import_Click);
             toolStripMenuItem8.DropDownItems.Add(ey);
             toolStripMenuItem8.DropDownItems.Add("Load auto-save", null, LoadAutoSave_Click);
             toolStripMenuItem8.DropDownItems.Add(toolStripSeparator1);
@@ -185,6 +184,7 @@ namespace BrideTor
             panel8.Dock = DockStyle.Fill;
             panel8.Controls.Add(lvFilters);
             panel8.Controls.Add(label10);
+            panel8.Controls.Add(pbImportLinkFile);
 
             // Columns of the table and of the query
             label11.Text = "Available columns";
@@ -348,17 +348,16 @@ namespace BrideTor
             pnlWeb.Dock = DockStyle.Fill;
             pnlWeb.Controls.Add(pnlGrid);
 
-            // Button bar
+            // Import button (under the search engines, so Start's lock reaches it) and button bar
             pbImportLinkFile.Text = "Import file...";
-            pbImportLinkFile.SetBounds(4, 4, 110, 26);
+            pbImportLinkFile.Dock = DockStyle.Bottom;
             pbImportLinkFile.Click += Import_Click;
             pToggle.BackgroundImage = Properties.Resources.internet_explorer;
             pToggle.BackgroundImageLayout = ImageLayout.Center;
-            pToggle.SetBounds(120, 4, 30, 26);
+            pToggle.SetBounds(4, 4, 30, 26);
             pToggle.Click += btnVisitClick;
             pnlBtn.Dock = DockStyle.Bottom;
             pnlBtn.Height = 34;
-            pnlBtn.Controls.Add(pbImportLinkFile);
             pnlBtn.Controls.Add(pToggle);
 
             // WebLeadExtactor

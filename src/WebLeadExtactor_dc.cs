@@ -324,16 +324,18 @@ namespace BrideTor
             blnCondSearchStop = false;
             bUserStop = false;
             bSearchComplete = false;
+            flag15 = true;
             int tab = 0;
 
             if (chkSkipProcessedUrls.Checked)
             {
                 // The loop walks backwards so that RemoveAt does not shift the entries still to be
-                // visited. A URL is dropped if the history holds it as it is, or with http changed
-                // to https, or, for Google URLs, in https form with "&gws_rd=ssl" added.
+                // visited. A URL is dropped if the history holds it in its escaped form (as
+                // Uri.AbsoluteUri, the form the history holds), or with http changed to https, or,
+                // for Google URLs, in https form with "&gws_rd=ssl" added.
                 for (int k = uriList.Count - 1; k >= 0; k--)
                 {
-                    string strPreviousCrawled = uriList[k].Item2;
+                    string strPreviousCrawled = new Uri(uriList[k].Item2).AbsoluteUri;
                     int intTmpKeyword;
                     intTmpKeyword = uriList[k].Item1;
 

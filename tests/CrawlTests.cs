@@ -78,7 +78,8 @@ namespace BrideTor.Tests
                 Prepare(host, site, dir, "Company,City\nAcme,Paris\nGlobex,Berlin\nInitech,Rome\n");
                 Start(host);
                 var table = host.Get<DataTable>("dataTable");
-                Assert.Equal("info@acme.test, sales@acme.test", table.Rows[0]["NewEmail"]);
+                // Two threads take the pages, so the two pages' addresses come in either order.
+                Assert.Equal(new[] { "info@acme.test", "sales@acme.test" }, ((string)table.Rows[0]["NewEmail"]).Split(new[] { ", " }, StringSplitOptions.None).OrderBy(m => m));
                 Assert.Equal("+442079460958", table.Rows[0]["NewPhone"]);
                 Assert.Equal("hello@globex.test", table.Rows[1]["NewEmail"]);
                 Assert.Equal("0049301234567", table.Rows[1]["NewPhone"]);
@@ -154,7 +155,7 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Job 6: a rerun with "skip processed" fetches nothing until the history is cleared.</summary>
+        /// <summary>Job 6: a rerun with "skip processed" (phrase queries) fetches nothing until the history is cleared.</summary>
         [Fact]
         public void RerunSkipsCrawledPagesUntilHistoryIsCleared()
         {
@@ -164,7 +165,6 @@ namespace BrideTor.Tests
             {
                 Company(site);
                 Prepare(host, site, dir, "Company,City\nGlobex,Berlin\n");
-                host.Do(() => host.Get<RadioButton>("radioButton3").Checked = true);
                 Start(host);
                 var first = site.Total;
                 host.TakeMessages();
@@ -177,7 +177,7 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Job 5: pause holds the crawl, resume lets it go on, stop asks and ends the run.</summary>
+        /// <summary>Job 5: pause holds the crawl, resume lets it go on; stop asks and ends even a paused run, and the button reads Pause again.</summary>
         [Fact]
         public void PauseResumeAndStop()
         {
@@ -200,15 +200,21 @@ namespace BrideTor.Tests
                 Assert.Equal("      Resume", host.Get<Button>("btnPause").Text);
                 host.Click("btnPause_Click");
                 Assert.True(FormHost.WaitFor(() => site.Total > paused, 20));
+                host.Click("btnPause_Click");
                 host.Click("btnStop_Click");
                 Assert.Contains(host.TakeMessages(), m => m.StartsWith("Are you sure to stop"));
-                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60), "still crawling");
-                Assert.True(FormHost.WaitFor(() => { bool on = false; host.Do(() => on = host.Get<ToolStripButton>("tsStartCrawling").Enabled && !host.Get<Label>("lblProcessingText").Visible); return on; }, 30), "controls");
+                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 20), "still crawling");
+                Assert.True(FormHost.WaitFor(() => { bool on = false; host.Do(() => on = host.Get<ToolStripButton>("tsStartCrawling").Enabled && !host.Get<Label>("lblProcessingText").Visible); return on; }, 20), "controls");
                 Assert.True(site.Total < 24);
+                Assert.Equal("    Pause", host.Get<Button>("btnPause").Text);
+                Assert.Empty(host.TakeMessages());
             }
         }
 
-        /// <summary>Job 11: past the free row limit the run stops with the program's message, and activation is refused.</summary>
+        /// <summary>
+        /// Job 11: past the free row limit the run stops with the program's message, also after a
+        /// Stop answered No and again on the next Start; activation is refused.
+        /// </summary>
         [Fact]
         public void FreeVersionStopsAtTheRowLimit()
         {
@@ -219,9 +225,18 @@ namespace BrideTor.Tests
                 var rows = new StringBuilder("Company,City\n");
                 for (int i = 0; i < 1001; i++) rows.Append("C" + i + ",X\n");
                 Prepare(host, site, dir, rows.ToString(), "txtSearchEngineMinDelay", "200", "txtSearchEngineMaxDelay", "300");
+                site.Delay = 1000;
+                host.Reply = text => text.StartsWith("Are you sure") ? DialogResult.No : DialogResult.Yes;
                 host.Click("FormWebLeadExtactor_Shown");
-                Assert.True(FormHost.WaitFor(() => host.Messages.Any(m => m.Contains("Please get registered")), 60));
-                Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60));
+                host.Click("btnStop_Click");
+                for (int run = 0; run < 2; run++)
+                {
+                    if (run == 1) host.Click("FormWebLeadExtactor_Shown");
+                    Assert.True(FormHost.WaitFor(() => host.Messages.Any(m => m.Contains("Please get registered")), 60), "no limit in run " + run);
+                    Assert.True(FormHost.WaitFor(() => { bool over = false; host.Do(() => over = !(bool)host.Call("GetProcess", false) && !host.Get<Label>("lblProcessingText").Visible); return over; }, 60));
+                    Thread.Sleep(1500);
+                    host.TakeMessages();
+                }
                 Assert.True(site.Total < 50);
                 bool visible = false;
                 host.Do(() => visible = host.Get<ToolStripButton>("btnHelp").Visible);

@@ -166,7 +166,7 @@ namespace Abot.Crawler
             if (pending != null)
                 foreach (PageToCrawl p in pending.ToArray())
                     if (p != null && p.Uri != null)
-                        Enqueue(p.Uri, p.rowId, 0, null, 0, false);
+                        Enqueue(p.Uri, p.rowId, p.Depth, p.RootHost, p.Kind, false);
         }
 
         public void AddURLInSearch(string url)
