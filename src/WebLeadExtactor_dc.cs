@@ -356,9 +356,8 @@ namespace BrideTor
                     }
 
                     // Once every URL is removed, one page is taken from the queue left by the last
-                    // run and added with the keyword index of the last URL checked, so the run
-                    // still has a seed. With no such queue, the run is refused, the flags are
-                    // reset and the panel is hidden.
+                    // run and added with its own row, so the run still has a seed. With no such
+                    // queue, the run is refused, the flags are reset and the panel is hidden.
                     if (uriList.Count < 1)
                     {
                         if (pageQueue != null && pageQueue.Count > 0)
@@ -373,7 +372,7 @@ namespace BrideTor
                             }
                             else
                             {
-                                uriList.Add(Tuple.Create(intTmpKeyword, outvb.Uri.AbsoluteUri));
+                                uriList.Add(Tuple.Create(outvb.rowId, outvb.Uri.AbsoluteUri));
                                 break;
                             }
                         }
