@@ -155,7 +155,10 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Job 6: a rerun with "skip processed" (phrase queries) fetches nothing until the history is cleared.</summary>
+        /// <summary>
+        /// Job 6: with "skip processed" (phrase queries) a rerun starts from the page the page limit
+        /// left, for that page's row; then it fetches nothing until the history is cleared.
+        /// </summary>
         [Fact]
         public void RerunSkipsCrawledPagesUntilHistoryIsCleared()
         {
@@ -164,8 +167,14 @@ namespace BrideTor.Tests
             using (var host = new FormHost())
             {
                 Company(site);
-                Prepare(host, site, dir, "Company,City\nGlobex,Berlin\n");
+                site.Search = q => q.Contains("Globex") ? "<a href='" + site.Site("/globex") + "'>Globex</a>" : "none";
+                Prepare(host, site, dir, "Company,City\nInitech,Rome\nGlobex,Berlin\n", "textBoxMaxPagesPerSearch", "2");
                 Start(host);
+                Assert.Equal(0, site.Count("localhost/globex"));
+                Start(host);
+                var table = host.Get<DataTable>("dataTable");
+                Assert.Equal("", table.Rows[0]["NewEmail"]);
+                Assert.Equal("hello@globex.test", table.Rows[1]["NewEmail"]);
                 var first = site.Total;
                 host.TakeMessages();
                 host.Click("FormWebLeadExtactor_Shown");
@@ -173,7 +182,7 @@ namespace BrideTor.Tests
                 Assert.Equal(first, site.Total);
                 host.Click("ClearHistory_Click");
                 Start(host);
-                Assert.Equal(2, site.Count("localhost/globex"));
+                Assert.Equal(2, site.Count("/search?q=%22Globex%22"));
             }
         }
 
