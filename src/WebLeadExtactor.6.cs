@@ -611,7 +611,7 @@ namespace BrideTor
                     currentButtonX = 0;
                     currentButtonY = 1;
 
-                    for (int k = 1; k <= oSheet.Columns.Count; k++)
+                    for (int k = 1; k <= oSheet.UsedRange.Columns.Count; k++)
                     {
                         totCols++;
                         tblNew.Columns.Add("Column " + k, typeof(string));

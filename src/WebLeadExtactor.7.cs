@@ -867,6 +867,7 @@ namespace BrideTor
                     separator = '\t';
                 }
 
+                form.ClearResults();
                 var lines = File.ReadLines(fileName);
                 binder.tblNew = new DataTable();
                 var columnCount = 0;

@@ -120,18 +120,22 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Tab-separated text without a header row: "Column n" names and the first line kept as data.</summary>
+        /// <summary>Tab-separated text without a header row, after a .csv: "Column n" names, the first line kept as data, the .csv's names gone from both lists.</summary>
         [Fact]
         public void ImportTxtWithoutHeader()
         {
             using (var dir = new TempDir())
             using (var h = new FormHost())
             {
+                Import(h, dir.File("a.csv", Csv), true);
+                Select(h, "lvDgvColumns", "Company");
+                h.Click("btnIncludeColumn_Click");
                 Import(h, dir.File("b.txt", "Acme, Inc\tParis\nBeta\tRome\n"), false);
                 Assert.Equal(new[] { "NewEmail", "NewPhone", "Column 1", "Column 2" }, Headers(h));
                 Assert.Equal(new[] { "", "", "Acme, Inc", "Paris" }, Rows(h)[0]);
                 Assert.Equal(2, Rows(h).Length);
                 Assert.Equal(new[] { "Column 1", "Column 2" }, Items(h, "lvDgvColumns"));
+                Assert.Empty(Items(h, "lvsearchColumns"));
             }
         }
 
@@ -175,7 +179,7 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>An .xlsx with a header row goes through StartLoad and ReadData; a file that is not a workbook gives ReadData's message.</summary>
+        /// <summary>An .xlsx with a header row goes through StartLoad and ReadData; a file that is not a workbook gives ReadData's message; without the header box, the sheet's used columns.</summary>
         [Fact]
         public void ImportWorkbookAndBadWorkbook()
         {
@@ -201,6 +205,10 @@ namespace BrideTor.Tests
 
                 Import(h, dir.File("bad.xlsx", "not a workbook"), true);
                 Assert.StartsWith("Your file is not in correct format.", h.TakeMessages()[1]);
+
+                // Without the header box, one "Column n" for each column the sheet uses.
+                Import(h, xlsx, false);
+                Assert.Equal(new[] { "NewEmail", "NewPhone", "Column 1", "Column 2", "Column 3" }, Headers(h));
             }
         }
 

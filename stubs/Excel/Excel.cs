@@ -74,6 +74,9 @@ namespace Microsoft.Office.Interop.Excel
         public Range Rows { get { return new Range(this, 1, 1, XLHelper.MaxRowNumber, XLHelper.MaxColumnNumber, RangeKind.Rows); } }
         public Range Columns { get { return new Range(this, 1, 1, XLHelper.MaxRowNumber, XLHelper.MaxColumnNumber, RangeKind.Columns); } }
 
+        /// <summary>The used cells, formatted empty cells included; A1 on an empty sheet.</summary>
+        public Range UsedRange { get { var r = X.RangeUsed(XLCellsUsedOptions.All); return get_Range(r == null ? "A1" : r.RangeAddress.ToStringRelative()); } }
+
         public Range get_Range(object Cell1, object Cell2 = null)
         {
             var r = Cell2 == null ? X.Range((string)Cell1) : X.Range((string)Cell1 + ":" + (string)Cell2);
@@ -122,6 +125,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Range Cells { get { return new Range(ws, r1, c1, r2, c2); } }
+        public Range Columns { get { return new Range(ws, r1, c1, r2, c2, RangeKind.Columns); } }
         public int Row { get { return r1; } }
 
         public int Count
