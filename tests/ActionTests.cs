@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,7 +22,7 @@ namespace BrideTor.Tests
             foreach (var name in AutoSaveFiles) File.Delete(TempFile(host, name));
         }
 
-        /// <summary>Job 12: registered, the grid, counters and fetched links are saved; a new start reloads them.</summary>
+        /// <summary>Job 12: registered, a run ended at its page limit saves the grid, counters, fetched and unprocessed links; a new start reloads them.</summary>
         [Fact]
         public void AutoSaveThenLoadAutoSaveRestoresGridCountersHistoryAndQueue()
         {
@@ -29,48 +30,49 @@ namespace BrideTor.Tests
             try
             {
                 using (var dir = new TempDir())
+                using (var site = new LocalSite())
                 {
-                    var csv = dir.File("people.csv", "Name,City\nAnn Lee,Leeds\nBob Roe,York\n");
+                    var companies = Enumerable.Range(0, 12).Select(i => "C" + i).ToArray();
+                    string[] left, fetched;
                     using (var host = new FormHost())
                     {
                         DeleteAutoSave(host);
-                        host.OnDialog = d =>
-                        {
-                            var imp = d as Import;
-                            if (imp == null) return false;
-                            imp.fileName = csv;
-                            imp.hasHeaderCol = true;
-                            imp.DialogResult = DialogResult.OK;
-                            return true;
-                        };
-                        host.Click("Import_Click");
-                        var grid = host.Get<DataGridView>("dgvLeads");
-                        Assert.True(FormHost.WaitFor(() => grid.ColumnCount == 4, 20));
-                        host.Do(() => host.Get<Label>("lblUrlInQueue").Text = "7");
-                        host.Call("SaveFetchedLink", "http://127.0.0.1/done.html");
-                        host.Call("StopThread"); // the end of a run: saves the grid, closes the files
-                        Assert.Contains("Bob Roe,York", File.ReadAllText(TempFile(host, "GridData.csv")));
-                        Assert.StartsWith("7;", File.ReadAllText(TempFile(host, "stats.dat")));
-                        File.WriteAllText(TempFile(host, "UnprocesssedLinks.dat"), "http://127.0.0.1/next.html\n");
+                        // The run stops at its page limit, with pages left waiting.
+                        CrawlTests.Prepare(host, site, dir, "Company,City\n" + string.Concat(companies.Select(c => c + ",X\n")), "textBoxMaxPagesPerSearch", "3");
+                        host.Click("FormWebLeadExtactor_Shown");
+                        Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60));
+                        Assert.True(FormHost.WaitFor(() => host.Get<ConcurrentQueue<System.Tuple<int, string, string>>>("tupleQueue").IsEmpty, 30));
+                        Thread.Sleep(1500);
+                        // The run's last pages reopen LinksProcessed.dat after its end closed it (TakeData), so close it again.
+                        host.Call("StopThread");
+                        left = host.Get<ConcurrentQueue<Abot.Poco.PageToCrawl>>("pageQueue").Select(p => p.Uri.AbsoluteUri).OrderBy(u => u).ToArray();
+                        Assert.NotEmpty(left);
+                        Assert.Contains("Page fetched http://127.0.0.1:" + site.Port + "/search?q=%22C0%22: 200", File.ReadAllText("log.txt")); // job 14: View log's file
+                        fetched = File.ReadAllLines(TempFile(host, "LinksProcessed.dat"));
+                        Assert.NotEmpty(fetched);
+                        Assert.Contains("C11,X", File.ReadAllText(TempFile(host, "GridData.csv")));
+                        Assert.Matches("^[0-9]+;", File.ReadAllText(TempFile(host, "stats.dat")));
                     }
                     using (var host = new FormHost())
                     {
                         try
                         {
+                            // Static, so the first window's are still here; a new process starts without them.
+                            host.Set("pageQueue", null);
+                            host.Set("sharedItems", new ConcurrentDictionary<string, object>());
                             var grid = host.Get<DataGridView>("dgvLeads");
                             host.Click("LoadAutoSave_Click");
                             // The queue is the last thing LoadAutoSaveData restores.
                             Assert.True(FormHost.WaitFor(() =>
                             {
                                 var q = host.Get<ConcurrentQueue<Abot.Poco.PageToCrawl>>("pageQueue");
-                                return q != null && q.Any(p => p.Uri.AbsoluteUri == "http://127.0.0.1/next.html");
+                                return q != null && q.Select(p => p.Uri.AbsoluteUri).OrderBy(u => u).SequenceEqual(left);
                             }, 20));
                             string[] names = null;
-                            host.Do(() => names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value).ToArray());
-                            Assert.Equal(new[] { "Ann Lee", "Bob Roe" }, names);
-                            Assert.True(host.Get<ConcurrentDictionary<string, object>>("sharedItems").ContainsKey("http://127.0.0.1/done.html"));
-                            var count = host.Get<ConcurrentQueue<Abot.Poco.PageToCrawl>>("pageQueue").Count.ToString();
-                            Assert.True(FormHost.WaitFor(() => host.Get<Label>("lblUrlInQueue").Text == count, 5));
+                            host.Do(() => names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Company"].Value).ToArray());
+                            Assert.Equal(companies, names);
+                            Assert.True(fetched.All(host.Get<ConcurrentDictionary<string, object>>("sharedItems").ContainsKey));
+                            Assert.True(FormHost.WaitFor(() => host.Get<Label>("lblUrlInQueue").Text == left.Length.ToString(), 5));
                         }
                         finally
                         {

@@ -17,7 +17,7 @@ namespace BrideTor.Tests
         /// name contains "Bing") and sets the Settings boxes that Start reads: no delays, then the
         /// given extra values.
         /// </summary>
-        private static void Prepare(FormHost host, LocalSite site, TempDir dir, string csv, params string[] boxes)
+        internal static void Prepare(FormHost host, LocalSite site, TempDir dir, string csv, params string[] boxes)
         {
             host.Reply = text => text.Contains("Internet Explorer") ? DialogResult.No : DialogResult.Yes;
             host.Click("ClearHistory_Click");

@@ -10,6 +10,7 @@ using System.Threading;
 using Abot.Core;
 using Abot.Poco;
 using Abot.Util;
+using log4net;
 
 namespace Abot.Crawler
 {
@@ -69,6 +70,7 @@ namespace Abot.Crawler
         private const string SearchEngineKey = "\u0001search-engine";
         private static readonly TimeSpan BrowserWait = TimeSpan.FromSeconds(120);
         private static readonly TimeSpan StopGrace = TimeSpan.FromSeconds(5);
+        private static readonly ILog log = LogManager.GetLogger(typeof(PoliteWebCrawler));
 
         private readonly CrawlConfiguration config;
         private readonly SynchronizationContext uiContext;
@@ -232,7 +234,7 @@ namespace Abot.Crawler
             }
             if (refusal != null)
             {
-                Raise(PageCrawlDisallowedAsync, new PageCrawlDisallowedArgs(page, refusal));
+                Refuse(page, refusal);
                 return false;
             }
             wake.Set();
@@ -291,6 +293,7 @@ namespace Abot.Crawler
                 running = true;
             }
             DateTime startedAt = DateTime.UtcNow;
+            log.Info("Crawl started " + uri);
             try
             {
                 if (uri != null)
@@ -330,7 +333,7 @@ namespace Abot.Crawler
                     else if (refusal != null)
                     {
                         if (refusal.Length > 0)
-                            Raise(PageCrawlDisallowedAsync, new PageCrawlDisallowedArgs(page, refusal));
+                            Refuse(page, refusal);
                     }
                     else
                     {
@@ -347,6 +350,13 @@ namespace Abot.Crawler
                 Raise(EErrorMsg, new ErrorMsg("Crawler error: " + ex.Message));
             }
             Finish();
+        }
+
+        /// <summary>Logs a refused page with its reason and raises PageCrawlDisallowedAsync.</summary>
+        private void Refuse(PageToCrawl page, string reason)
+        {
+            log.Debug("Page refused " + page.Uri.AbsoluteUri + ": " + reason);
+            Raise(PageCrawlDisallowedAsync, new PageCrawlDisallowedArgs(page, reason));
         }
 
         /// <summary>Ends the run: abort what is in flight, wait briefly for the workers, then report history, leftovers and completion.</summary>
@@ -376,10 +386,29 @@ namespace Abot.Crawler
                 waiting = new ConcurrentQueue<PageToCrawl>(queue);
                 leftInMemory = inFlight.ToList();
             }
+            log.Info("Crawl ended, " + waiting.Count + " pages waiting, " + leftInMemory.Count + " in flight");
+            if (config.IsSaveLinksEnabled)
+                SaveLinks(waiting.Concat(leftInMemory));
             Raise(ELinksHisotry, new PagesCrawlHistoryArgs(waiting));
             foreach (PageToCrawl p in leftInMemory)
                 Raise(MyBackupLinksOnStop, new MyBackupLinksOnStopArg(p));
             Raise(ESearchComplete, new SearchComplete());
+        }
+
+        /// <summary>Writes the pages left, one address a line, to UnprocesssedLinks.dat in the form's temp folder (its get_TempFile).</summary>
+        private static void SaveLinks(IEnumerable<PageToCrawl> pages)
+        {
+            try
+            {
+                string name = AppDomain.CurrentDomain.FriendlyName;
+                string folder = Path.Combine(Path.GetTempPath(), name.Substring(0, name.IndexOf('.')));
+                Directory.CreateDirectory(folder);
+                File.WriteAllLines(folder + @"\" + "UnprocesssedLinks.dat", pages.Select(p => p.Uri.AbsoluteUri));
+            }
+            catch (Exception ex)
+            {
+                log.Warn("Unprocessed links not saved: " + ex.Message);
+            }
         }
 
         /// <summary>One page on a worker thread. A page stopped before its completion is left in inFlight for MyBackupLinksOnStop.</summary>
@@ -556,6 +585,7 @@ namespace Abot.Crawler
                 }
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
+                    log.Info("Page fetched " + page.Uri.AbsoluteUri + ": " + (int)response.StatusCode + " " + response.StatusDescription);
                     finalUri = response.ResponseUri ?? page.Uri;
                     string type = (response.ContentType ?? "").Split(';')[0].Trim().ToLowerInvariant();
                     bool allowed = (config.DownloadableContentTypes ?? "").Split(',')
@@ -575,8 +605,9 @@ namespace Abot.Crawler
                         return reader.ReadToEnd();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.Warn("Page failed " + page.Uri.AbsoluteUri + ": " + ex.Message);
                 return "";
             }
         }
