@@ -435,6 +435,9 @@ namespace BrideTor
                 AutoSaveGrid();
             }
             isfirstDataLoad = true;
+            // A crawl that has finished ends its own thread with its end-of-run save, which the
+            // abort would cut off; only a crawl still running after this wait is aborted.
+            workerThread.Join(10000);
             workerThread.Abort();
             // The aborted crawl thread may not have reached its own GetProcess(true).
             GetProcess(true);

@@ -22,7 +22,7 @@ namespace BrideTor.Tests
             foreach (var name in AutoSaveFiles) File.Delete(TempFile(host, name));
         }
 
-        /// <summary>Job 12: registered, a run ended at its page limit saves the grid, counters, fetched and unprocessed links; a new start reloads them.</summary>
+        /// <summary>Job 12: registered, a stopped run saves the grid, counters, fetched and unprocessed links; a new start reloads them.</summary>
         [Fact]
         public void AutoSaveThenLoadAutoSaveRestoresGridCountersHistoryAndQueue()
         {
@@ -37,10 +37,14 @@ namespace BrideTor.Tests
                     using (var host = new FormHost())
                     {
                         DeleteAutoSave(host);
-                        // The run stops at its page limit, with pages left waiting.
-                        CrawlTests.Prepare(host, site, dir, "Company,City\n" + string.Concat(companies.Select(c => c + ",X\n")), "textBoxMaxPagesPerSearch", "3");
+                        // The run is stopped with pages left waiting.
+                        site.Delay = 300;
+                        CrawlTests.Prepare(host, site, dir, "Company,City\n" + string.Concat(companies.Select(c => c + ",X\n")));
+                        host.Do(() => host.Get<ComboBox>("comboThread").SelectedItem = "1");
                         host.Click("FormWebLeadExtactor_Shown");
-                        Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 60));
+                        Assert.True(FormHost.WaitFor(() => site.Total >= 3, 30));
+                        host.Click("btnStop_Click");
+                        Assert.True(FormHost.WaitFor(() => { bool over = false; host.Do(() => over = !(bool)host.Call("GetProcess", false) && !host.Get<Label>("lblProcessingText").Visible); return over; }, 60));
                         Assert.True(FormHost.WaitFor(() => host.Get<ConcurrentQueue<System.Tuple<int, string, string>>>("tupleQueue").IsEmpty, 30));
                         Thread.Sleep(1500);
                         // The run's last pages reopen LinksProcessed.dat after its end closed it (TakeData), so close it again.
