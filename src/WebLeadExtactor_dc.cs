@@ -336,8 +336,6 @@ namespace BrideTor
                 for (int k = uriList.Count - 1; k >= 0; k--)
                 {
                     string strPreviousCrawled = new Uri(uriList[k].Item2).AbsoluteUri;
-                    int intTmpKeyword;
-                    intTmpKeyword = uriList[k].Item1;
 
                     if (sharedItems.ContainsKey(strPreviousCrawled))
                     {

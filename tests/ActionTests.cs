@@ -1,7 +1,6 @@
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,9 +43,7 @@ namespace BrideTor.Tests
                         host.Click("FormWebLeadExtactor_Shown");
                         Assert.True(FormHost.WaitFor(() => site.Total >= 3, 30));
                         host.Click("btnStop_Click");
-                        Assert.True(FormHost.WaitFor(() => { bool over = false; host.Do(() => over = !(bool)host.Call("GetProcess", false) && !host.Get<Label>("lblProcessingText").Visible); return over; }, 60));
-                        Assert.True(FormHost.WaitFor(() => host.Get<ConcurrentQueue<System.Tuple<int, string, string>>>("tupleQueue").IsEmpty, 30));
-                        Thread.Sleep(1500);
+                        CrawlTests.WaitForEnd(host);
                         // The run's last pages reopen LinksProcessed.dat after its end closed it (TakeData), so close it again.
                         host.Call("StopThread");
                         left = host.Get<ConcurrentQueue<Abot.Poco.PageToCrawl>>("pageQueue").Select(p => p.Uri.AbsoluteUri).OrderBy(u => u).ToArray();

@@ -52,7 +52,13 @@ namespace BrideTor.Tests
         private static void Start(FormHost host)
         {
             host.Click("FormWebLeadExtactor_Shown");
-            Assert.True(FormHost.WaitFor(() => !(bool)host.Call("GetProcess", false), 120));
+            WaitForEnd(host);
+        }
+
+        /// <summary>Waits until the run has ended (the stop notice gone too) and its fetched pages are processed.</summary>
+        internal static void WaitForEnd(FormHost host)
+        {
+            Assert.True(FormHost.WaitFor(() => { bool over = false; host.Do(() => over = !(bool)host.Call("GetProcess", false) && !host.Get<Label>("lblProcessingText").Visible); return over; }, 120), "run not over");
             Assert.True(FormHost.WaitFor(() => host.Get<ConcurrentQueue<Tuple<int, string, string>>>("tupleQueue").IsEmpty, 30));
             Thread.Sleep(1500);
         }
@@ -242,8 +248,7 @@ namespace BrideTor.Tests
                 {
                     if (run == 1) host.Click("FormWebLeadExtactor_Shown");
                     Assert.True(FormHost.WaitFor(() => host.Messages.Any(m => m.Contains("Please get registered")), 60), "no limit in run " + run);
-                    Assert.True(FormHost.WaitFor(() => { bool over = false; host.Do(() => over = !(bool)host.Call("GetProcess", false) && !host.Get<Label>("lblProcessingText").Visible); return over; }, 60));
-                    Thread.Sleep(1500);
+                    WaitForEnd(host);
                     host.TakeMessages();
                 }
                 Assert.True(site.Total < 50);
