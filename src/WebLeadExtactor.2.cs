@@ -182,12 +182,17 @@ namespace BrideTor
                     this.crawler.SameSiteDomainList(sDomain);
                 // Invalid entries are removed after the loop because removing them inside the
                 // foreach would throw. Tuple equality is by value, so Remove finds the matching
-                // entry. If every URL was invalid, the list is now empty and the indexing below
-                // throws ArgumentOutOfRangeException.
+                // entry. If every URL was invalid, the run ends here as it does after a crawl.
                 if (originLst.Count > 0)
                 {
                     foreach (var item in originLst)
                         urlList.Remove(item);
+                }
+                if (urlList.Count == 0)
+                {
+                    GetProcess(true);
+                    instance.StopThread();
+                    return;
                 }
             }
             else  //search engine crawler
@@ -321,6 +326,12 @@ namespace BrideTor
                     }
                     EnableAllControls(true);
                 }));
+            }
+            catch (Exception ex)
+            {
+            }
+            finally
+            {
                 // The writers are set to null after closing, so a second cleanup call skips them.
                 if (writer1 != null)
                 {
@@ -333,9 +344,6 @@ namespace BrideTor
                     writer2.Close();
                     writer2 = null;
                 }
-            }
-            catch (Exception ex)
-            {
             }
         }
 
@@ -436,7 +444,10 @@ namespace BrideTor
             }
             isfirstDataLoad = true;
             // A crawl that has finished ends its own thread with its end-of-run save, which the
-            // abort would cut off; only a crawl still running after this wait is aborted.
+            // abort would cut off; only a crawl still running after this wait is aborted. A crawl
+            // suspended while the connection was down is resumed first, as Abort refuses it.
+            if ((workerThread.ThreadState & System.Threading.ThreadState.Suspended) != 0)
+                workerThread.Resume();
             workerThread.Join(10000);
             workerThread.Abort();
             // The aborted crawl thread may not have reached its own GetProcess(true).
@@ -820,9 +831,10 @@ namespace BrideTor
 
         /// <summary>
         /// Returns true to keep a contact. iFilterWith selects the match kind: 0 prefix, 1 suffix,
-        /// 2 contains. A match in phoneOnlystart is removed from fContact before the landline and
-        /// mobile lists are checked. Example: with mode 0, start list ["+44"], mobile only and
-        /// contains list ["7"], "+447700900123" becomes "7700900123", starts with "7", and is kept.
+        /// 2 contains. A contact that matches no entry of phoneOnlystart is rejected; a match is
+        /// removed from fContact before the landline and mobile lists are checked. Example: with
+        /// mode 0, start list ["+44"], mobile only and contains list ["7"], "+447700900123" becomes
+        /// "7700900123", starts with "7", and is kept.
         /// </summary>
         private bool filterContactMethod(string Contact)
         {
@@ -901,6 +913,8 @@ namespace BrideTor
                             return false;
                         }
                     }
+                    else
+                        return false;
                 }
                 //phoneOnly filter
                 if (LandlineCodes.Count > 0 || MobileCodes.Count > 0)

@@ -221,10 +221,9 @@ namespace BrideTor
 												if (splitPhone.Count(char.IsDigit) <= intMaxLenPhone)
 												{
 													// ki is consulted only when cs, cr or cq has
-													// entries, and it receives the whole run rather than
-													// the piece; otherwise every piece that gets this
-													// far is accepted.
-													if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(phone))
+													// entries, and it receives the piece; otherwise every
+													// piece that gets this far is accepted.
+													if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(splitPhone))
 													{
 														// The value passed to kg keeps only digits, '+' and
 														// '-'.
@@ -331,7 +330,7 @@ namespace BrideTor
 							continue;
 						}
 
-						if (badmailservs != null && badmailservs.Count > 0 && badmailservs.Any((string exclude) => mc[i].Groups[0].Value.ToLower().Contains(exclude)))
+						if (badmailservs != null && badmailservs.Count > 0 && badmailservs.Any((string exclude) => mc[i].Groups[0].Value.ToLower().Contains(exclude.ToLower())))
 						{
 							continue;
 						}
@@ -691,7 +690,7 @@ namespace BrideTor
 			
 			// br counts every page that reaches this point, including pages where nothing was
 			// found.
-			g_numb_result++;
+			Interlocked.Increment(ref g_numb_result);
 			
 			// Label updates are marshalled to the UI thread through ef.Invoke.
 			if (eo.InvokeRequired)

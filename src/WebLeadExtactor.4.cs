@@ -36,8 +36,15 @@ namespace BrideTor
           flag = GetQue(-1, "", "", ref tuple, false);
           if (flag)
           {
-            ko(tuple.Item2, tuple.Item3, tuple.Item1);
-            SaveFetchedLink(tuple.Item3);
+            // A page that fails is passed over, and the loop goes on with the next.
+            try
+            {
+              ko(tuple.Item2, tuple.Item3, tuple.Item1);
+              SaveFetchedLink(tuple.Item3);
+            }
+            catch (Exception)
+            {
+            }
             Thread.Sleep(10);
           }
           else

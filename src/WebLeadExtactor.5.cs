@@ -240,7 +240,7 @@ namespace BrideTor
 							// occurs in any cell's text.
 							if ((from filter in list
 							where filter.Length> 0
-							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => dgvLeads.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
+							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => Convert.ToString(dgvLeads.Rows[i].Cells[j].Value).ToLower().Contains(entry)))
 							{
 								flag = true;
 								break;

@@ -179,9 +179,9 @@ namespace BrideTor
                         }
 
                         // When no URL was found, one URL is built for each checked engine row from
-                        // its template in SubItems[2]. %search% becomes the key and %page% becomes
-                        // 0, and for Google and Yahoo %linksnum% becomes 10. Spaces become '+',
-                        // except that Yandex uses %20 and Baidu keeps the trimmed key as it is.
+                        // its template in SubItems[2]. %search% becomes the URL-encoded key and
+                        // %page% becomes 0, and for Google and Yahoo %linksnum% becomes 10. Spaces
+                        // become '+', except that Yandex and Baidu (with the key trimmed) use %20.
                         // The engine is picked by a case-insensitive substring of SubItems[0], and
                         // the first match wins. A checked row that matches none of the names adds
                         // nothing. For example, the template "q=%search%&p=%page%" with the key
@@ -193,21 +193,21 @@ namespace BrideTor
                             foreach (ListViewItem item in this.lvFilters.CheckedItems)
                             {
                                 if (item.SubItems[0].Text.IndexOf("Bing", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Google", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Yahoo", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("ASk", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Baidu", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Trim()).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key.Trim())).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Mail", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Yandex", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(" ", "%20")).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key)).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Rambler", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", _key.Replace(' ', '+')).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                             }
                         }
                     }
@@ -275,9 +275,8 @@ namespace BrideTor
 
         /// <summary>
         /// Runs on the UI thread while WebBrowser1Navigate pumps messages. Setting
-        /// pageCrawlCompleted to true is what lets the next navigation go ahead. Any exception
-        /// thrown before that last step is swallowed and leaves the flag false. The waiting loop
-        /// then spins until a stop flag is set.
+        /// pageCrawlCompleted to true is what lets the next navigation go ahead. An exception is
+        /// swallowed and sets the flag too; a captcha page or a missing document leaves it false.
         /// </summary>
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
@@ -325,13 +324,13 @@ namespace BrideTor
                         ExtractDataonContent(currentPageId, browser.DocumentText, webPageURL); //Takes text from it using DocumentText
 
                     // Unless extraction is limited to search engine pages, the HTML of the element
-                    // with id "res" is passed on. If the page has no such element,
-                    // Document.ToString() is passed instead. Either way it goes to the crawler
+                    // with id "res" is passed on. If the page has no such element, the whole
+                    // page's HTML is passed instead. Either way it goes to the crawler
                     // under the same row id, so the links on the page can be followed.
                     if (!settings.bExtractDatafromSearchEngineOnly)
                     {
                         HtmlElement ele = browser.Document.GetElementById("res");
-                        crawler.PassSearchEnginePage((ele != null ? ele.InnerHtml : browser.Document.ToString()), webPageURL, currentPageId);
+                        crawler.PassSearchEnginePage((ele != null ? ele.InnerHtml : browser.DocumentText), webPageURL, currentPageId);
                     }
 
                     pageCrawlCompleted = true;
@@ -339,6 +338,7 @@ namespace BrideTor
             }
             catch (Exception ex)
             {
+                pageCrawlCompleted = true;
             }
         }
 
@@ -590,8 +590,8 @@ namespace BrideTor
                                 totCols++;
 
                                 tblNew.Columns.Add(value.ToString().Trim(), typeof(string));
-                                lvDgvColumns.Items.Add(new ListViewItem(value.ToString()));
-                                lstKeyword.Add(value.ToString());
+                                lvDgvColumns.Items.Add(new ListViewItem(value.ToString().Trim()));
+                                lstKeyword.Add(value.ToString().Trim());
 
                                 if (k++ >= oSheet.Columns.Count) break;
                             }
@@ -625,22 +625,29 @@ namespace BrideTor
                     int count = 0;
                     if (myvalues.Length > 0)
                     {
-                        // Two extra leading slots stay blank for the e-mail and phone columns.
-                        // Missing trailing values are padded with empty strings up to totCols.
-                        string[] row = new string[totCols + 2];
+                        // Two extra leading slots stay blank for the e-mail and phone columns,
+                        // unless the load is for search history. An empty cell stays in its own
+                        // column, values past totCols are dropped, and missing trailing values are
+                        // padded with empty strings up to totCols.
+                        int offset = forSearchHistory ? 0 : 2;
+                        string[] row = new string[totCols + offset];
 
-                        row[0] = "";
-                        row[1] = "";
-
-                        foreach (var value in myvalues.Cast<object>().Where(x => x != null))
+                        if (!forSearchHistory)
                         {
-                            row[count + 2] = value == null ? "" : value.ToString().Trim();
+                            row[0] = "";
+                            row[1] = "";
+                        }
+
+                        foreach (var value in myvalues.Cast<object>())
+                        {
+                            if (count >= totCols) break;
+                            row[count + offset] = value == null ? "" : value.ToString().Trim();
                             count++;
                         }
 
                         while (count < totCols)
                         {
-                            row[count + 2] = "";
+                            row[count + offset] = "";
                             count++;
                         }
                         tblNew.Rows.Add(row);

@@ -878,9 +878,8 @@ namespace BrideTor
                 foreach (var line in lines)
                 {
                     var fields = line.Split(separator);
-                    // Split always returns at least one element, so an empty line gives one empty
-                    // field and still becomes a row.
-                    if (!fields.Any())
+                    // A blank line is skipped, so it becomes neither the header nor a row.
+                    if (string.IsNullOrWhiteSpace(line))
                     {
                         continue;
                     }

@@ -515,10 +515,15 @@ namespace BrideTor
                 }
                 // Any other existing value is left as it is; 10001 is written only when the value
                 // is absent or empty.
-                if (!string.IsNullOrEmpty(currValue)) return;
+                if (!string.IsNullOrEmpty(currValue))
+                {
+                    BrowserKey.Close();
+                    return;
+                }
                 // Writing under HKLM needs write access; a failure such as denied access is
                 // swallowed by the catch, so the form still opens.
                 BrowserKey.SetValue(procName, 10001, RegistryValueKind.DWord);
+                BrowserKey.Close();
             }
             catch (Exception)
             {
@@ -536,9 +541,9 @@ namespace BrideTor
         /// </summary>
         private void LoadFilters()
         {
-            if (!File.Exists("se.ini"))
+            if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "se.ini"))
                 return;
-            var lines = File.ReadAllLines("se.ini");
+            var lines = File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "se.ini");
             // Keeps only non-empty lines that contain "[" and pass IsFilterLine, so key=value
             // lines are skipped.
             foreach (var Line in lines.Where(x => !string.IsNullOrEmpty(x)).Where(line => line.Contains("[")).Where(StartsWithOpeningBracket).Where(HasClosingBracket))

@@ -240,7 +240,7 @@ namespace BrideTor
             // The fax pattern goes into lstPhoneNumbers. After "Fax No", "Fax Number" or "fax"
             // plus a separator from CFG.strSepFax, it takes a digit or "+" and the following
             // digits, brackets, spaces and dashes. For example, "Fax: +1 (555) 123-4567".
-            listtmp.Add(@"((?<=(?i)Fax No[" + settings.strSepFax + @"]+\s*)|(?<=(?i)Fax Number[" + settings.strSepFax + @"]+\s*)|(?<=(?i)fax[" + settings.strSepFax + @"]+\s*))([0-9+][0-9() -.]*)");
+            listtmp.Add(@"((?<=(?i)Fax No[" + settings.strSepFax + @"]+\s*)|(?<=(?i)Fax Number[" + settings.strSepFax + @"]+\s*)|(?<=(?i)fax[" + settings.strSepFax + @"]+\s*))([0-9+][0-9() \-.]*)");
 
             lstGTalkEmailsTmp.Clear();
 
@@ -586,18 +586,13 @@ namespace BrideTor
                         }
 
                         // xlOpenXMLWorkbook writes the .xlsx format. The workbook is marked saved
-                        // and closed without saving changes, and Excel quits before the COM
-                        // references are passed to releaseObject.
+                        // and closed without saving changes. Whether the save worked or not, Excel
+                        // quits before the COM references are passed to releaseObject.
                         wb.SaveAs(sfd.FileName, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false,
                             XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlUserResolution, true, Type.Missing,
                             Type.Missing, Type.Missing);
                         wb.Saved = true;
                         wb.Close(0, Missing.Value, Missing.Value);
-                        xl.Quit();
-                        ReleaseObject(xl);
-                        ReleaseObject(wb);
-                        ReleaseObject(ws);
-                        ReleaseObject(Excelrange);
                     }
                     catch (Exception ex)
                     {
@@ -607,6 +602,17 @@ namespace BrideTor
                             lblProcessingText.Text = "The crawler is stopping connections. This process will take some time to complete. Please Wait...";
                         });
                         MessageBox.Show(ex.Message);
+                    }
+                    finally
+                    {
+                        if (xl != null)
+                        {
+                            xl.Quit();
+                            ReleaseObject(xl);
+                            ReleaseObject(wb);
+                            ReleaseObject(ws);
+                            ReleaseObject(Excelrange);
+                        }
                     }
                 }
                 else if (!sfd.FileName.ToLower().EndsWith(".txt"))

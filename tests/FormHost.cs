@@ -35,9 +35,9 @@ namespace BrideTor.Tests
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
         }
 
-        public FormHost()
+        public FormHost(string folder = null)
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = folder ?? AppDomain.CurrentDomain.BaseDirectory;
             WebLeadExtactor form = null;
             Exception error = null;
             var ready = new ManualResetEvent(false);

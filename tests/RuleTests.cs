@@ -55,6 +55,9 @@ namespace BrideTor.Tests
                 host.Set("LandlineCodes", new List<string> { "20" });
                 host.Set("intPhoneFilterMatchSide", 0);
                 Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "+442079460958 and +447700900123"));
+                // Each piece of an over-long run is checked on its own.
+                Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "+442079460958 0012025550123"));
+                host.Set("CountryCode", new List<string>());
                 host.Set("intPhoneFilterMatchSide", 1);
                 host.Set("LandlineCodes", new List<string> { "0958" });
                 Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "+442079460958 and +447700900123"));
@@ -66,6 +69,9 @@ namespace BrideTor.Tests
                 host.Set("CountryCode", new List<string> { "+1" });
                 host.Set("LandlineCodes", new List<string> { "20" });
                 host.Set("intPhoneFilterMatchSide", 0);
+                // A number without one of the country codes is dropped whatever the other lists say.
+                Assert.Empty(Found(host, "kk", "7700900123 and +442079460958"));
+                host.Set("CountryCode", new List<string>());
                 Assert.Equal(new[] { "7700900123" }, Found(host, "kk", "7700900123 and +442079460958"));
             }
         }

@@ -27,6 +27,10 @@ namespace BrideTor.Tests
                 Assert.Equal(0, host.Get<DataGridView>("dgvLeads").ColumnCount);
                 Assert.Empty(host.TakeMessages());
             }
+            // Started from another folder, the engines still come from the program's se.ini.
+            using (var dir = new TempDir())
+            using (var host = new FormHost(dir.Path))
+                Assert.Contains("Bing", host.Get<ListView>("lvFilters").Items.Cast<ListViewItem>().Select(i => i.Text));
         }
     }
 }

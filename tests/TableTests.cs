@@ -189,16 +189,16 @@ namespace BrideTor.Tests
                 var xlsx = Path.Combine(dir.Path, "in.xlsx");
                 var wb = new Excel.Application().Workbooks.Add();
                 var ws = (Excel.Worksheet)wb.ActiveSheet;
-                var cells = new object[,] { { "Company", "City", "Zip" }, { "Acme", "Paris", 75001 }, { "Beta", null, "x" } };
+                var cells = new object[,] { { "Company", "City", "Zip", null }, { "Acme", "Paris", 75001, null }, { "Beta", null, "x", "extra" } };
                 for (int r = 0; r < 3; r++)
-                    for (int c = 0; c < 3; c++)
+                    for (int c = 0; c < 4; c++)
                         ws.Cells[r + 1, c + 1] = cells[r, c];
                 wb.SaveAs(xlsx, null, null, null, null, null);
                 Import(h, xlsx, true);
                 Assert.Equal(new[] { "NewEmail", "NewPhone", "Company", "City", "Zip" }, Headers(h));
                 Assert.Equal(new[] { "", "", "Acme", "Paris", "75001" }, Rows(h)[0]);
-                // Empty cells are left out of a row read from Excel, so later values move left.
-                Assert.Equal(new[] { "", "", "Beta", "x", "" }, Rows(h)[1]);
+                // An empty cell keeps its column; a value past the named columns is dropped.
+                Assert.Equal(new[] { "", "", "Beta", "", "x" }, Rows(h)[1]);
                 Assert.Equal(new[] { "Company", "City", "Zip" }, Items(h, "lvDgvColumns"));
                 Assert.Equal(Headers(h), ((List<string>)FormHost.Read(h.Get<ImportFilters>("importFilters"), "columnNames")));
                 Assert.Equal(new[] { "Import" }, h.TakeMessages());
@@ -208,7 +208,7 @@ namespace BrideTor.Tests
 
                 // Without the header box, one "Column n" for each column the sheet uses.
                 Import(h, xlsx, false);
-                Assert.Equal(new[] { "NewEmail", "NewPhone", "Column 1", "Column 2", "Column 3" }, Headers(h));
+                Assert.Equal(new[] { "NewEmail", "NewPhone", "Column 1", "Column 2", "Column 3", "Column 4" }, Headers(h));
             }
         }
 
@@ -239,17 +239,18 @@ namespace BrideTor.Tests
                 h.Click("btnIncludeColumn_Click");
                 Assert.Equal(new[] { "City" }, Items(h, "lvDgvColumns"));
                 h.Do(() => h.Get<ListView>("lvFilters").Items.Cast<ListViewItem>().First(i => i.Text == "Bing").Checked = true);
+                h.Do(() => h.Get<TextBox>("txtSearchTerm").Text = "R&D");
                 var args = new object[] { new List<Tuple<int, string>>(), "" };
                 h.Call("LoadKeywordList", args);
                 Assert.Equal(new[]
                 {
                     Tuple.Create(0, "http://acme.example/a"),
-                    Tuple.Create(1, "https://www.google.com/search?q=\"email+AND+Beta+AND+Rome\"&num=10&start=0"),
-                    Tuple.Create(1, "https://www.bing.com/search?q=\"email+AND+Beta+AND+Rome\"&first=0"),
-                    Tuple.Create(2, "https://www.google.com/search?q=\"email+AND+Gamma\"&num=10&start=0"),
-                    Tuple.Create(2, "https://www.bing.com/search?q=\"email+AND+Gamma\"&first=0"),
+                    Tuple.Create(1, "https://www.google.com/search?q=%22R%26D+AND+Beta+AND+Rome%22&num=10&start=0"),
+                    Tuple.Create(1, "https://www.bing.com/search?q=%22R%26D+AND+Beta+AND+Rome%22&first=0"),
+                    Tuple.Create(2, "https://www.google.com/search?q=%22R%26D+AND+Gamma%22&num=10&start=0"),
+                    Tuple.Create(2, "https://www.bing.com/search?q=%22R%26D+AND+Gamma%22&first=0"),
                 }, (List<Tuple<int, string>>)args[0]);
-                Assert.Equal("\"email AND Beta AND Rome\"\"email AND Gamma\"", args[1]);
+                Assert.Equal("\"R&D AND Beta AND Rome\"\"R&D AND Gamma\"", args[1]);
             }
         }
 
