@@ -98,6 +98,8 @@ namespace BrideTor{
 			comboBoxCountry.SelectedIndex=0;
 		}
 		void btnApplySettings_Click(object sender,EventArgs e){
+			if(!NumbersEntered(false))
+				return;
 			SkipUrlParsing=richSkipURLParsing.Text;
 			PhoneFilterMatchSide=cmbBoxFilterMatchSide.SelectedIndex;
 			OnlyParseUrlHaving=richOnlyParseURLHaving.Text;
@@ -218,46 +220,47 @@ namespace BrideTor{
 		}
 		public void LoadUrlFitlers(){
 			string fileName = "URLFilters.dat";
+			string[] lines;
 
-			if(!File.Exists(fileName))
-				return;
+			if(File.Exists(fileName))
+			{
+				lines = File.ReadAllLines(fileName);
 
-			string[] lines = File.ReadAllLines(fileName);
-
-			foreach(string line in lines.Where(s=>s.Trim().Length > 0))
-				richSkipURLParsing.AppendText(line + Environment.NewLine);
+				foreach(string line in lines.Where(s=>s.Trim().Length > 0))
+					richSkipURLParsing.AppendText(line + Environment.NewLine);
+			}
 
 			fileName = "omit.dat";
 
-			if(!File.Exists(fileName))
-				return;
+			if(File.Exists(fileName))
+			{
+				lines = File.ReadAllLines(fileName);
 
-			lines = File.ReadAllLines(fileName);
-
-			foreach(string line in lines.Where(s=>s.Trim().Length > 0))
-				richOmitPhoneContainging.AppendText(line + Environment.NewLine);
+				foreach(string line in lines.Where(s=>s.Trim().Length > 0))
+					richOmitPhoneContainging.AppendText(line + Environment.NewLine);
+			}
 
 			fileName = "omitemail.dat";
 
-			if(!File.Exists(fileName))
-				return;
+			if(File.Exists(fileName))
+			{
+				lines = File.ReadAllLines(fileName);
 
-			lines = File.ReadAllLines(fileName);
-
-			foreach(string line in lines.Where(s=>s.Trim().Length > 0))
-				richOmitEamilsContainging.AppendText(line + Environment.NewLine);
+				foreach(string line in lines.Where(s=>s.Trim().Length > 0))
+					richOmitEamilsContainging.AppendText(line + Environment.NewLine);
+			}
 
 			fileName = "have.dat";
 
-			if(!File.Exists(fileName))
-				return;
-
-			lines = File.ReadAllLines(fileName);
-
-			foreach(int index in lines.Where(s=>s.Trim()!=String.Empty).Where(s=>s.Trim().Length > 0).Select(s=>comboBoxCountry.FindStringExact(s.Trim(),0)).Where(resultIndex => resultIndex != -1))
+			if(File.Exists(fileName))
 			{
-				comboBoxCountry.SelectedIndex=index;
-				break;
+				lines = File.ReadAllLines(fileName);
+
+				foreach(int index in lines.Where(s=>s.Trim()!=String.Empty).Where(s=>s.Trim().Length > 0).Select(s=>comboBoxCountry.FindStringExact(s.Trim(),0)).Where(resultIndex => resultIndex != -1))
+				{
+					comboBoxCountry.SelectedIndex=index;
+					break;
+				}
 			}
 
 			fileName = "usragt.dat";
@@ -460,37 +463,37 @@ namespace BrideTor{
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepAIM",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepAIM=txtSepAIM.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepFax",",*;*:* *.*-*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepFax=txtSepFax.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepGoogle",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepGoogle=txtSepGoogle.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepICQ",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepICQ=txtSepICQ.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepMSN",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepMSN=txtSepMSN.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepSkype",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepSkype=txtSepSkype.Text=st;
 
 			byt=new byte[10000];
 			GetPrivateProfileString("Separator","strSepYahoo",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
+			st=Encoding.Default.GetString(byt).TrimEnd('\0');
 			strSepYahoo=txtSepYahoo.Text=st;
 
 			byt=new byte[10000];
@@ -541,18 +544,18 @@ namespace BrideTor{
 			checkBoxUserRandom.Checked=st.Contains("True");
 
 			byt=new byte[1000];
-			GetPrivateProfileString("AdvanceSettings","MaxSearchEngineResultUrl","2",byt, 4, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			GetPrivateProfileString("AdvanceSettings","MaxSearchEngineResultUrl","2",byt, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			txtMaxSearchEngineResultURL.Text=st=Encoding.Default.GetString(byt);
 			MaxSearchEngineResultUrl=Convert.ToInt32(st);
 
 			byt=new byte[1000];
-			GetPrivateProfileString("AdvanceSettings","MaxEmailPerGooglePage","0",byt, 4, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			GetPrivateProfileString("AdvanceSettings","MaxEmailPerGooglePage","0",byt, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			string value=Encoding.Default.GetString(byt);
 			txtMaxEmailPerGooglePage.Text=value;
 			googleTopEmails=Convert.ToInt32(value);
 
 			byt=new byte[1000];
-			GetPrivateProfileString("AdvanceSettings","MaxPhonePerGooglePage","0",byt, 4, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			GetPrivateProfileString("AdvanceSettings","MaxPhonePerGooglePage","0",byt, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
 			value=Encoding.Default.GetString(byt);
 			txtMaxPhonePerGooglePage.Text=value;
 			googleTopPhones=Convert.ToInt32(value);
@@ -723,6 +726,8 @@ namespace BrideTor{
 		}
 		public String RegExTxt {get{return regExTxt;}set{regExTxt = value;}}
 		public void LoadSettings(){
+			if(!NumbersEntered(false))
+				return;
 			skipUrlParsing=richSkipURLParsing.Text;
 			onlyParseUrlHaving=richOnlyParseURLHaving.Text;
 			omitPhoneContainging=richOmitPhoneContainging.Text;
@@ -764,7 +769,7 @@ namespace BrideTor{
 
 			bSearchEngineRootDomain=chkSearchEngineRootDomain.Checked;
 
-			if(txtMaxEmailPerGooglePage.Text!="" && txtEmailAdditionalCol.Text.Trim().Length>2)
+			if(txtEmailAdditionalCol.Text.Trim().Length>2)
 			{
 				strNewEmailCol=txtEmailAdditionalCol.Text;
 			}
@@ -817,6 +822,8 @@ namespace BrideTor{
 			}
 		}
 		void button1_Click(object sender,EventArgs e){
+			if(!NumbersEntered(true))
+				return;
 			try
 			{
 				string[] lines = Regex.Replace(richSkipURLParsing.Text,@"\t|\n|\r", "\r").Split('\r');
@@ -998,11 +1005,11 @@ namespace BrideTor{
 			}
 			if(chkboxDotDateYearFirst.Checked)
 			{
-				_dateRegEx.Add( "\\d{4}.\\d{2}.\\d{2}" );//2014.06.01
+				_dateRegEx.Add( "\\d{4}\\.\\d{2}\\.\\d{2}" );//2014.06.01
 			}
 			if(chkboxDotDateYearLast.Checked)
 			{
-				_dateRegEx.Add( "\\d{2}.\\d{2}.\\d{4}");//01.06.2014
+				_dateRegEx.Add( "\\d{2}\\.\\d{2}\\.\\d{4}");//01.06.2014
 			}
 		}
 		void BtnSaveINI_Click(object sender,EventArgs e){
@@ -1083,6 +1090,13 @@ namespace BrideTor{
 			{
 				e.Handled=true;
 			}
+		}
+		bool NumbersEntered(bool saving){
+			TextBox[] perPage={txtMaxEmailPerGooglePage,txtMaxPhonePerGooglePage};
+			if(new[]{txtMaxSearchEngineResultURL,textBoxMaxPagesPerSearch,textBoxMaxSearchEnginePages,textBoxMaxPerDomain,textBoxDelay,txtSearchEngineMinDelay,txtSearchEngineMaxDelay,textBoxAutoSaveNumRecords}.Concat(perPage.Where(t=>saving || t.Text!="")).All(t=>long.TryParse(t.Text,out _)))
+				return true;
+			MessageBox.Show("Please enter a number in each numeric box");
+			return false;
 		}
 		void chkExtracDatafromSearchEngine_CheckedChanged(object sender,EventArgs e){
 			if(chkExtracDatafromSearchEngine.Checked)

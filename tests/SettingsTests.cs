@@ -67,14 +67,16 @@ namespace BrideTor.Tests
             if (error != null) throw new Exception("in the dialog", error);
         }
 
+        private const string Numbers = "Please enter a number in each numeric box";
+
         private static string[] Shown(FormHost host)
         {
             return host.TakeMessages().Where(m => m != "Settings").ToArray();
         }
 
         /// <summary>Job 10: values changed in the dialog and saved permanently come back on the
-        /// next start (code.ini and the .dat files through the INI stand-in); the dialog opens
-        /// again from the menu after Apply.</summary>
+        /// next start (code.ini and the .dat files through the INI stand-in), also with no omit.dat;
+        /// the dialog opens again from the menu after Apply.</summary>
         [Fact]
         public void SavedSettingsComeBackOnNextStart()
         {
@@ -99,6 +101,7 @@ namespace BrideTor.Tests
                 Assert.Empty(Shown(host));
                 Assert.Equal(10, host.Get<Settings>("settings").PhoneMinLen);
             }
+            File.Delete(Path.Combine(dir, "omit.dat"));
             using (var host = new FormHost())
             {
                 var s = host.Get<Settings>("settings");
@@ -106,6 +109,7 @@ namespace BrideTor.Tests
                 Assert.Equal(250, s.Delay);
                 Assert.Equal("Emails", s.strNewEmailCol);
                 Assert.Equal("NewPhone", s.strNewPhoneCol);
+                Assert.Equal(",*;*:* *.*-*", s.strSepFax);
                 Assert.Equal(3, s._dateRegEx.Count);
                 Assert.Equal("United Kingdom", C<ComboBox>(s, "comboBoxCountry").SelectedItem);
                 Assert.Equal("+44\t0044", C<RichTextBox>(s, "richCountryCode").Text);
@@ -144,15 +148,21 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>A custom proxy is refused without an address, then without a port, and the
+        /// <summary>A cleared number box is refused by "save permanently" (nothing written) and by
+        /// Apply; a custom proxy is refused without an address, then without a port, and the
         /// dialog stays open; with both it is taken.</summary>
         [Fact]
-        public void CustomProxyNeedsAddressAndPort()
+        public void ApplyNeedsNumbersAndCustomProxyAddressAndPort()
         {
             using (var host = new FormHost())
             {
                 InDialog(host, "btnOption_Click", d =>
                 {
+                    C<TextBox>(d, "txtSearchEngineMinDelay").Text = "";
+                    Press(d, "button1_Click");
+                    Press(d, "btnApplySettings_Click");
+                    Assert.True(d.Visible);
+                    C<TextBox>(d, "txtSearchEngineMinDelay").Text = "1000";
                     C<ComboBox>(d, "comboBoxProxyServer").SelectedIndex = 1;
                     Press(d, "btnApplySettings_Click");
                     Assert.True(d.Visible);
@@ -162,7 +172,8 @@ namespace BrideTor.Tests
                     C<TextBox>(d, "textBoxProxyPortNumber").Text = "8080";
                     Press(d, "btnApplySettings_Click");
                 });
-                Assert.Equal(new[] { "Please enter proxy server address", "Please enter proxy server port number" }, Shown(host));
+                Assert.Equal(new[] { Numbers, Numbers, "Please enter proxy server address", "Please enter proxy server port number" }, Shown(host));
+                Assert.Contains("SearchEngineMinDelay=1000", File.ReadAllText(Path.Combine(dir, "code.ini")));
                 var s = host.Get<Settings>("settings");
                 Assert.Equal("127.0.0.1", s.ProxyAddress);
                 Assert.Equal(8080, s.ProxyPortNumber);
@@ -170,7 +181,8 @@ namespace BrideTor.Tests
         }
 
         /// <summary>LoadSettings, run at each crawl start, turns the boxes into the values the crawl
-        /// reads: phone lengths, special characters, codes, date patterns, contact columns.</summary>
+        /// reads: phone lengths, special characters, codes, date patterns, contact columns; a
+        /// cleared number box is refused with a message.</summary>
         [Fact]
         public void LoadSettingsGivesTheCrawlTheBoxValues()
         {
@@ -193,9 +205,16 @@ namespace BrideTor.Tests
                 Assert.Equal(16, s.PhoneMaxLen);
                 Assert.Equal(0, s.Dashes);
                 Assert.Equal("07\t7", s.MobileCodes);
-                Assert.Equal(new[] { @"\d{2}-\d{2}-\d{4}", @"\d{4}.\d{2}.\d{2}" }, s._dateRegEx);
+                Assert.Equal(new[] { @"\d{2}-\d{2}-\d{4}", @"\d{4}\.\d{2}\.\d{2}" }, s._dateRegEx);
+                Assert.False((bool)host.Call("kj", "1990-12-05"));
                 Assert.Equal(email, s.strNewEmailCol);
                 Assert.Equal("NewPhone", s.strNewPhoneCol);
+                host.Do(() =>
+                {
+                    C<TextBox>(s, "textBoxDelay").Text = "";
+                    s.LoadSettings();
+                });
+                Assert.Equal(new[] { Numbers }, Shown(host));
             }
         }
     }
