@@ -1092,8 +1092,12 @@ namespace BrideTor{
 			}
 		}
 		bool NumbersEntered(bool saving){
+			// The boxes that the caller converts: Apply and LoadSettings take the per-page boxes
+			// only when filled and the auto-save count only when the grid is auto-saved.
 			TextBox[] perPage={txtMaxEmailPerGooglePage,txtMaxPhonePerGooglePage};
-			if(new[]{txtMaxSearchEngineResultURL,textBoxMaxPagesPerSearch,textBoxMaxSearchEnginePages,textBoxMaxPerDomain,textBoxDelay,txtSearchEngineMinDelay,txtSearchEngineMaxDelay,textBoxAutoSaveNumRecords}.Concat(perPage.Where(t=>saving || t.Text!="")).All(t=>long.TryParse(t.Text,out _)))
+			bool autoSaveCount=saving || checkBoxAutoSave.Checked && checkBoxAutoSaveGrid.Checked;
+			if(new[]{txtMaxSearchEngineResultURL,textBoxMaxPagesPerSearch,textBoxMaxSearchEnginePages,textBoxMaxPerDomain,textBoxDelay,txtSearchEngineMinDelay,txtSearchEngineMaxDelay}.Concat(perPage.Where(t=>saving || t.Text!="")).All(t=>long.TryParse(t.Text,out _))
+				&& (!autoSaveCount || long.TryParse(textBoxAutoSaveNumRecords.Text,out _)))
 				return true;
 			MessageBox.Show("Please enter a number in each numeric box");
 			return false;

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -27,10 +29,15 @@ namespace BrideTor.Tests
                 Assert.Equal(0, host.Get<DataGridView>("dgvLeads").ColumnCount);
                 Assert.Empty(host.TakeMessages());
             }
-            // Started from another folder, the engines still come from the program's se.ini.
+            // Started from a folder that holds the .dat files but no se.ini, the engines still come
+            // from the program's se.ini, as the INI calls read it.
             using (var dir = new TempDir())
-            using (var host = new FormHost(dir.Path))
-                Assert.Contains("Bing", host.Get<ListView>("lvFilters").Items.Cast<ListViewItem>().Select(i => i.Text));
+            {
+                foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dat"))
+                    File.Copy(file, Path.Combine(dir.Path, Path.GetFileName(file)));
+                using (var host = new FormHost(dir.Path))
+                    Assert.Contains("Bing", host.Get<ListView>("lvFilters").Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
         }
     }
 }
