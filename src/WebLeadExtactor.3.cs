@@ -23,8 +23,8 @@ namespace BrideTor
 	{
 		/// <summary>
 		/// Decides whether a candidate looks like a date rather than a phone number. It takes the
-		/// first match of the first pattern in CFAA1._dateRegEx that yields three '-'-separated
-		/// parts. It returns true only when the first or last part is a two-digit value from 1 to
+		/// first match of the first pattern in CFAA1._dateRegEx that yields three parts separated
+		/// by '-' or '.'. It returns true only when the first or last part is a two-digit value from 1 to
 		/// 31 and the first or last part is a four-digit year from 1971 to 2027. For example,
 		/// "2015-03-12" gets hasYear from "2015" and dayState 2 from "12", so it counts as a date.
 		/// </summary>
@@ -44,7 +44,7 @@ namespace BrideTor
 							// Only the first match of each pattern is examined; if it does not
 							// split into three parts, the next pattern is tried.
 							string date = matches[0].Groups[0].Value.ToLower().Trim();
-							string[] parts = date.Split('-');
+							string[] parts = date.Split('-', '.');
 							bool hasYear = false;
 							int dayState = 0;
 

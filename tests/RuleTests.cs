@@ -36,6 +36,8 @@ namespace BrideTor.Tests
                 Assert.Empty(Found(host, "kk", "serial 1.2.3.4.5.6.7.8.9"));
                 Assert.Empty(Found(host, "kk", "ext 555 0100"));
                 Assert.Empty(Found(host, "kk", "since 12-05-2019"));
+                host.Get<Settings>("settings")._dateRegEx.Add(@"\d{2}\.\d{2}\.\d{4}");
+                Assert.Empty(Found(host, "kk", "since 12.05.2019"));
                 Assert.Equal(new[] { "0201234567", "0209876543" }, Found(host, "kk", "lines 0201234567 0209876543"));
                 host.Set("badcontact", new List<string> { "0958" });
                 Assert.Empty(Found(host, "kk", "Call +44 20 7946 0958 now"));
