@@ -1,11 +1,11 @@
 /*
  * Pulls phone numbers and e-mail addresses out of crawled page content and passes each accepted
- * one to kg, together with the page title, URL and crawl depth. ko handles each page. It drops
+ * one to kg, together with the page title, URL and crawl depth. ProcessPage handles each page. It drops
  * pages by URL and by required words, recovers the real target behind a Google result link and
- * reads the title. It then runs kk for phones and kl for e-mails according to the CFAA1 flags,
- * updates the counters and applies the row limit. kk filters candidates by separator counts, the
- * digit range cf..cg, excluded words in bx, pattern ed, kj's date test, the country codes in ch
- * and ki, and splits over-long runs on a single separator. B5AAA, km, C5AA1 and kn run other
+ * reads the title. It then runs ExtractPhones for phones and ExtractEmails for e-mails according to the CFAA1 flags,
+ * updates the counters and applies the row limit. ExtractPhones filters candidates by separator counts, the
+ * digit range cf..cg, excluded words in bx, pattern ed, IsDate's date test, the country codes in ch
+ * and ki, and splits over-long runs on a single separator. ExtractRegexPhones, MatchWebPatterns, MatchIcqNumbers and MatchGTalkEmails run other
  * pattern lists over the tag-stripped text, while cd, cy and the cz lock are shared by calls made
  * off the UI thread.
  */
@@ -28,7 +28,7 @@ namespace BrideTor
 		/// 31 and the first or last part is a four-digit year from 1971 to 2027. For example,
 		/// "2015-03-12" gets hasYear from "2015" and dayState 2 from "12", so it counts as a date.
 		/// </summary>
-		private bool kj(string numDate)
+		private bool IsDate(string numDate)
 		{
 			try
 			{
@@ -124,7 +124,7 @@ namespace BrideTor
 		/// accepted one to kg with type 1. found counts the numbers accepted so far, so Google
 		/// result pages stop at CFAA1.googleTopPhones; a value of zero there means no cap.
 		/// </summary>
-		private void kk(string content, string title, string url, bool fromGoogle, int depth)
+		private void ExtractPhones(string content, string title, string url, bool fromGoogle, int depth)
 		{
 			try
 			{
@@ -209,7 +209,7 @@ namespace BrideTor
 										{
 											// Date-shaped pieces are skipped; when no date
 											// patterns are configured, the date test is bypassed.
-											if (!settings._dateRegEx.Any() || !kj(splitPhone))
+											if (!settings._dateRegEx.Any() || !IsDate(splitPhone))
 											{
 												// When ch is non-empty, a piece must match the
 												// prefix pattern or contain one of the ch codes.
@@ -246,7 +246,7 @@ namespace BrideTor
 
 										if (Regex.Match(more[j].Groups[0].Value, phoneRegex).Success)
 										{
-											if (!settings._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
+											if (!settings._dateRegEx.Any() || !IsDate(more[j].Groups[0].Value))
 											{
 												if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 												{
@@ -276,7 +276,7 @@ namespace BrideTor
 
 								if (Regex.Match(matches[i].Groups[0].Value, phoneRegex).Success)
 								{
-									if (!settings._dateRegEx.Any() || !kj(matches[i].Groups[0].Value))
+									if (!settings._dateRegEx.Any() || !IsDate(matches[i].Groups[0].Value))
 									{
 										if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 										{
@@ -307,7 +307,7 @@ namespace BrideTor
 		/// contain a cw entry when cw is non-empty, and must contain no bx entry; kg then receives
 		/// it in lower case.
 		/// </summary>
-		private void kl(string content, string title, string url, bool fromGoogle, int depth)
+		private void ExtractEmails(string content, string title, string url, bool fromGoogle, int depth)
 		{
 			try
 			{
@@ -369,7 +369,7 @@ namespace BrideTor
 		/// Runs each pattern in BHAAA over the tag-stripped text and passes matches whose trimmed
 		/// length is 5 to 32 characters to nv.
 		/// </summary>
-		private void km(string content, string title, string url)
+		private void MatchWebPatterns(string content, string title, string url)
 		{
 			try
 			{
@@ -395,10 +395,10 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Runs kk's phone filter chain over the matches of every pattern in cl. Candidates that
+		/// Runs ExtractPhones's phone filter chain over the matches of every pattern in cl. Candidates that
 		/// pass are given to ki when cs, cr or cq has entries, and kg is not called here.
 		/// </summary>
-		private void B5AAA(string content, string title, string url)
+		private void ExtractRegexPhones(string content, string title, string url)
 		{
 			try
 			{
@@ -420,7 +420,7 @@ namespace BrideTor
 								if (digits > intMaxLenPhone)
 								{
 									// The run pattern here allows at most two digits in the prefix
-									// group, unlike the one in kk.
+									// group, unlike the one in ExtractPhones.
 									MatchCollection more = Regex.Matches(mc[i].Groups[0].Value.ToLower().Trim(), "([+(]?\\d{0,2}[)]?)([-./\\s]?\\d+)+");
 
 									for (int j = 0; j < more.Count; j++)
@@ -463,7 +463,7 @@ namespace BrideTor
 
 											foreach (string splitPhone in splitPhones)
 											{
-												if (!settings._dateRegEx.Any() || !kj(splitPhone))
+												if (!settings._dateRegEx.Any() || !IsDate(splitPhone))
 												{
 													if (CountryCode.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !CountryCode.Any((string countryCode) => splitPhone.Contains(countryCode)))
 													{
@@ -491,7 +491,7 @@ namespace BrideTor
 
 											if (Regex.Match(more[j].Groups[0].Value, phoneRegex).Success)
 											{
-												if (!settings._dateRegEx.Any() || !kj(more[j].Groups[0].Value))
+												if (!settings._dateRegEx.Any() || !IsDate(more[j].Groups[0].Value))
 												{
 													if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 													{
@@ -517,7 +517,7 @@ namespace BrideTor
 
 									if (Regex.Match(mc[i].Groups[0].Value, phoneRegex).Success)
 									{
-										if (!settings._dateRegEx.Any() || !kj(mc[i].Groups[0].Value))
+										if (!settings._dateRegEx.Any() || !IsDate(mc[i].Groups[0].Value))
 										{
 											if (CountryCode.Count <= 0 || Regex.Match(phone, "([+(]?\\d{0,2}[)]?)").Success || CountryCode.Any((string countryCode) => phone.Contains(countryCode)))
 											{
@@ -543,10 +543,10 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Same as km but with the patterns in CHAA1, requiring a trimmed length of at least 5 and
+		/// Same as MatchWebPatterns but with the patterns in CHAA1, requiring a trimmed length of at least 5 and
 		/// setting no upper bound.
 		/// </summary>
-		private void C5AA1(string content, string title, string url)
+		private void MatchIcqNumbers(string content, string title, string url)
 		{
 			try
 			{
@@ -572,9 +572,9 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Same as C5AA1 but with the patterns in cj.
+		/// Same as MatchIcqNumbers but with the patterns in cj.
 		/// </summary>
-		private void kn(string content, string title, string url)
+		private void MatchGTalkEmails(string content, string title, string url)
 		{
 			try
 			{
@@ -603,7 +603,7 @@ namespace BrideTor
 		/// Handles one fetched page, where content is the full HTML and depth is passed through to
 		/// kg.
 		/// </summary>
-		private void ko(string content, string url, int depth)
+		private void ProcessPage(string content, string url, int depth)
 		{
             string rawContent = content;
 
@@ -680,12 +680,12 @@ namespace BrideTor
 
 			if (settings.bPhone)
 			{
-				kk(rawContent, title, pageUrl, fromGoogle, depth);
+				ExtractPhones(rawContent, title, pageUrl, fromGoogle, depth);
 			}
 
 			if (settings.bEmail)
 			{
-				kl(rawContent, title, pageUrl, fromGoogle, depth);
+				ExtractEmails(rawContent, title, pageUrl, fromGoogle, depth);
 			}
 			
 			// br counts every page that reaches this point, including pages where nothing was
@@ -693,21 +693,21 @@ namespace BrideTor
 			Interlocked.Increment(ref g_numb_result);
 			
 			// Label updates are marshalled to the UI thread through ef.Invoke.
-			if (eo.InvokeRequired)
+			if (lblPagesProcessed.InvokeRequired)
 			{
 				dgvLeads.Invoke((MethodInvoker)delegate
 				{
-					eo.Text = g_numb_result+string.Empty;
+					lblPagesProcessed.Text = g_numb_result+string.Empty;
 				}
 				);
 
 			}
 
-			if (eo.InvokeRequired)
+			if (lblPagesProcessed.InvokeRequired)
 			{
 				dgvLeads.Invoke((MethodInvoker)delegate
 				{
-					B40AA.Text = set_domains.Count+string.Empty;
+					lblDomains.Text = set_domains.Count+string.Empty;
 				}
 				);
 
@@ -723,7 +723,7 @@ namespace BrideTor
 					{
 						// Locking on cz, with cy as a one-shot flag, means only the first thread
 						// to cross the limit stops the crawl and shows message ev; later threads
-						// find cy false. Setting cd makes every later ko call return at the top.
+						// find cy false. Setting cd makes every later ProcessPage call return at the top.
 						bool lockTaken = false;
 						object syncRoot = lockObject2;
 

@@ -39,7 +39,7 @@ namespace BrideTor
             // A page that fails is passed over, and the loop goes on with the next.
             try
             {
-              ko(tuple.Item2, tuple.Item3, tuple.Item1);
+              ProcessPage(tuple.Item2, tuple.Item3, tuple.Item1);
               SaveFetchedLink(tuple.Item3);
             }
             catch (Exception)
@@ -73,7 +73,7 @@ namespace BrideTor
           tupleQueue.TryDequeue(out uniQue);
           flag = true;
         }
-        this.fk.Invoke((MethodInvoker) (() => this.fk.Text = tupleQueue.Count + ""));
+        this.lblPagesToParse.Invoke((MethodInvoker) (() => this.lblPagesToParse.Text = tupleQueue.Count + ""));
       }
       catch (Exception)
       {
@@ -150,26 +150,26 @@ namespace BrideTor
     {
       this.lvFilters.Columns[0].Width = (this.lvFilters.Width / 2) - 8;
       this.lvFilters.Columns[1].Width = (this.lvFilters.Width / 2) - 15;
-      this.et.Visible = this.ek.Width >= 850;
+      this.lblInstructions.Visible = this.pnlInstructions.Width >= 850;
     }
 
     private void AdjustCheckBoxMore(bool bvisible = true)
     {
-      this.fu.Visible = bvisible;
-      this.fv.Visible = bvisible;
-      this.fw.Visible = bvisible;
+      this.chkMore1.Visible = bvisible;
+      this.chkMore2.Visible = bvisible;
+      this.chkMore3.Visible = bvisible;
       Point location;
       if (bvisible)
       {
-        location = this.gw.Location;
+        location = this.pnlCrawlOptions.Location;
         location.Y += 10;
-        this.gw.Location = location;
+        this.pnlCrawlOptions.Location = location;
       }
       else
       {
-        location = this.gw.Location;
+        location = this.pnlCrawlOptions.Location;
         location.Y -= 10;
-        this.gw.Location = location;
+        this.pnlCrawlOptions.Location = location;
       }
     }
 
@@ -181,9 +181,9 @@ namespace BrideTor
       }
       TimeSpan elapsed = this.checkWatch.Elapsed;
       string elapsedTime = string.Format("Time Elapse: {0:00}:{1:00}:{2:00}", elapsed.Hours, elapsed.Minutes, elapsed.Seconds);
-      if (this.el.InvokeRequired)
+      if (this.lblTimeElapsed.InvokeRequired)
       {
-        this.el.Invoke((MethodInvoker) (() => this.el.Text = elapsedTime));
+        this.lblTimeElapsed.Invoke((MethodInvoker) (() => this.lblTimeElapsed.Text = elapsedTime));
       }
       if (this.bUserStop)
       {
@@ -192,14 +192,14 @@ namespace BrideTor
       if (this.processor.IsInternetAvailable() == 0)
       {
         this.workerThread.Suspend();
-        this.er.Invoke((MethodInvoker) (() => this.er.Visible = true));
-        this.eq.Invoke((MethodInvoker) (() => this.eq.Visible = false));
+        this.lblDisconnected.Invoke((MethodInvoker) (() => this.lblDisconnected.Visible = true));
+        this.lblConnected.Invoke((MethodInvoker) (() => this.lblConnected.Visible = false));
       }
       else if (!this.bPause && (this.workerThread.ThreadState == System.Threading.ThreadState.Suspended))
       {
         this.workerThread.Resume();
-        this.er.Invoke((MethodInvoker) (() => this.er.Visible = false));
-        this.eq.Invoke((MethodInvoker) (() => this.eq.Visible = true));
+        this.lblDisconnected.Invoke((MethodInvoker) (() => this.lblDisconnected.Visible = false));
+        this.lblConnected.Invoke((MethodInvoker) (() => this.lblConnected.Visible = true));
       }
     }
 
@@ -433,14 +433,14 @@ namespace BrideTor
 
     private void proxyToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      if (this.fe.CheckState == CheckState.Checked)
+      if (this.unsafeHeaderParsingMenuItem.CheckState == CheckState.Checked)
       {
-        this.fe.Checked = false;
+        this.unsafeHeaderParsingMenuItem.Checked = false;
         ToggleAllowUnsafeHeaderParsing(false);
       }
       else
       {
-        this.fe.Checked = true;
+        this.unsafeHeaderParsingMenuItem.Checked = true;
         ToggleAllowUnsafeHeaderParsing(true);
       }
     }
@@ -549,32 +549,32 @@ namespace BrideTor
 
     private void saveasMenuItem_MouseEnter(object sender, EventArgs e)
     {
-      this.ey.ForeColor = Color.White;
+      this.saveasMenuItem.ForeColor = Color.White;
     }
 
     private void saveasMenuItem_MouseLeave(object sender, EventArgs e)
     {
-      this.ey.ForeColor = Color.Black;
+      this.saveasMenuItem.ForeColor = Color.Black;
     }
 
     private void proxyMenuItem_MouseEnter(object sender, EventArgs e)
     {
-      this.fb.ForeColor = Color.White;
+      this.proxyMenuItem.ForeColor = Color.White;
     }
 
     private void proxyMenuItem_MouseLeave(object sender, EventArgs e)
     {
-      this.fb.ForeColor = Color.Black;
+      this.proxyMenuItem.ForeColor = Color.Black;
     }
 
     private void registerMenuItem_MouseEnter(object sender, EventArgs e)
     {
-      this.fd.ForeColor = Color.White;
+      this.registerMenuItem.ForeColor = Color.White;
     }
 
     private void registerMenuItem_MouseLeave(object sender, EventArgs e)
     {
-      this.fd.ForeColor = Color.Black;
+      this.registerMenuItem.ForeColor = Color.Black;
     }
 
     private void SMSGadget_Click(object sender, EventArgs e)

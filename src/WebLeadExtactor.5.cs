@@ -476,20 +476,20 @@ namespace BrideTor
 						using (StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("stats.dat"),FileMode.Create),Encoding.UTF8))
 						{
 							stringBuilder = new StringBuilder();
-							// Five fields are joined with semicolons in the order en, fk, eo, ep,
-							// B40AA. LoadAutoSaveData restores fields 0, 2, 3 and 4 by these
+							// Five fields are joined with semicolons in the order en, lblPagesToParse, lblPagesProcessed, ep,
+							// lblDomains. LoadAutoSaveData restores fields 0, 2, 3 and 4 by these
 							// positions.
 							stringBuilder.Append(string.Concat(new string[]
 							{
 								lblUrlInQueue.Text,
 								";",
-								fk.Text,
+								lblPagesToParse.Text,
 								";",
-								eo.Text,
+								lblPagesProcessed.Text,
 								";",
 								lblComplete.Text,
 								";",
-								B40AA.Text
+								lblDomains.Text
 							}));
 							streamWriter.Write(stringBuilder);
 							stringBuilder.Clear();
@@ -615,7 +615,7 @@ namespace BrideTor
 					if (File.Exists(path))
 					{
 						// Only the first line that does not throw is used. The field at index 1,
-						// from fk, is skipped.
+						// from lblPagesToParse, is skipped.
 						foreach (string line in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
 						{
 							try
@@ -625,17 +625,17 @@ namespace BrideTor
 								{
 									lblUrlInQueue.Text = values[0];
 								}));
-								eo.Invoke(new MethodInvoker(delegate
+								lblPagesProcessed.Invoke(new MethodInvoker(delegate
 								{
-									eo.Text = values[2];
+									lblPagesProcessed.Text = values[2];
 								}));
 								lblComplete.Invoke(new MethodInvoker(delegate
 								{
 									lblComplete.Text = values[3];
 								}));
-								B40AA.Invoke(new MethodInvoker(delegate
+								lblDomains.Invoke(new MethodInvoker(delegate
 								{
-									B40AA.Text = values[4];
+									lblDomains.Text = values[4];
 								}));
 								break;
 							}
@@ -651,9 +651,9 @@ namespace BrideTor
 						lblComplete.Text = (dgvLeads.Rows.Count-1).ToString();
 					}));
 				}
-				B40AA.Invoke(new MethodInvoker(delegate
+				lblDomains.Invoke(new MethodInvoker(delegate
 				{
-					B40AA.Text = set_domains.Count.ToString();
+					lblDomains.Text = set_domains.Count.ToString();
 				}));
 				path = get_TempFile("LinksProcessed.dat");
 				if (File.Exists(path))
@@ -663,9 +663,9 @@ namespace BrideTor
 						// Saved links are trimmed before they go into db.
 						sharedItems.TryAdd(text2.Trim(),null);
 					}
-					eo.Invoke(new MethodInvoker(delegate
+					lblPagesProcessed.Invoke(new MethodInvoker(delegate
 					{
-						eo.Text = sharedItems.Count.ToString();
+						lblPagesProcessed.Text = sharedItems.Count.ToString();
 					}));
 				}
 				path = get_TempFile("UnprocesssedLinks.dat");

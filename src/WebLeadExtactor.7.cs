@@ -767,7 +767,7 @@ namespace BrideTor
 
             public void UpdateSecondLabel()
             {
-                this.form.eo.Text = this.param[2];
+                this.form.lblPagesProcessed.Text = this.param[2];
             }
 
             public void UpdateThirdLabel()
@@ -777,7 +777,7 @@ namespace BrideTor
 
             public void UpdateFourthLabel()
             {
-                this.form.B40AA.Text = this.param[4];
+                this.form.lblDomains.Text = this.param[4];
             }
 
             public string[] param;

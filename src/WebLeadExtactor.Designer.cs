@@ -17,13 +17,13 @@ namespace BrideTor
             components = new Container();
             menuStrip1 = new MenuStrip();
             toolStripMenuItem8 = new ToolStripMenuItem("&File");
-            ey = new ToolStripMenuItem("&Export...", null, tsExport_Click);
+            saveasMenuItem = new ToolStripMenuItem("&Export...", null, tsExport_Click);
             toolStripMenuItem9 = new ToolStripMenuItem("&Tools");
             tsClearContLists = new ToolStripMenuItem("Clear contacts list", null, ClearContacts_Click);
             tsOptions = new ToolStripMenuItem("&Settings...", null, lbSettings_Click);
-            fb = new ToolStripMenuItem("&Proxy");
-            fe = new ToolStripMenuItem("Allow unsafe header parsing", null, proxyToolStripMenuItem_Click);
-            fd = new ToolStripMenuItem("&Register");
+            proxyMenuItem = new ToolStripMenuItem("&Proxy");
+            unsafeHeaderParsingMenuItem = new ToolStripMenuItem("Allow unsafe header parsing", null, proxyToolStripMenuItem_Click);
+            registerMenuItem = new ToolStripMenuItem("&Register");
             toolStripMenuItem10 = new ToolStripMenuItem("Activate...", null, Activate_Click);
             toolStripMenuItem11 = new ToolStripMenuItem("&Help");
             toolStripMenuItem12 = new ToolStripMenuItem("Help", null, Help_Click);
@@ -78,18 +78,18 @@ namespace BrideTor
             rtLink = new RadioButton();
             rtSearchEngine = new RadioButton();
             radioButton6 = new RadioButton();
-            fu = new CheckBox();
-            fv = new CheckBox();
-            fw = new CheckBox();
-            gw = new Panel();
+            chkMore1 = new CheckBox();
+            chkMore2 = new CheckBox();
+            chkMore3 = new CheckBox();
+            pnlCrawlOptions = new Panel();
             label16 = new Label();
             comboDepth = new ComboBox();
             label17 = new Label();
             comboThread = new ComboBox();
             chkSkipProcessedUrls = new CheckBox();
             infoPanel = new Panel();
-            ek = new Panel();
-            et = new Label();
+            pnlInstructions = new Panel();
+            lblInstructions = new Label();
             pnlStatus = new Panel();
             label18 = new Label();
             txtCurrentLink = new TextBox();
@@ -98,16 +98,16 @@ namespace BrideTor
             label19 = new Label();
             lblUrlInQueue = new Label();
             label20 = new Label();
-            fk = new Label();
+            lblPagesToParse = new Label();
             label21 = new Label();
-            eo = new Label();
+            lblPagesProcessed = new Label();
             label22 = new Label();
             lblComplete = new Label();
             label23 = new Label();
-            B40AA = new Label();
-            el = new Label();
-            eq = new Label();
-            er = new Label();
+            lblDomains = new Label();
+            lblTimeElapsed = new Label();
+            lblConnected = new Label();
+            lblDisconnected = new Label();
             pnlWeb = new Panel();
             pnlGrid = new Panel();
             dgvLeads = new DataGridView();
@@ -120,9 +120,9 @@ namespace BrideTor
             SuspendLayout();
 
             // menuStrip1
-            ey.MouseEnter += saveasMenuItem_MouseEnter;
-            ey.MouseLeave += saveasMenuItem_MouseLeave;
-            toolStripMenuItem8.DropDownItems.Add(ey);
+            saveasMenuItem.MouseEnter += saveasMenuItem_MouseEnter;
+            saveasMenuItem.MouseLeave += saveasMenuItem_MouseLeave;
+            toolStripMenuItem8.DropDownItems.Add(saveasMenuItem);
             toolStripMenuItem8.DropDownItems.Add("Load auto-save", null, LoadAutoSave_Click);
             toolStripMenuItem8.DropDownItems.Add(toolStripSeparator1);
             toolStripMenuItem8.DropDownItems.Add("View fetched links", null, ViewFetchedLinks_Click);
@@ -135,13 +135,13 @@ namespace BrideTor
             toolStripMenuItem9.DropDownItems.Add(tsClearContLists);
             toolStripMenuItem9.DropDownItems.Add("Clear history", null, ClearHistory_Click);
             toolStripMenuItem9.DropDownItems.Add(tsOptions);
-            fb.MouseEnter += proxyMenuItem_MouseEnter;
-            fb.MouseLeave += proxyMenuItem_MouseLeave;
-            fe.Checked = true;
-            fb.DropDownItems.Add(fe);
-            fd.MouseEnter += registerMenuItem_MouseEnter;
-            fd.MouseLeave += registerMenuItem_MouseLeave;
-            fd.DropDownItems.Add(toolStripMenuItem10);
+            proxyMenuItem.MouseEnter += proxyMenuItem_MouseEnter;
+            proxyMenuItem.MouseLeave += proxyMenuItem_MouseLeave;
+            unsafeHeaderParsingMenuItem.Checked = true;
+            proxyMenuItem.DropDownItems.Add(unsafeHeaderParsingMenuItem);
+            registerMenuItem.MouseEnter += registerMenuItem_MouseEnter;
+            registerMenuItem.MouseLeave += registerMenuItem_MouseLeave;
+            registerMenuItem.DropDownItems.Add(toolStripMenuItem10);
             toolStripMenuItem12.ShortcutKeys = Keys.F1;
             toolStripMenuItem14.DropDownItems.Add("Call recording", null, SMSGadget_Click);
             toolStripMenuItem14.DropDownItems.Add("Bulk SMS sender", null, phoneToolStripMenuItem_Click);
@@ -158,7 +158,7 @@ namespace BrideTor
             toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem14);
             toolStripMenuItem11.DropDownItems.Add(toolStripSeparator3);
             toolStripMenuItem11.DropDownItems.Add("&About", null, About_Click);
-            menuStrip1.Items.AddRange(new ToolStripItem[] { toolStripMenuItem8, toolStripMenuItem9, fb, fd, toolStripMenuItem11 });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { toolStripMenuItem8, toolStripMenuItem9, proxyMenuItem, registerMenuItem, toolStripMenuItem11 });
 
             // toolStrip1
             toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
@@ -239,9 +239,9 @@ namespace BrideTor
             radioButton6.Text = "Search engines and their results";
             radioButton6.Checked = true;
             radioButton6.SetBounds(10, 58, 230, 20);
-            fu.SetBounds(10, 80, 230, 18);
-            fv.SetBounds(10, 98, 230, 18);
-            fw.SetBounds(10, 116, 230, 18);
+            chkMore1.SetBounds(10, 80, 230, 18);
+            chkMore2.SetBounds(10, 98, 230, 18);
+            chkMore3.SetBounds(10, 116, 230, 18);
             label16.Text = "Crawl depth:";
             label16.SetBounds(0, 4, 90, 16);
             comboDepth.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -253,11 +253,11 @@ namespace BrideTor
             comboThread.SetBounds(96, 28, 60, 21);
             chkSkipProcessedUrls.Text = "Skip pages already crawled";
             chkSkipProcessedUrls.SetBounds(0, 56, 230, 20);
-            gw.SetBounds(10, 146, 240, 80);
-            gw.Controls.AddRange(new Control[] { label16, comboDepth, label17, comboThread, chkSkipProcessedUrls });
+            pnlCrawlOptions.SetBounds(10, 146, 240, 80);
+            pnlCrawlOptions.Controls.AddRange(new Control[] { label16, comboDepth, label17, comboThread, chkSkipProcessedUrls });
             grpCrawl.Text = "Crawl";
             grpCrawl.Dock = DockStyle.Fill;
-            grpCrawl.Controls.AddRange(new Control[] { rtLink, rtSearchEngine, radioButton6, fu, fv, fw, gw });
+            grpCrawl.Controls.AddRange(new Control[] { rtLink, rtSearchEngine, radioButton6, chkMore1, chkMore2, chkMore3, pnlCrawlOptions });
 
             // tableLayoutPanel, inside the entry panel
             tableLayoutPanel.ColumnCount = 4;
@@ -278,14 +278,14 @@ namespace BrideTor
             pnlEntry.Controls.Add(tableLayoutPanel);
 
             // Hint bar
-            et.Text = "Import a table, move the columns that make each query to the right-hand list, check the search engines, then press Start.";
-            et.Dock = DockStyle.Fill;
-            et.TextAlign = ContentAlignment.MiddleLeft;
-            ek.Dock = DockStyle.Fill;
-            ek.Controls.Add(et);
+            lblInstructions.Text = "Import a table, move the columns that make each query to the right-hand list, check the search engines, then press Start.";
+            lblInstructions.Dock = DockStyle.Fill;
+            lblInstructions.TextAlign = ContentAlignment.MiddleLeft;
+            pnlInstructions.Dock = DockStyle.Fill;
+            pnlInstructions.Controls.Add(lblInstructions);
             infoPanel.Dock = DockStyle.Top;
             infoPanel.Height = 24;
-            infoPanel.Controls.Add(ek);
+            infoPanel.Controls.Add(pnlInstructions);
 
             // Status panel, shown while a crawl runs
             label18.Text = "Current link:";
@@ -301,25 +301,25 @@ namespace BrideTor
             btnStopCrawling.SetBounds(796, 1, 70, 22);
             btnStopCrawling.Click += btnStop_Click;
             SetStatus(label19, "Links in queue:", lblUrlInQueue, "0", 4);
-            SetStatus(label20, "Pages to parse:", fk, "0", 164);
-            SetStatus(label21, "Pages processed:", eo, "0", 324);
+            SetStatus(label20, "Pages to parse:", lblPagesToParse, "0", 164);
+            SetStatus(label21, "Pages processed:", lblPagesProcessed, "0", 324);
             SetStatus(label22, "Contacts:", lblComplete, "0", 484);
-            SetStatus(label23, "Domains:", B40AA, "0", 644);
-            el.Text = "Time Elapse: 00:00:00";
-            el.SetBounds(804, 27, 150, 16);
-            eq.Text = "Internet connected";
-            eq.ForeColor = Color.DarkGreen;
-            eq.SetBounds(960, 27, 160, 16);
-            er.Text = "Internet connection lost";
-            er.ForeColor = Color.Red;
-            er.Visible = false;
-            er.SetBounds(960, 27, 160, 16);
+            SetStatus(label23, "Domains:", lblDomains, "0", 644);
+            lblTimeElapsed.Text = "Time Elapse: 00:00:00";
+            lblTimeElapsed.SetBounds(804, 27, 150, 16);
+            lblConnected.Text = "Internet connected";
+            lblConnected.ForeColor = Color.DarkGreen;
+            lblConnected.SetBounds(960, 27, 160, 16);
+            lblDisconnected.Text = "Internet connection lost";
+            lblDisconnected.ForeColor = Color.Red;
+            lblDisconnected.Visible = false;
+            lblDisconnected.SetBounds(960, 27, 160, 16);
             pnlStatus.Dock = DockStyle.Top;
             pnlStatus.Height = 46;
             pnlStatus.Controls.AddRange(new Control[]
             {
-                label18, txtCurrentLink, btnPause, btnStopCrawling, label19, lblUrlInQueue, label20, fk, label21, eo, label22,
-                lblComplete, label23, B40AA, el, eq, er
+                label18, txtCurrentLink, btnPause, btnStopCrawling, label19, lblUrlInQueue, label20, lblPagesToParse, label21, lblPagesProcessed, label22,
+                lblComplete, label23, lblDomains, lblTimeElapsed, lblConnected, lblDisconnected
             });
 
             // The grid and the browser share one place; pToggle swaps them.

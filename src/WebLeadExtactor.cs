@@ -119,24 +119,24 @@ namespace BrideTor
         private int initResult;
         private Panel pnlEntry;
         private PictureBox pictureBox1;
-        private Label eo;
+        private Label lblPagesProcessed;
         private Button btnPause;
         private Button btnStopCrawling;
         private Panel pnlStatus;
-        private Label B40AA;
+        private Label lblDomains;
         private Label lblUrlInQueue;
         private Label lblComplete;
-        private Label er;
+        private Label lblDisconnected;
         private TextBox txtCurrentLink;
-        private Label eq;
+        private Label lblConnected;
         private int gridPrinting;
-        private Label fk;
-        private Label el;
+        private Label lblPagesToParse;
+        private Label lblTimeElapsed;
         private MenuStrip menuStrip1;
-        private ToolStripMenuItem fe;
-        private ToolStripMenuItem ey;
-        private ToolStripMenuItem fb;
-        private ToolStripMenuItem fd;
+        private ToolStripMenuItem unsafeHeaderParsingMenuItem;
+        private ToolStripMenuItem saveasMenuItem;
+        private ToolStripMenuItem proxyMenuItem;
+        private ToolStripMenuItem registerMenuItem;
         private ToolStripMenuItem tsClearContLists;
         private ToolStripMenuItem tsOptions;
         private ToolStripMenuItem tsFeatureTile;
@@ -147,7 +147,7 @@ namespace BrideTor
         private ToolStripSeparator toolStripSeparator3;
         private BackgroundWorker backgroundWorker1;
         private ImageList imageList2;
-        private Label et;
+        private Label lblInstructions;
         private Panel pnlBtn;
         private Label label10;
         private Label label11;
@@ -158,7 +158,7 @@ namespace BrideTor
         private Label label15;
         private Panel pnlGrid;
         private Label label16;
-        private Panel gw;
+        private Panel pnlCrawlOptions;
         private RadioButton rbPhrase;
         private RadioButton rbAllwords;
         private RadioButton radioButton3;
@@ -191,7 +191,7 @@ namespace BrideTor
         private ToolStripButton tsAbout;
         private ToolStripSeparator toolStripSeparator9;
         private ToolStripSeparator toolStripSeparator19;
-        private Panel ek;
+        private Panel pnlInstructions;
         private ToolStripSeparator toolStripSeparator10;
         private CheckBox chkSkipProcessedUrls;
         private Panel panel8;
@@ -239,9 +239,9 @@ namespace BrideTor
         private Label label37;
         private TextBox txtKeywordSearch;
         private TableLayoutPanel tableLayoutPanel;
-        private CheckBox fu;
-        private CheckBox fv;
-        private CheckBox fw;
+        private CheckBox chkMore1;
+        private CheckBox chkMore2;
+        private CheckBox chkMore3;
 
         /// <summary>
         /// Loads its URL and phone filter lists at the end of the constructor, after all controls

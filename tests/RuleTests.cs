@@ -6,7 +6,7 @@ using Xunit;
 namespace BrideTor.Tests
 {
     /// <summary>
-    /// The extraction rules a run applies to each page (kk for phones, kl for e-mails), with the
+    /// The extraction rules a run applies to each page (ExtractPhones for phones, ExtractEmails for e-mails), with the
     /// lists and lengths set the way Start sets them from the settings.
     /// </summary>
     [Collection("window")]
@@ -32,15 +32,15 @@ namespace BrideTor.Tests
             using (var host = new FormHost())
             {
                 PhoneDefaults(host);
-                Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "Call +44 20 7946 0958 now"));
-                Assert.Empty(Found(host, "kk", "serial 1.2.3.4.5.6.7.8.9"));
-                Assert.Empty(Found(host, "kk", "ext 555 0100"));
-                Assert.Empty(Found(host, "kk", "since 12-05-2019"));
+                Assert.Equal(new[] { "442079460958" }, Found(host, "ExtractPhones", "Call +44 20 7946 0958 now"));
+                Assert.Empty(Found(host, "ExtractPhones", "serial 1.2.3.4.5.6.7.8.9"));
+                Assert.Empty(Found(host, "ExtractPhones", "ext 555 0100"));
+                Assert.Empty(Found(host, "ExtractPhones", "since 12-05-2019"));
                 host.Get<Settings>("settings")._dateRegEx.Add(@"\d{2}\.\d{2}\.\d{4}");
-                Assert.Empty(Found(host, "kk", "since 12.05.2019"));
-                Assert.Equal(new[] { "0201234567", "0209876543" }, Found(host, "kk", "lines 0201234567 0209876543"));
+                Assert.Empty(Found(host, "ExtractPhones", "since 12.05.2019"));
+                Assert.Equal(new[] { "0201234567", "0209876543" }, Found(host, "ExtractPhones", "lines 0201234567 0209876543"));
                 host.Set("badcontact", new List<string> { "0958" });
-                Assert.Empty(Found(host, "kk", "Call +44 20 7946 0958 now"));
+                Assert.Empty(Found(host, "ExtractPhones", "Call +44 20 7946 0958 now"));
             }
         }
 
@@ -56,25 +56,25 @@ namespace BrideTor.Tests
                 host.Set("CountryCode", new List<string> { "+44" });
                 host.Set("LandlineCodes", new List<string> { "20" });
                 host.Set("intPhoneFilterMatchSide", 0);
-                Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "+442079460958 and +447700900123"));
+                Assert.Equal(new[] { "442079460958" }, Found(host, "ExtractPhones", "+442079460958 and +447700900123"));
                 // Each piece of an over-long run is checked on its own.
-                Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "+442079460958 0012025550123"));
+                Assert.Equal(new[] { "442079460958" }, Found(host, "ExtractPhones", "+442079460958 0012025550123"));
                 host.Set("CountryCode", new List<string>());
                 host.Set("intPhoneFilterMatchSide", 1);
                 host.Set("LandlineCodes", new List<string> { "0958" });
-                Assert.Equal(new[] { "442079460958" }, Found(host, "kk", "+442079460958 and +447700900123"));
+                Assert.Equal(new[] { "442079460958" }, Found(host, "ExtractPhones", "+442079460958 and +447700900123"));
                 host.Set("intPhoneFilterMatchSide", 2);
                 host.Set("LandlineCodes", new List<string> { "0090" });
-                Assert.Equal(new[] { "447700900123" }, Found(host, "kk", "+442079460958 and +447700900123"));
+                Assert.Equal(new[] { "447700900123" }, Found(host, "ExtractPhones", "+442079460958 and +447700900123"));
                 settings.bFetchMobile = true;
                 host.Set("MobileCodes", new List<string> { "77" });
                 host.Set("CountryCode", new List<string> { "+1" });
                 host.Set("LandlineCodes", new List<string> { "20" });
                 host.Set("intPhoneFilterMatchSide", 0);
                 // A number without one of the country codes is dropped whatever the other lists say.
-                Assert.Empty(Found(host, "kk", "7700900123 and +442079460958"));
+                Assert.Empty(Found(host, "ExtractPhones", "7700900123 and +442079460958"));
                 host.Set("CountryCode", new List<string>());
-                Assert.Equal(new[] { "7700900123" }, Found(host, "kk", "7700900123 and +442079460958"));
+                Assert.Equal(new[] { "7700900123" }, Found(host, "ExtractPhones", "7700900123 and +442079460958"));
             }
         }
 
@@ -84,10 +84,10 @@ namespace BrideTor.Tests
             using (var host = new FormHost())
             {
                 const string page = "jane@acme.com, logo@2x.png, spam@junk.com and bob@other.org";
-                Assert.Equal(new[] { "bob@other.org", "jane@acme.com", "spam@junk.com" }, Found(host, "kl", page));
+                Assert.Equal(new[] { "bob@other.org", "jane@acme.com", "spam@junk.com" }, Found(host, "ExtractEmails", page));
                 host.Set("emailMustHave", new List<string> { "acme", "junk" });
                 host.Set("badmailservs", new List<string> { "spam" });
-                Assert.Equal(new[] { "jane@acme.com" }, Found(host, "kl", page));
+                Assert.Equal(new[] { "jane@acme.com" }, Found(host, "ExtractEmails", page));
             }
         }
     }

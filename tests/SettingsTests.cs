@@ -206,7 +206,7 @@ namespace BrideTor.Tests
                 Assert.Equal(0, s.Dashes);
                 Assert.Equal("07\t7", s.MobileCodes);
                 Assert.Equal(new[] { @"\d{2}-\d{2}-\d{4}", @"\d{4}\.\d{2}\.\d{2}" }, s._dateRegEx);
-                Assert.False((bool)host.Call("kj", "1990-12-05"));
+                Assert.False((bool)host.Call("IsDate", "1990-12-05"));
                 Assert.Equal(email, s.strNewEmailCol);
                 Assert.Equal("NewPhone", s.strNewPhoneCol);
                 host.Do(() =>
