@@ -4,7 +4,7 @@
  * seeds this.crawler with the URL list, URL filters and event handlers, then runs the crawl until
  * Crawl returns. The static crawler callbacks reach the form through WebLeadExtactorThis:
  * UpdateCurrentLink shows progress, and updateDatagrid deduplicates each contact in htTele under
- * lockObject before writing it to the grid. Stopping goes through btnStop_Click, which starts span
+ * lockObject before writing it to the grid. Stopping goes through btnStop_Click, which starts WaitForSearchComplete
  * to wait for bSearchComplete, and StopbusyThread or StopThread then restore the controls and
  * close the sw and error writers.
  */
@@ -271,7 +271,7 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Sets the static flag that span polls while it waits for the crawler to finish after a
+        /// Sets the static flag that WaitForSearchComplete polls while it waits for the crawler to finish after a
         /// stop request.
         /// </summary>
         static void crawler_SearchComplete(object sender, SearchComplete e)
@@ -411,7 +411,7 @@ namespace BrideTor
         /// is set, or gives up once countTime passes 90000, which happens after 901 sleeps (about
         /// 90 s). Then it hides the notice and calls StopbusyThread.
         /// </summary>
-        private void span()
+        private void WaitForSearchComplete()
         {
             int countTime = 0;
 
@@ -432,7 +432,7 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Runs on span's thread, so every control change goes through Invoke. Data is loaded
+        /// Runs on WaitForSearchComplete's thread, so every control change goes through Invoke. Data is loaded
         /// before Abort is called on t, and then the run flags are reset: iRunning to 0, bCrawlStop
         /// to false and bExistingStop to true.
         /// </summary>
@@ -526,10 +526,10 @@ namespace BrideTor
             }));
 
             // Asks the crawler to stop. The wait for completion happens on a new thread so the UI
-            // thread is not blocked while span polls.
+            // thread is not blocked while WaitForSearchComplete polls.
             crawler.StopCrawler();
 
-            Thread tt = new Thread(span);
+            Thread tt = new Thread(WaitForSearchComplete);
             tt.Start();
         }
 

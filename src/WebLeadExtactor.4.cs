@@ -400,7 +400,7 @@ namespace BrideTor
                 this.lblProcessingText.Visible = true;
             }));
         this.crawler.StopCrawler();
-        new Thread(new ThreadStart(this.span)).Start();
+        new Thread(new ThreadStart(this.WaitForSearchComplete)).Start();
       }
     }
 

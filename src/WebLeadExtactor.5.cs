@@ -397,13 +397,13 @@ namespace BrideTor
 						// not closed.
 						writer1.Flush();
 						stringBuilder.Clear();
-						// The post-increment means the check first succeeds when dh is 21, so the
+						// The post-increment means the check first succeeds when linksWritten is 21, so the
 						// file is closed and reopened after every 22 links.
-						if (dh++>20)
+						if (linksWritten++>20)
 						{
 							writer1.Close();
 							writer1 = null;
-							dh = 0;
+							linksWritten = 0;
 						}
 					}
 				}
@@ -422,13 +422,13 @@ namespace BrideTor
 				}
 				if (settings.AutoSave&&settings.bAutoSaveGrid)
 				{
-					// df blocks a second save from starting while one is running. Both the success
+					// blnSaving blocks a second save from starting while one is running. Both the success
 					// path and the catch clear it.
-					if (df)
+					if (blnSaving)
 					{
 						return;
 					}
-					df = true;
+					blnSaving = true;
 					if (writer2 == null)
 					{
 						// FileMode.Create truncates the file, so each save rewrites the whole
@@ -495,13 +495,13 @@ namespace BrideTor
 							stringBuilder.Clear();
 							streamWriter.Close();
 						}
-						df = false;
+						blnSaving = false;
 					}
 				}
 			}
 			catch (Exception)
 			{
-				df = false;
+				blnSaving = false;
 			}
 		}
 		private void AddContact(int image, string contact, string pageTitle, string pageUrl)

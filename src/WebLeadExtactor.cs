@@ -92,7 +92,7 @@ namespace BrideTor
         private static bool bCrawlStop;
         private List<string> objList_Types_dotSymbol;
         private List<string> objList_Types_atratemarkSymbol;
-        private bool df;
+        private bool blnSaving;
         /// <summary>
         /// Read from the processor as GridPropertyA in RegisterDll and handed back to it as
         /// GridProptery in the constructor.
@@ -253,7 +253,7 @@ namespace BrideTor
         private ConcurrentDictionary<string, object> set_domains = new ConcurrentDictionary<string, object>();
         private int currentPageId = -1;
         private int iEngine;
-        private int dh;
+        private int linksWritten;
         private int iRunning;
         private int icurrentrowindex;
         private int previousUrl;
