@@ -21,7 +21,7 @@ namespace BrideTor.Tests
             foreach (var name in AutoSaveFiles) File.Delete(TempFile(host, name));
         }
 
-        /// <summary>Job 12: registered, a stopped run saves the grid, counters, fetched and unprocessed links; a new start reloads them.</summary>
+        /// <summary>Registered, a stopped run saves the grid, counters, fetched and unprocessed links; a new start reloads them.</summary>
         [Fact]
         public void AutoSaveThenLoadAutoSaveRestoresGridCountersHistoryAndQueue()
         {
@@ -48,7 +48,7 @@ namespace BrideTor.Tests
                         host.Call("StopThread");
                         left = host.Get<ConcurrentQueue<Abot.Poco.PageToCrawl>>("pageQueue").Select(p => p.Uri.AbsoluteUri).OrderBy(u => u).ToArray();
                         Assert.NotEmpty(left);
-                        Assert.Contains("Page fetched http://127.0.0.1:" + site.Port + "/search?q=%22C0%22: 200", File.ReadAllText("log.txt")); // job 14: View log's file
+                        Assert.Contains("Page fetched http://127.0.0.1:" + site.Port + "/search?q=%22C0%22: 200", File.ReadAllText("log.txt")); // View log's file
                         fetched = File.ReadAllLines(TempFile(host, "LinksProcessed.dat"));
                         Assert.NotEmpty(fetched);
                         Assert.Contains("C11,X", File.ReadAllText(TempFile(host, "GridData.csv")));
@@ -88,7 +88,7 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Job 12, free version: nothing is auto-saved and the two views refuse with their message.</summary>
+        /// <summary>Free version: nothing is auto-saved and the two views refuse with their message.</summary>
         [Fact]
         public void FreeVersionSavesNothingAndRefusesTheLinkViews()
         {
@@ -109,7 +109,7 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Job 14: closing is refused while a run goes, asked otherwise; Exit closes on Yes.</summary>
+        /// <summary>Closing is refused while a run goes, asked otherwise; Exit closes on Yes.</summary>
         [Fact]
         public void ClosingIsRefusedDuringARunAndAskedOtherwise()
         {

@@ -72,7 +72,7 @@ namespace BrideTor.Tests
             site.Pages["/initech"] = "Nothing here but 12-05-2019.";
         }
 
-        /// <summary>Job 4: each row's query leads to its site, whose contacts land in that row only.</summary>
+        /// <summary>Each row's query leads to its site, whose contacts land in that row only.</summary>
         [Fact]
         public void StartPutsEachSitesContactsIntoItsRow()
         {
@@ -162,7 +162,7 @@ namespace BrideTor.Tests
         }
 
         /// <summary>
-        /// Job 6: with "skip processed" (phrase queries) a rerun starts from the page the page limit
+        /// With "skip processed" (phrase queries) a rerun starts from the page the page limit
         /// left, for that page's row; then it fetches nothing until the history is cleared.
         /// </summary>
         [Fact]
@@ -192,7 +192,7 @@ namespace BrideTor.Tests
             }
         }
 
-        /// <summary>Job 5: pause holds the crawl, resume lets it go on; stop asks and ends even a paused run, and the button reads Pause again.</summary>
+        /// <summary>Pause holds the crawl, resume lets it go on; stop asks and ends even a paused run, and the button reads Pause again.</summary>
         [Fact]
         public void PauseResumeAndStop()
         {
@@ -227,7 +227,7 @@ namespace BrideTor.Tests
         }
 
         /// <summary>
-        /// Job 11: past the free row limit the run stops with the program's message, also after a
+        /// Past the free row limit the run stops with the program's message, also after a
         /// Stop answered No and again on the next Start; activation is refused.
         /// </summary>
         [Fact]

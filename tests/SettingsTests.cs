@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BrideTor.Tests
 {
-    /// <summary>Job 10: the Settings dialog, its files (through the INI stand-in) and its values.</summary>
+    /// <summary>The Settings dialog, its files (through the INI stand-in) and its values.</summary>
     [Collection("window")]
     public class SettingsTests : IDisposable
     {
@@ -74,7 +74,7 @@ namespace BrideTor.Tests
             return host.TakeMessages().Where(m => m != "Settings").ToArray();
         }
 
-        /// <summary>Job 10: values changed in the dialog and saved permanently come back on the
+        /// <summary>Values changed in the dialog and saved permanently come back on the
         /// next start (code.ini and the .dat files through the INI stand-in), also with no omit.dat;
         /// the dialog opens again from the menu after Apply.</summary>
         [Fact]

@@ -9,7 +9,7 @@ namespace BrideTor.Tests
     [Collection("window")]
     public class StartTests
     {
-        /// <summary>Job 1: the window opens unregistered with the engines of se.ini listed.</summary>
+        /// <summary>The window opens unregistered with the engines of se.ini listed.</summary>
         [Fact]
         public void StartShowsEnginesAndRegisterButton()
         {

@@ -10,7 +10,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace BrideTor.Tests
 {
-    /// <summary>Jobs 2, 3, 7, 8 and 9: import, queries, export, filters, clearing the contacts.</summary>
+    /// <summary>Import, queries, export, filters, clearing the contacts.</summary>
     [Collection("window")]
     public class TableTests
     {
