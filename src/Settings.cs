@@ -317,46 +317,46 @@ namespace BrideTor{
 			}
 			TextBoxParsePageonlyHaving=richTextBoxParsePageonlyHaving.Text.Trim();
 			
-			byte[] byt=new byte[10000];
-			GetPrivateProfileString("PhoneNumberLen","MinPhone","8",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			string st=Encoding.Default.GetString(byt);
-			cmbBoxPhoneMinLen.SelectedIndex=cmbBoxPhoneMinLen.Items.IndexOf(Convert.ToInt32(st));
+			byte[] buffer=new byte[10000];
+			GetPrivateProfileString("PhoneNumberLen","MinPhone","8",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			string iniValue=Encoding.Default.GetString(buffer);
+			cmbBoxPhoneMinLen.SelectedIndex=cmbBoxPhoneMinLen.Items.IndexOf(Convert.ToInt32(iniValue));
 			PhoneMinLen=Convert.ToInt32(cmbBoxPhoneMinLen.SelectedItem);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("PhoneNumberLen","MaxPhone","14",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			cmbBoxPhoneMaxLen.SelectedIndex=cmbBoxPhoneMaxLen.Items.IndexOf(Convert.ToInt32(st));
+			buffer=new byte[10000];
+			GetPrivateProfileString("PhoneNumberLen","MaxPhone","14",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			cmbBoxPhoneMaxLen.SelectedIndex=cmbBoxPhoneMaxLen.Items.IndexOf(Convert.ToInt32(iniValue));
 			PhoneMaxLen=Convert.ToInt32(cmbBoxPhoneMaxLen.SelectedItem);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("SpacialChars","Dots","3",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			cmBoxDots.SelectedIndex=cmBoxDots.Items.IndexOf(Convert.ToInt32(st));
+			buffer=new byte[10000];
+			GetPrivateProfileString("SpacialChars","Dots","3",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			cmBoxDots.SelectedIndex=cmBoxDots.Items.IndexOf(Convert.ToInt32(iniValue));
 			Dots=Convert.ToInt32(cmBoxDots.SelectedItem);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("SpacialChars","Commas","1",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			cmBoxComma.SelectedIndex=cmBoxComma.Items.IndexOf(Convert.ToInt32(st));
+			buffer=new byte[10000];
+			GetPrivateProfileString("SpacialChars","Commas","1",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			cmBoxComma.SelectedIndex=cmBoxComma.Items.IndexOf(Convert.ToInt32(iniValue));
 			Commas=Convert.ToInt32(cmBoxComma.SelectedItem);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("SpacialChars","Dashes","3",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			cmboxDashes.SelectedIndex=cmboxDashes.Items.IndexOf(Convert.ToInt32(st));
+			buffer=new byte[10000];
+			GetPrivateProfileString("SpacialChars","Dashes","3",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			cmboxDashes.SelectedIndex=cmboxDashes.Items.IndexOf(Convert.ToInt32(iniValue));
 			Dashes=Convert.ToInt32(cmboxDashes.SelectedItem);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("SpacialChars","Spaces","3",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			cmBoxSpaces.SelectedIndex=cmBoxSpaces.Items.IndexOf(Convert.ToInt32(st));
+			buffer=new byte[10000];
+			GetPrivateProfileString("SpacialChars","Spaces","3",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			cmBoxSpaces.SelectedIndex=cmBoxSpaces.Items.IndexOf(Convert.ToInt32(iniValue));
 			Spaces=Convert.ToInt32(cmBoxSpaces.SelectedItem);
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkEmail","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkEmail","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkEmail.Checked=bEmail=true;		
 			}
@@ -365,10 +365,10 @@ namespace BrideTor{
 				chkEmail.Checked=bEmail=false;
 			}
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkPhone","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkPhone","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkPhone.Checked=bPhone=true;		
 			}
@@ -377,10 +377,10 @@ namespace BrideTor{
 				chkPhone.Checked=bPhone=false;
 			}		
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkFax","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkFax","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkFax.Checked=bFax=true;		
 			}
@@ -389,10 +389,10 @@ namespace BrideTor{
 				chkFax.Checked=bFax=false;
 			}
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkSkpye","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkSkpye","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkSkpye.Checked=bSkype=true;		
 			}
@@ -401,10 +401,10 @@ namespace BrideTor{
 				chkSkpye.Checked=bSkype=false;
 			}		
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkGoogle","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkGoogle","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkGoogle.Checked=bGoogle=true;		
 			}
@@ -413,10 +413,10 @@ namespace BrideTor{
 				chkGoogle.Checked=bGoogle=false;
 			}
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkMSN","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkMSN","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkMSN.Checked=bMSN=true;		
 			}
@@ -425,10 +425,10 @@ namespace BrideTor{
 				chkMSN.Checked=bMSN=false;
 			}
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkICQ","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkICQ","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkICQ.Checked=bICQ=true;		
 			}
@@ -437,10 +437,10 @@ namespace BrideTor{
 				chkICQ.Checked=bICQ=false;
 			}
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkAIM","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkAIM","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkAIM.Checked=bAIM=true;		
 			}
@@ -449,10 +449,10 @@ namespace BrideTor{
 				chkAIM.Checked=bAIM=false;
 			}
 
-			byt=new byte[10];
-			GetPrivateProfileString("ContactType","chkYahoo","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			if(st.Contains("True")==true)
+			buffer=new byte[10];
+			GetPrivateProfileString("ContactType","chkYahoo","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			if(iniValue.Contains("True")==true)
 			{
 				chkYahoo.Checked=bYahoo=true;		
 			}
@@ -461,210 +461,210 @@ namespace BrideTor{
 				chkYahoo.Checked=bYahoo=false;
 			}
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepAIM",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepAIM=txtSepAIM.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepAIM",":*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepAIM=txtSepAIM.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepFax",",*;*:* *.*-*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepFax=txtSepFax.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepFax",",*;*:* *.*-*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepFax=txtSepFax.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepGoogle",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepGoogle=txtSepGoogle.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepGoogle",":*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepGoogle=txtSepGoogle.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepICQ",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepICQ=txtSepICQ.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepICQ",":*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepICQ=txtSepICQ.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepMSN",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepMSN=txtSepMSN.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepMSN",":*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepMSN=txtSepMSN.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepSkype",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepSkype=txtSepSkype.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepSkype",":*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepSkype=txtSepSkype.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("Separator","strSepYahoo",":*",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			strSepYahoo=txtSepYahoo.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("Separator","strSepYahoo",":*",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			strSepYahoo=txtSepYahoo.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","UserAgent","273",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			comboBoxUserAgent.SelectedIndex=Convert.ToInt32(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","UserAgent","273",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			comboBoxUserAgent.SelectedIndex=Convert.ToInt32(iniValue);
 			UserAgent=comboBoxUserAgent.SelectedItem.ToString();
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","MaxPagesPerSearch","10000000",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			textBoxMaxPagesPerSearch.Text=st;
-			MaxPagesPerSearch=Convert.ToInt64(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","MaxPagesPerSearch","10000000",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			textBoxMaxPagesPerSearch.Text=iniValue;
+			MaxPagesPerSearch=Convert.ToInt64(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","MaxPagesPerSearchEngine","10000",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			textBoxMaxSearchEnginePages.Text=st;
-			MaxPagesPerSearchEngine=Convert.ToInt64(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","MaxPagesPerSearchEngine","10000",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			textBoxMaxSearchEnginePages.Text=iniValue;
+			MaxPagesPerSearchEngine=Convert.ToInt64(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","MaxPerDomain","10000000",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			textBoxMaxPerDomain.Text=st;
-			MaxPerDomain=Convert.ToInt64(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","MaxPerDomain","10000000",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			textBoxMaxPerDomain.Text=iniValue;
+			MaxPerDomain=Convert.ToInt64(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","Delay","1000",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			textBoxDelay.Text=st;
-			Delay=Convert.ToInt64(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","Delay","1000",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			textBoxDelay.Text=iniValue;
+			Delay=Convert.ToInt64(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","SearchEngineMinDelay","3000",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			txtSearchEngineMinDelay.Text=st;
-			SearchEngineMinDelay=Convert.ToInt64(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","SearchEngineMinDelay","3000",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			txtSearchEngineMinDelay.Text=iniValue;
+			SearchEngineMinDelay=Convert.ToInt64(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","SearchEngineMaxDelay","15000",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			txtSearchEngineMaxDelay.Text=st;
-			SearchEngineMaxDelay=Convert.ToInt64(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","SearchEngineMaxDelay","15000",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			txtSearchEngineMaxDelay.Text=iniValue;
+			SearchEngineMaxDelay=Convert.ToInt64(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","RandUserAgent","False",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			checkBoxUserRandom.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","RandUserAgent","False",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			checkBoxUserRandom.Checked=iniValue.Contains("True");
 
-			byt=new byte[1000];
-			GetPrivateProfileString("AdvanceSettings","MaxSearchEngineResultUrl","2",byt, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			txtMaxSearchEngineResultURL.Text=st=Encoding.Default.GetString(byt);
-			MaxSearchEngineResultUrl=Convert.ToInt32(st);
+			buffer=new byte[1000];
+			GetPrivateProfileString("AdvanceSettings","MaxSearchEngineResultUrl","2",buffer, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			txtMaxSearchEngineResultURL.Text=iniValue=Encoding.Default.GetString(buffer);
+			MaxSearchEngineResultUrl=Convert.ToInt32(iniValue);
 
-			byt=new byte[1000];
-			GetPrivateProfileString("AdvanceSettings","MaxEmailPerGooglePage","0",byt, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			string value=Encoding.Default.GetString(byt);
+			buffer=new byte[1000];
+			GetPrivateProfileString("AdvanceSettings","MaxEmailPerGooglePage","0",buffer, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			string value=Encoding.Default.GetString(buffer);
 			txtMaxEmailPerGooglePage.Text=value;
 			googleTopEmails=Convert.ToInt32(value);
 
-			byt=new byte[1000];
-			GetPrivateProfileString("AdvanceSettings","MaxPhonePerGooglePage","0",byt, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			value=Encoding.Default.GetString(byt);
+			buffer=new byte[1000];
+			GetPrivateProfileString("AdvanceSettings","MaxPhonePerGooglePage","0",buffer, 1000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			value=Encoding.Default.GetString(buffer);
 			txtMaxPhonePerGooglePage.Text=value;
 			googleTopPhones=Convert.ToInt32(value);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","SearchEnginePickExternalDomain","False",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bSearchEnginePickExternalDomain=chkSearchEnginePickExternalDomain.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","SearchEnginePickExternalDomain","False",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bSearchEnginePickExternalDomain=chkSearchEnginePickExternalDomain.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bUseBrowserforSearchEngine","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bUseBrowserforSearchEngine=chkUseBrowserToLoadSearchEnginePage.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bUseBrowserforSearchEngine","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bUseBrowserforSearchEngine=chkUseBrowserToLoadSearchEnginePage.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bExtractDatafromSearchEngineOnly","False",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bExtractDatafromSearchEngineOnly=chkExtracDatafromSearchEngine.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bExtractDatafromSearchEngineOnly","False",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bExtractDatafromSearchEngineOnly=chkExtracDatafromSearchEngine.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bUseClipboardforIEContents","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bUseClipboardforIEContents=chkUseClipboadtoCopyData.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bUseClipboardforIEContents","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bUseClipboardforIEContents=chkUseClipboadtoCopyData.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","SearchEngineRootDomain","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bSearchEngineRootDomain=chkSearchEngineRootDomain.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","SearchEngineRootDomain","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bSearchEngineRootDomain=chkSearchEngineRootDomain.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","ClearLogs","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			checkBoxClearLogs.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","ClearLogs","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			checkBoxClearLogs.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bLoadLastSearchAndData","False",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bLoadLastSearchAndData=checkBoxLoadLastSearchAndData.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bLoadLastSearchAndData","False",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bLoadLastSearchAndData=checkBoxLoadLastSearchAndData.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bSaveUnprocesssedLinks","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bSaveUnprocesssedLinks=checkBoxSaveUnprocesssedLinks.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bSaveUnprocesssedLinks","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bSaveUnprocesssedLinks=checkBoxSaveUnprocesssedLinks.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bSaveFetchedLinks","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bSaveFetchedLinks=checkBoxSaveFetchedLinks.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bSaveFetchedLinks","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bSaveFetchedLinks=checkBoxSaveFetchedLinks.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","iAutoSaveNumRecords","100",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			textBoxAutoSaveNumRecords.Text=st;
-			if(st.Length>0)
-				iAutoSaveNumRecords=Convert.ToInt32(st);
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","iAutoSaveNumRecords","100",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			textBoxAutoSaveNumRecords.Text=iniValue;
+			if(iniValue.Length>0)
+				iAutoSaveNumRecords=Convert.ToInt32(iniValue);
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","bAutoSaveGrid","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bAutoSaveGrid=checkBoxAutoSaveGrid.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","bAutoSaveGrid","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bAutoSaveGrid=checkBoxAutoSaveGrid.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","AutoSave","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			AutoSave=checkBoxAutoSave.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","AutoSave","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			AutoSave=checkBoxAutoSave.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","FetchMobiles","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bFetchMobile=checkBoxExtractMobile.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","FetchMobiles","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bFetchMobile=checkBoxExtractMobile.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","FetchLandlines","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			bFetchLandline=checkBoxExtractLandLine.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","FetchLandlines","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			bFetchLandline=checkBoxExtractLandLine.Checked=iniValue.Contains("True");
 
 
 			
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","DashDateYearFirst","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			chkboxDashDateYearFirst.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","DashDateYearFirst","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			chkboxDashDateYearFirst.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","DashDateYearLast","True",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			chkboxDashDateYearLast.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","DashDateYearLast","True",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			chkboxDashDateYearLast.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","DotDateYearFirst","False",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			chkboxDotDateYearFirst.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","DotDateYearFirst","False",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			chkboxDotDateYearFirst.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","DotDateYearLast","False",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt);
-			chkboxDotDateYearLast.Checked=st.Contains("True");
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","DotDateYearLast","False",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer);
+			chkboxDotDateYearLast.Checked=iniValue.Contains("True");
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","EmailAdditionalCol","NewEmail",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			if(st.Trim().Length>0)
-				strNewEmailCol=txtEmailAdditionalCol.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","EmailAdditionalCol","NewEmail",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			if(iniValue.Trim().Length>0)
+				strNewEmailCol=txtEmailAdditionalCol.Text=iniValue;
 
-			byt=new byte[10000];
-			GetPrivateProfileString("AdvanceSettings","AdditionalPhoneCol","NewPhone",byt, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
-			st=Encoding.Default.GetString(byt).TrimEnd('\0');
-			if(st.Trim().Length>0)
-				strNewPhoneCol=txtAdditionalPhoneCol.Text=st;
+			buffer=new byte[10000];
+			GetPrivateProfileString("AdvanceSettings","AdditionalPhoneCol","NewPhone",buffer, 10000, AppDomain.CurrentDomain.BaseDirectory +"code.ini");
+			iniValue=Encoding.Default.GetString(buffer).TrimEnd('\0');
+			if(iniValue.Trim().Length>0)
+				strNewPhoneCol=txtAdditionalPhoneCol.Text=iniValue;
 			LoadDates();
 		}
 		public long MaxPagesPerSearch;
