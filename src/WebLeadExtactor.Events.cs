@@ -28,13 +28,13 @@ namespace BrideTor
     private void TakeData()
     {
       Tuple<int, string, string> tuple = new Tuple<int, string, string>(-1, "", "");
-      bool flag = true;
+      bool dequeued = true;
       try
       {
-        while (GetProcess(false) || flag || tupleQueue.Any())
+        while (GetProcess(false) || dequeued || tupleQueue.Any())
         {
-          flag = GetQue(-1, "", "", ref tuple, false);
-          if (flag)
+          dequeued = GetQue(-1, "", "", ref tuple, false);
+          if (dequeued)
           {
             // A page that fails is passed over, and the loop goes on with the next.
             try
@@ -60,18 +60,18 @@ namespace BrideTor
 
     private bool GetQue(int row, string rawContent, string uri, ref Tuple<int, string, string> uniQue, bool insert = true)
     {
-      bool flag;
-      flag = false;
+      bool dequeued;
+      dequeued = false;
       try
       {
         if (insert)
         {
-          tupleQueue.Enqueue(Tuple.Create<int, string, string>(row, rawContent, uri));
+          tupleQueue.Enqueue(Tuple.Create(row, rawContent, uri));
         }
-        else if (tupleQueue.Any<Tuple<int, string, string>>())
+        else if (tupleQueue.Any())
         {
           tupleQueue.TryDequeue(out uniQue);
-          flag = true;
+          dequeued = true;
         }
         this.lblPagesToParse.Invoke((MethodInvoker) (() => this.lblPagesToParse.Text = tupleQueue.Count + ""));
       }
@@ -80,7 +80,7 @@ namespace BrideTor
         dx = false;
       }
       dx = false;
-      return flag;
+      return dequeued;
     }
 
     private void IndicateFormLoad()
@@ -407,7 +407,7 @@ namespace BrideTor
     public static bool ToggleAllowUnsafeHeaderParsing(bool enable)
     {
       Type type;
-      FieldInfo info;
+      FieldInfo field;
       Assembly assembly = Assembly.GetAssembly(typeof(SettingsSection));
       if (assembly != null)
       {
@@ -415,14 +415,14 @@ namespace BrideTor
         if (type != null)
         {
           BindingFlags bindingAttr = BindingFlags.GetProperty | BindingFlags.Static | BindingFlags.NonPublic;
-          object obj2 = type.InvokeMember("Section", bindingAttr, null, null, new object[0]);
-          if (obj2 != null)
+          object section = type.InvokeMember("Section", bindingAttr, null, null, new object[0]);
+          if (section != null)
           {
             bindingAttr = BindingFlags.NonPublic | BindingFlags.Instance;
-            info = type.GetField("useUnsafeHeaderParsing", bindingAttr);
-            if (info != null)
+            field = type.GetField("useUnsafeHeaderParsing", bindingAttr);
+            if (field != null)
             {
-              info.SetValue(obj2, enable);
+              field.SetValue(section, enable);
               return true;
             }
           }
