@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace BrideTor.Properties
 {
-	// The toolbar images. The art is missing, so each is a blank (transparent) 16x16 placeholder,
+	// The images of the pause/resume button and of the grid/browser toggle. The art is missing, so each is a blank (transparent) 16x16 placeholder,
 	// made once and shared.
 	internal static class Resources
 	{
