@@ -1,11 +1,11 @@
 /*
- * Handles the form's menu and button actions around the grid ef: clearing and filtering rows,
+ * Handles the form's menu and button actions around the grid dgvLeads: clearing and filtering rows,
  * activation, importing, and keeping auto-save files in a per-application temp folder. Crawl code
- * calls AddContact, which drops duplicates through CGAA1 under a lock, inserts rows on the UI
- * thread and records each page host in ca. SaveFetchedLink and AutoSaveGrid write
- * LinksProcessed.dat, GridData.csv and stats.dat only once eg equals es. LoadAutoSaveData reads
- * these files and UnprocesssedLinks.dat back on a background thread into the grid, db and the
- * queue da. ResetAutoSaveFiles closes any open writers before it truncates the files.
+ * calls AddContact, which drops duplicates through htTele under a lock, inserts rows on the UI
+ * thread and records each page host in set_domains. SaveFetchedLink and AutoSaveGrid write
+ * LinksProcessed.dat, GridData.csv and stats.dat only once initResult equals gridPrinting. LoadAutoSaveData reads
+ * these files and UnprocesssedLinks.dat back on a background thread into the grid, sharedItems and the
+ * queue pageQueue. ResetAutoSaveFiles closes any open writers before it truncates the files.
  */
 using System;
 using System.IO;
@@ -32,7 +32,7 @@ namespace BrideTor
 				== DialogResult.Yes)
 			{
 				dgvLeads.Rows.Clear();
-				// New sets for CGAA1 and ca mean contacts seen before can be added again, and the
+				// New sets for htTele and set_domains mean contacts seen before can be added again, and the
 				// host count starts from zero.
 				htTele = new ConcurrentDictionary<string,object>();
 				set_domains = new  ConcurrentDictionary<string,object>();
@@ -76,12 +76,12 @@ namespace BrideTor
 			// Tabs, line feeds and carriage returns all become one separator. For example
 			// "abc\r\nx\td" becomes "abc\r\rx\rd", splits into "abc", "", "x" and "d", and the
 			// length filter keeps only "abc".
-			string text = Regex.Replace(importFilters.filtersText,@"\t|\n|\r","\r");
-			string[] array = text.Split(new char[]{'\r'});
-			List<string> list = (from item in array
+			string normalized = Regex.Replace(importFilters.filtersText,@"\t|\n|\r","\r");
+			string[] parts = normalized.Split(new char[]{'\r'});
+			List<string> filters = (from item in parts
 			let line = item
 			where line.Length>= 2
-			select line).ToList<string>();
+			select line).ToList();
 			// The last row is left out, and the count is lowered whenever a row is removed so the
 			// loop ends on the real data.
 			int rowCount = dgvLeads.Rows.Count-1;
@@ -91,20 +91,20 @@ namespace BrideTor
 				int operationType = importFilters.operationType;
 				// Type 0 replaces cell text, 1 prefixes it, 2 suffixes it and 3 removes matching
 				// rows. An opCol of 0 applies the action to every column. Any other value picks
-				// the column whose header equals eb[opCol-1].
+				// the column whose header equals lstKeyword[opCol-1].
 				if (operationType == 0)
 				{
 					for (int j = 0; j<dgvLeads.ColumnCount; j++)
 					{
 						if (importFilters.opCol == 0)
 						{
-							foreach (string current in (from filter in list
+							foreach (string filterEntry in (from filter in filters
 							where filter.Length>0
-							select filter).Where((string entry) => entry.Length>0).ToList<string>())
+							select filter).Where((string entry) => entry.Length>0).ToList())
 							{
 								// Each entry overwrites the cell in turn, so the cell ends up
 								// holding the last entry.
-								dgvLeads.Rows[i].Cells[j].Value = current;
+								dgvLeads.Rows[i].Cells[j].Value = filterEntry;
 							}
 						}
 						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText)
@@ -115,11 +115,11 @@ namespace BrideTor
 							{
 								break;
 							}
-							foreach (string text2 in (from filter in list
+							foreach (string filterEntry in (from filter in filters
 							where filter.Length>0
-							select filter).Where((string entry) => entry.Length>0).ToList<string>())
+							select filter).Where((string entry) => entry.Length>0).ToList())
 							{
-								dgvLeads.Rows[i].Cells[j].Value = text2;
+								dgvLeads.Rows[i].Cells[j].Value = filterEntry;
 							}
 							break;
 						}
@@ -131,7 +131,7 @@ namespace BrideTor
 					{
 						if (importFilters.opCol == 0)
 						{
-							foreach (string text3 in list)
+							foreach (string filterEntry in filters)
 							{
 								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
@@ -141,7 +141,7 @@ namespace BrideTor
 									// entry first.
 									string value = string.Concat(new object[]
 									{
-										text3,
+										filterEntry,
 										" ",
 										dgvLeads.Rows[i].Cells[j].Value
 									});
@@ -149,28 +149,28 @@ namespace BrideTor
 								}
 								else
 								{
-									string value = text3;
+									string value = filterEntry;
 									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
 						}
 						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText)
 						{
-							foreach (string text4 in list)
+							foreach (string filterEntry in filters)
 							{
 								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
-									string text5 = string.Concat(new object[]
+									string value = string.Concat(new object[]
 									{
-										text4,
+										filterEntry,
 										" ",
 										dgvLeads.Rows[i].Cells[j].Value
 									});
-									dgvLeads.Rows[i].Cells[j].Value = text5;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 								else
 								{
-									string value = text4;
+									string value = filterEntry;
 									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
@@ -184,7 +184,7 @@ namespace BrideTor
 					{
 						if (importFilters.opCol == 0)
 						{
-							foreach (string text6 in list)
+							foreach (string filterEntry in filters)
 							{
 								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
@@ -194,34 +194,34 @@ namespace BrideTor
 									{
 										dgvLeads.Rows[i].Cells[j].Value,
 										" ",
-										text6
+										filterEntry
 									});
 									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 								else
 								{
-									string value = text6;
+									string value = filterEntry;
 									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
 						}
 						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText)
 						{
-							foreach (string text7 in list)
+							foreach (string filterEntry in filters)
 							{
 								if (dgvLeads.Rows[i].Cells[j].Value != null)
 								{
-									string text8 = string.Concat(new object[]
+									string value = string.Concat(new object[]
 									{
 										dgvLeads.Rows[i].Cells[j].Value,
 										" ",
-										text7
+										filterEntry
 									});
-									dgvLeads.Rows[i].Cells[j].Value = text8;
+									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 								else
 								{
-									string value = text7;
+									string value = filterEntry;
 									dgvLeads.Rows[i].Cells[j].Value = value;
 								}
 							}
@@ -231,33 +231,33 @@ namespace BrideTor
 				}
 				else if (operationType == 3)
 				{
-					bool flag = false;
+					bool removeRow = false;
 					for (int j = 0; j<dgvLeads.ColumnCount; j++)
 					{
 						if (importFilters.opCol == 0)
 						{
 							// Case-insensitive substring match: the row is marked if any entry
 							// occurs in any cell's text.
-							if ((from filter in list
+							if ((from filter in filters
 							where filter.Length> 0
 							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => Convert.ToString(dgvLeads.Rows[i].Cells[j].Value).ToLower().Contains(entry)))
 							{
-								flag = true;
+								removeRow = true;
 								break;
 							}
 						}
 						else if (lstKeyword[importFilters.opCol-1] == dgvLeads.Columns[j].HeaderText&&dgvLeads.Rows[i].Cells[j].Value != null&&!(dgvLeads.Rows[i].Cells[j].Value.Equals("")&&dgvLeads.Rows[i].Cells[j].Value.Equals("")))
 						{
-							if ((from filter in list
+							if ((from filter in filters
 							where filter.Length> 0
 							select filter).Where((string entry) => entry.Length>0).Select((string entry) => entry.ToLower()).Any((string entry) => dgvLeads.Rows[i].Cells[j].Value.ToString().ToLower().Contains(entry)))
 							{
-								flag = true;
+								removeRow = true;
 								break;
 							}
 						}
 					}
-					if (flag&&dgvLeads.RowCount>1)
+					if (removeRow&&dgvLeads.RowCount>1)
 					{
 						// After a removal, both i and rowCount go down by one, so the row that
 						// moves up into index i is checked on the next pass. The row is deleted from
@@ -272,18 +272,18 @@ namespace BrideTor
 		}
 		private void Activate_Click(object sender, EventArgs e)
 		{
-			// Nothing changes unless co.Activate() returns the same value as es.
+			// Nothing changes unless processor.Activate() returns the same value as gridPrinting.
 			if (processor.Activate() != gridPrinting)
 			{
 				return;
 			}
 			btnHelp.Visible = false;
 			toolStripSeparator19.Visible = false;
-			// Setting eg to es opens the checks in SaveFetchedLink, AutoSaveGrid and the two
+			// Setting initResult to gridPrinting opens the checks in SaveFetchedLink, AutoSaveGrid and the two
 			// link-view handlers.
 			initResult = gridPrinting;
 			dgvLeads.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
-			// The check keeps fi from being started a second time while it is still running.
+			// The check keeps backgroundWorker1 from being started a second time while it is still running.
 			if (!backgroundWorker1.IsBusy)
 			{
 				backgroundWorker1.RunWorkerAsync();
@@ -306,8 +306,7 @@ namespace BrideTor
 				processStartInfo.RedirectStandardOutput = true;
 				processStartInfo.RedirectStandardInput = true;
 				processStartInfo.RedirectStandardError = true;
-				ProcessStartInfo startInfo = processStartInfo;
-				Process.Start(startInfo);
+				Process.Start(processStartInfo);
 			}
 			catch (Exception ex)
 			{
@@ -319,7 +318,7 @@ namespace BrideTor
 			if (MessageBox.Show("Would you like to clear the history of crawled pages?"+Environment.NewLine+Environment.NewLine+"Note:- If you clear crawled pages history then already crawled pages will again be crawled on your new search.","LinkedIn Missing Data Extractor ",MessageBoxButtons.YesNo)
 				== DialogResult.Yes)
 			{
-				// A new db and a null da mean later crawls treat every page as unseen and start
+				// A new sharedItems and a null pageQueue mean later crawls treat every page as unseen and start
 				// with no saved queue.
 				sharedItems = new ConcurrentDictionary<string,object>();
 				pageQueue = null;
@@ -445,7 +444,7 @@ namespace BrideTor
 							stringBuilder.Append((i != dgvLeads.Columns.Count-1) ? dgvLeads.Columns[i].HeaderText+"," : dgvLeads.Columns[i].HeaderText);
 						}
 						stringBuilder.AppendLine("");
-						int num = 0;
+						int rowsBuffered = 0;
 						for (int i = 0; i<dgvLeads.RowCount-1; i++)
 						{
 							for (int j = 0; j<dgvLeads.Columns.Count; j++)
@@ -459,14 +458,14 @@ namespace BrideTor
 								}
 							}
 							stringBuilder.AppendLine("");
-							num++;
+							rowsBuffered++;
 							// The buffer is written out every 101 rows to limit memory use. The
 							// remainder is written after the loop.
-							if (num>100)
+							if (rowsBuffered>100)
 							{
 								writer2.Write(stringBuilder);
 								stringBuilder.Clear();
-								num = 0;
+								rowsBuffered = 0;
 							}
 						}
 						writer2.Write(stringBuilder);
@@ -476,7 +475,7 @@ namespace BrideTor
 						using (StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("stats.dat"),FileMode.Create),Encoding.UTF8))
 						{
 							stringBuilder = new StringBuilder();
-							// Five fields are joined with semicolons in the order en, lblPagesToParse, lblPagesProcessed, ep,
+							// Five fields are joined with semicolons in the order lblUrlInQueue, lblPagesToParse, lblPagesProcessed, lblComplete,
 							// lblDomains. LoadAutoSaveData restores fields 0, 2, 3 and 4 by these
 							// positions.
 							stringBuilder.Append(string.Concat(new string[]
@@ -508,7 +507,7 @@ namespace BrideTor
 		{
 			try
 			{
-				// Locking cn lets only one caller at a time run the duplicate check and queue its
+				// Locking lockObject lets only one caller at a time run the duplicate check and queue its
 				// insert.
 				lock (lockObject)
 				{
@@ -576,7 +575,7 @@ namespace BrideTor
 					dgvLeads.Invoke(new MethodInvoker(delegate
 					{
 						// New rows go in just before the last row. Columns 0–4 hold the icon from
-						// fj, the contact, the page title, the URL and the image index.
+						// imageList2, the contact, the page title, the URL and the image index.
 						iComplete = dgvLeads.RowCount-1;
 						dgvLeads.Rows.Insert(iComplete);
 						dgvLeads[0,iComplete].Value = imageList2.Images[image];
@@ -658,10 +657,10 @@ namespace BrideTor
 				path = get_TempFile("LinksProcessed.dat");
 				if (File.Exists(path))
 				{
-					foreach (string text2 in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
+					foreach (string link in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
 					{
-						// Saved links are trimmed before they go into db.
-						sharedItems.TryAdd(text2.Trim(),null);
+						// Saved links are trimmed before they go into sharedItems.
+						sharedItems.TryAdd(link.Trim(),null);
 					}
 					lblPagesProcessed.Invoke(new MethodInvoker(delegate
 					{
@@ -676,25 +675,25 @@ namespace BrideTor
 						pageQueue = new ConcurrentQueue<PageToCrawl>();
 					}
 					ConcurrentDictionary<string,object> unCrawled = new ConcurrentDictionary<string,object>();
-					// URLs already in da are collected first, so reloading the file does not queue
+					// URLs already in pageQueue are collected first, so reloading the file does not queue
 					// them twice.
 					foreach (PageToCrawl page in pageQueue)
 					{
 						unCrawled.TryAdd(page.Uri.AbsoluteUri,null);
 					}
-					foreach (string text2 in File.ReadLines(path))
+					foreach (string link in File.ReadLines(path))
 					{
 						try
 						{
-							// Links already in db are skipped. A line that is not a valid absolute
+							// Links already in sharedItems are skipped. A line that is not a valid absolute
 							// URI throws in the Uri constructor, and only that line is skipped.
-							if (!sharedItems.ContainsKey(text2))
+							if (!sharedItems.ContainsKey(link))
 							{
-								if (unCrawled.TryAdd(text2,null))
+								if (unCrawled.TryAdd(link,null))
 								{
 									// Abot's CrawledPage derives from PageToCrawl, so it can go
 									// into the PageToCrawl queue.
-									CrawledPage crawledPage = new CrawledPage(new Uri(text2));
+									CrawledPage crawledPage = new CrawledPage(new Uri(link));
 									pageQueue.Enqueue(crawledPage);
 								}
 							}
@@ -729,12 +728,12 @@ namespace BrideTor
 			try
 			{
 				var defaultDomain = AppDomain.CurrentDomain;
-				var userName = defaultDomain.FriendlyName;
+				var appName = defaultDomain.FriendlyName;
 				// Takes the AppDomain friendly name up to its first dot, for example "Tool.exe"
 				// gives "Tool", as the folder name under the temp path. A name with no dot makes
 				// Substring throw, and then an empty string is returned.
-				userName = userName.Substring(0, userName.IndexOf('.'));
-				var folderPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(),userName);
+				appName = appName.Substring(0, appName.IndexOf('.'));
+				var folderPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(),appName);
 				// CreateDirectory returns without error when the folder already exists, so this is
 				// safe to call on every use.
 				System.IO.Directory.CreateDirectory(folderPath);
@@ -853,8 +852,8 @@ namespace BrideTor
 		}
 		private void Import_Click(object sender, EventArgs e)
 		{
-			Import imp = new Import();
-			if (imp.ShowDialog() != DialogResult.OK)
+			Import importDialog = new Import();
+			if (importDialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
@@ -864,9 +863,9 @@ namespace BrideTor
 			Application.UseWaitCursor = false;
 			workerThread = new Thread(delegate()
 			{
-				// The last argument is false here, while LoadAutoSaveData calls BEAAA with true
-				// for the same position.
-				new FileLoader { form = this, fileName = imp.fileName, header = imp.hasHeaderCol, loadLastSearch = false }.Load();
+				// loadLastSearch is false here, while LoadAutoSaveData runs FileLoader.Load with true
+				// for the same field.
+				new FileLoader { form = this, fileName = importDialog.fileName, header = importDialog.hasHeaderCol, loadLastSearch = false }.Load();
 			});
 			workerThread.Start();
 		}
