@@ -1,6 +1,6 @@
 /*
- * Loads a keyword spreadsheet into the grid and lets the user move column headers from lstWords to
- * lstResults to pick which columns make up each query, previewing the first few queries as the
+ * Loads a keyword spreadsheet into the grid and lets the user move column headers from lvDgvColumns to
+ * lvsearchColumns to pick which columns make up each query, previewing the first few queries as the
  * choices change. LoadKeywordList then turns each grid row into either the URLs typed in its cells
  * or one search URL per checked engine template, each tagged with the row index. Pages are visited
  * one at a time in the embedded browser. WebBrowser1Navigate waits for pageCrawlCompleted, pauses
@@ -53,13 +53,13 @@ namespace BrideTor
             int[] arCol = new int[lvsearchColumns.Items.Count];
 
             int cnt = 0;
-            // Maps each chosen header, in lstResults order, to the first grid column whose
+            // Maps each chosen header, in lvsearchColumns order, to the first grid column whose
             // HeaderText matches it exactly.
-            foreach (ListViewItem it in lvsearchColumns.Items)
+            foreach (ListViewItem chosenColumn in lvsearchColumns.Items)
             {
                 for (int j = 0; j < (this.dgvLeads.ColumnCount); j++)
                 {
-                    if (this.dgvLeads.Columns[j].HeaderText == it.Text)
+                    if (this.dgvLeads.Columns[j].HeaderText == chosenColumn.Text)
                     {
                         arCol[cnt++] = j;
                         break;
@@ -117,7 +117,7 @@ namespace BrideTor
                     }
                 }
 
-                // The txtSeparate text is put in front of the key unless it is empty or still the
+                // The txtSearchTerm text is put in front of the key unless it is empty or still the
                 // placeholder text, and it follows the same quoting and separator rules as the
                 // column values.
                 if (!String.IsNullOrEmpty(_key.Trim()))
@@ -169,7 +169,7 @@ namespace BrideTor
                                     continue;
                                 }
 
-                                uriList.Add(Tuple.Create<int, string>(i, urlList[j].Groups[0].Value));
+                                uriList.Add(Tuple.Create(i, urlList[j].Groups[0].Value));
                                 isList = true;
                             }
                             catch
@@ -193,21 +193,21 @@ namespace BrideTor
                             foreach (ListViewItem item in this.lvFilters.CheckedItems)
                             {
                                 if (item.SubItems[0].Text.IndexOf("Bing", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Google", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Yahoo", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("%linksnum%", "10").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("ASk", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Baidu", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key.Trim())).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key.Trim())).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Mail", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Yandex", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key)).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key)).Replace("%page%", "0").Replace("\0", String.Empty)));
                                 else if (item.SubItems[0].Text.IndexOf("Rambler", StringComparison.OrdinalIgnoreCase) >= 0)
-                                    uriList.Add(Tuple.Create<int, string>(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
+                                    uriList.Add(Tuple.Create(i, item.SubItems[2].Text.Replace("%search%", Uri.EscapeDataString(_key).Replace("%20", "+")).Replace("%page%", "0").Replace("\0", String.Empty)));
                             }
                         }
                     }
@@ -227,8 +227,8 @@ namespace BrideTor
 
             try
             {
-                string codeBase = AppDomain.CurrentDomain.FriendlyName;
-                string shortName = codeBase.Substring(0, codeBase.IndexOf('.'));
+                string friendlyName = AppDomain.CurrentDomain.FriendlyName;
+                string shortName = friendlyName.Substring(0, friendlyName.IndexOf('.'));
                 string strTemp = Path.Combine(Path.GetTempPath(), shortName);
 
 
@@ -261,15 +261,15 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Runs the full extraction overload with an empty placeholder tuple (-1, "", "") and the
+        /// Runs GetQue with an empty placeholder tuple (-1, "", "") and the
         /// flag true, then records the URI in dictNoContact through TryAdd, which leaves an
         /// existing entry as it is.
         /// </summary>
         private void ExtractDataonContent(int currow, string sourcehtml, string uri)
         {
-            Tuple<int, string, string> t = new Tuple<int, string, string>(-1, "", "");
+            Tuple<int, string, string> placeholder = new Tuple<int, string, string>(-1, "", "");
 
-            GetQue(currow, sourcehtml, uri, ref t, true);
+            GetQue(currow, sourcehtml, uri, ref placeholder, true);
             dictNoContact.TryAdd(uri, null);
         }
 
@@ -349,7 +349,7 @@ namespace BrideTor
         /// flag is set, it returns without navigating. The first call can only go ahead once
         /// pageCrawlCompleted is already true.
         /// </summary>
-        void WebBrowser1Navigate(int i, string uri)
+        void WebBrowser1Navigate(int rowId, string uri)
         {
             while (pageCrawlCompleted == false)
             {
@@ -370,7 +370,7 @@ namespace BrideTor
 
             // currentPageId has to be set before Navigate, because DocumentCompleted tags
             // everything it extracts with this value to link it back to its keyword row.
-            currentPageId = i;
+            currentPageId = rowId;
             wbResult.Navigate(uri);
         }
 
@@ -426,7 +426,7 @@ namespace BrideTor
 
         /// <summary>
         /// Static bridge from the crawler's search-engine-link event to the form instance held in
-        /// objWebLeadExtactor. It passes the page's row id and absolute URI, and any failure is
+        /// instance. It passes the page's row id and absolute URI, and any failure is
         /// swallowed.
         /// </summary>
         private static void TakeFromBrowser(object sender, SearchEngineLinkArgs e)
@@ -451,7 +451,7 @@ namespace BrideTor
         /// </summary>
         private void webBrowser1_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
-            string docText;
+            string resolvedUrl;
 
             try
             {
@@ -462,11 +462,11 @@ namespace BrideTor
                 if (wbResult.DocumentText.Contains("action=\"CaptchaRedirect\""))
                     return;
 
-                docText = wbResult.Url.AbsoluteUri;
+                resolvedUrl = wbResult.Url.AbsoluteUri;
                 captchaEncountered = false;
                 pageCrawlCompleted = true;
 
-                crawler.AddURLInSearch(docText);
+                crawler.AddURLInSearch(resolvedUrl);
 
                 if (!dgvLeads.Visible)
                     this.dgvLeads.Invoke(new System.Windows.Forms.MethodInvoker(() => { dgvLeads.Visible = true; }));
@@ -544,7 +544,7 @@ namespace BrideTor
         /// Reads the first worksheet through Excel interop and builds the grid table from it.
         /// Unless the load is for search history, two leading columns named in the settings are
         /// added for e-mail and phone. With a header row, the non-empty cells of A1:Z1 become
-        /// column names and are listed in lstWords and lstKeyword, and data starts at row 2.
+        /// column names and are listed in lvDgvColumns and lstKeyword, and data starts at row 2.
         /// Without one, the columns are named "Column 1", "Column 2" and so on, and data starts at
         /// row 1.
         /// </summary>
@@ -561,9 +561,9 @@ namespace BrideTor
 
                 // The last used cell gives the final row to read, so formatted but empty rows
                 // below the data are also visited.
-                int irw = oSheet.Cells.SpecialCells(Excel.XlCellType.xlCellTypeLastCell).Row;
+                int lastRow = oSheet.Cells.SpecialCells(Excel.XlCellType.xlCellTypeLastCell).Row;
                 System.Data.DataTable tblNew = new System.Data.DataTable();
-                int totCols = 0, i = 2, j;
+                int totCols = 0, firstDataRow = 2, j;
                 if (header)
                 {
                     if (!forSearchHistory)
@@ -601,7 +601,7 @@ namespace BrideTor
                 }
                 else
                 {
-                    i = 1;
+                    firstDataRow = 1;
                     if (!forSearchHistory)
                     {
                         tblNew.Columns.Add(settings.strNewEmailCol, typeof(string));
@@ -619,7 +619,7 @@ namespace BrideTor
                     }
                 }
 
-                for (int k = i; k <= irw; k++)
+                for (int k = firstDataRow; k <= lastRow; k++)
                 {
                     Array myvalues = (Array)oSheet.get_Range("A" + k, "Z" + k).Cells.Value;
                     int count = 0;
@@ -655,7 +655,7 @@ namespace BrideTor
                 }
 
                 // Closes the workbook with SaveChanges set to 0, so nothing is written back to the
-                // file. It then quits Excel and releases each COM object through releaseObject.
+                // file. It then quits Excel and releases each COM object through ReleaseObject.
                 oWB.Close(0, Type.Missing, Type.Missing);
                 oXL.Quit();
                 ReleaseObject(oXL);
@@ -716,7 +716,7 @@ namespace BrideTor
         /// <summary>
         /// Shows a centred loading label unless the load is for search history. It then clears the
         /// lists and grid and reads the file on the grid's thread. Afterwards the label is hidden
-        /// and its text is set to the stopping message for later use. lblTotal is reset to 0
+        /// and its text is set to the stopping message for later use. lblComplete is reset to 0
         /// whether or not the load succeeded.
         /// </summary>
         private void StartLoad(string filename, bool header, bool forSearchHistory = false)
@@ -735,7 +735,7 @@ namespace BrideTor
                         this.lblProcessingText.Visible = true;
                     }));
 
-                    // IsBackground set to true keeps crawlerThread from holding the process open
+                    // IsBackground set to true keeps workerThread from holding the process open
                     // after the form closes.
                     workerThread.IsBackground = true;
                 } //don't show if going through search keyword selection
@@ -768,14 +768,14 @@ namespace BrideTor
 
         /// <summary>
         /// Moves the selected headers from the available list to the chosen list; the order in
-        /// lstResults sets the order of values in each query. The preview is then rebuilt.
+        /// lvsearchColumns sets the order of values in each query. The preview is then rebuilt.
         /// </summary>
         void btnIncludeColumn_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem i in lvDgvColumns.SelectedItems)
+            foreach (ListViewItem item in lvDgvColumns.SelectedItems)
             {
-                lvsearchColumns.Items.Add(new ListViewItem(i.Text));
-                lvDgvColumns.Items.Remove(i);
+                lvsearchColumns.Items.Add(new ListViewItem(item.Text));
+                lvDgvColumns.Items.Remove(item);
             }
 
             PrepareSearchKeyword();
@@ -786,10 +786,10 @@ namespace BrideTor
         /// </summary>
         void btnRemoveColumn_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem i in lvsearchColumns.SelectedItems)
+            foreach (ListViewItem item in lvsearchColumns.SelectedItems)
             {
-                lvDgvColumns.Items.Add(new ListViewItem(i.Text));
-                lvsearchColumns.Items.Remove(i);
+                lvDgvColumns.Items.Add(new ListViewItem(item.Text));
+                lvsearchColumns.Items.Remove(item);
             }
 
             PrepareSearchKeyword();
@@ -823,11 +823,11 @@ namespace BrideTor
             int[] arCol = new int[lvsearchColumns.Items.Count];
 
             int cnt = 0;
-            foreach (ListViewItem it in lvsearchColumns.Items)
+            foreach (ListViewItem chosenColumn in lvsearchColumns.Items)
             {
                 for (int j = 0; j < (this.dgvLeads.ColumnCount); j++)
                 {
-                    if (this.dgvLeads.Columns[j].HeaderText == it.Text)
+                    if (this.dgvLeads.Columns[j].HeaderText == chosenColumn.Text)
                     {
                         arCol[cnt++] = j;
                         break;
@@ -880,7 +880,7 @@ namespace BrideTor
                 if (!String.IsNullOrEmpty(_key.Trim()))
                 {
                     kwFound++;
-                    // The prefix is added only when txtSeparate holds real text and not the
+                    // The prefix is added only when txtSearchTerm holds real text and not the
                     // placeholder.
                     if (txtSearchTerm.Text != "e.g email or contact" && txtSearchTerm.Text.Trim().Length > 0)
                     {
