@@ -5,7 +5,7 @@
  * starts the background worker when the processor reports the expected state. Helper methods
  * handle the search-box placeholder, the embedded browser's registry setting, an elevated restart,
  * and pulling anchor links out of page HTML. RunCheckThread polls once a second until
- * RunCheckUrlCount reports there is nothing left.
+ * GetProcess reports that the crawl is no longer running.
  */
 using System;
 using System.Collections.Concurrent;
@@ -352,25 +352,21 @@ namespace BrideTor
             // lvFilters gets three columns in the same order that LoadFilters adds subitems:
             // engine name, country, and a zero-width Site column that holds the URL out of view.
             ColumnHeader xcol;
-            ColumnHeader col;
             ColumnHeader srt;
             xcol = new ColumnHeader();
             xcol.Text = "Search Engine";
             xcol.Width = 50;
-            col = xcol;
-            lvFilters.Columns.AddRange(new[] {col});
+            lvFilters.Columns.AddRange(new[] {xcol});
             xcol = new ColumnHeader();
             xcol.Text = "Country";
             xcol.Width = lvFilters.Width - 20;
-            col = xcol;
-            lvFilters.Columns.AddRange(new[] {col});
+            lvFilters.Columns.AddRange(new[] {xcol});
             connValue = processor.GetConnVal;
             nConnValue = processor.GetnConnVal;
             srt = new ColumnHeader();
             srt.Text = "Site";
             srt.Width = 0;
-            col = srt;
-            lvFilters.Columns.AddRange(new[] {col});
+            lvFilters.Columns.AddRange(new[] {srt});
             lvFilters.View = View.Details;
             // Check boxes let the user pick engines; LoadFilters pre-checks Google entries whose
             // country mentions International.
@@ -398,16 +394,14 @@ namespace BrideTor
             xcol = new ColumnHeader();
             xcol.Text = "Data Grid Columns";
             xcol.Width = lvDgvColumns.Width - 30;
-            var xcol1 = xcol;
-            lvDgvColumns.Columns.AddRange(new[] {xcol1});
+            lvDgvColumns.Columns.AddRange(new[] {xcol});
             lvDgvColumns.View = View.Details;
             lvDgvColumns.GridLines = true;
             lvDgvColumns.FullRowSelect = true;
             xcol = new ColumnHeader();
             xcol.Text = "Column added in Search in sequence";
             xcol.Width = lvsearchColumns.Width - 30;
-            var xcol2 = xcol;
-            lvsearchColumns.Columns.AddRange(new[] {xcol2});
+            lvsearchColumns.Columns.AddRange(new[] {xcol});
             lvsearchColumns.View = View.Details;
             lvsearchColumns.GridLines = true;
             lvsearchColumns.FullRowSelect = true;
@@ -460,8 +454,7 @@ namespace BrideTor
             // F1 opens Help.chm through the Help class.
             HelpRequested += LMDEx_HelpRequested;
 
-            var b = new SolidBrush(dgvLeads.RowHeadersDefaultCellStyle.ForeColor) {Color = Color.SteelBlue};
-            rowHeaderBrush = b;
+            rowHeaderBrush = new SolidBrush(dgvLeads.RowHeadersDefaultCellStyle.ForeColor) {Color = Color.SteelBlue};
             // The entry panel ends visible, although pnlEntry.Hide() was called earlier in this
             // constructor.
             lblProcessingText.Visible = false;
@@ -551,38 +544,38 @@ namespace BrideTor
                 // Brackets become spaces and are trimmed, so "[Google International]" becomes the
                 // section name "Google International".
                 var section = Line.Replace(']', ' ').Replace('[', ' ').Trim();
-                var result = new byte[10000];
-                var keyValue = 5;
+                var buffer = new byte[10000];
+                var imageIndex = 5;
                 // Picks the row's image index from the first engine name found in the section, in
                 // this order, with 5 as the default; "Yahoo Mail" gets 9 because yahoo is tested
                 // before mail.
                 if (section.IndexOf("google", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 5;
+                    imageIndex = 5;
                 else if (section.IndexOf("yahoo", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 9;
+                    imageIndex = 9;
                 else if (section.IndexOf("bing", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 3;
+                    imageIndex = 3;
                 else if (section.IndexOf("yandex", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 10;
+                    imageIndex = 10;
                 else if (section.IndexOf("ask", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 0;
+                    imageIndex = 0;
                 else if (section.IndexOf("baidu", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 2;
+                    imageIndex = 2;
                 else if (section.IndexOf("mail", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 6;
+                    imageIndex = 6;
                 else if (section.IndexOf("rambler", StringComparison.OrdinalIgnoreCase) >= 0)
-                    keyValue = 7;
-                var li = lvFilters.Items.Add(section, keyValue);
+                    imageIndex = 7;
+                var li = lvFilters.Items.Add(section, imageIndex);
 
                 // The 10000-byte buffer is reused for both keys; only the returned length is
                 // decoded, and Math.Max keeps the count from going negative.
-                var length = GetPrivateProfileString(section, "Country", "", result, 10000,
+                var length = GetPrivateProfileString(section, "Country", "", buffer, 10000,
                     AppDomain.CurrentDomain.BaseDirectory + "se.ini");
-                li.SubItems.Add(Encoding.Default.GetString(result, 0, Math.Max(length, 0)));
+                li.SubItems.Add(Encoding.Default.GetString(buffer, 0, Math.Max(length, 0)));
 
-                length = GetPrivateProfileString(section, "URL", "", result, 10000,
+                length = GetPrivateProfileString(section, "URL", "", buffer, 10000,
                     AppDomain.CurrentDomain.BaseDirectory + "se.ini");
-                li.SubItems.Add(Encoding.Default.GetString(result, 0, Math.Max(length, 0)));
+                li.SubItems.Add(Encoding.Default.GetString(buffer, 0, Math.Max(length, 0)));
                 // Pre-checks a row only when the country text contains International and the
                 // engine name contains Google, both ignoring case.
                 if ((li.SubItems[1].Text.IndexOf("International", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -622,13 +615,13 @@ namespace BrideTor
         private bool InitializeUacWarningByRestart(string uName)
         {
             if (IsCurrentUserAdmin()) return false;
-            var dr1 =
+            var answer =
                 MessageBox.Show(
                     "UAC is enabled and you will not be able to save changes in configurations and settings permanently with normal access rights. " +
                     Environment.NewLine + Environment.NewLine +
                     "Would you like to run the software with admininstrator rights?", "Runas Administrator [" + uName + "]",
                     MessageBoxButtons.YesNo);
-            if (dr1 == DialogResult.No) return false;
+            if (answer == DialogResult.No) return false;
             // ShellExecute with the runas verb asks Windows to start this same executable
             // elevated, in the current working directory.
             var psi = new ProcessStartInfo
@@ -702,11 +695,11 @@ namespace BrideTor
             // The lookbehind requires "<a", optional whitespace and then href= with a quote, so an
             // anchor with another attribute before href is not matched; the match runs up to the
             // closing quote of either kind.
-            var regex1 = new Regex(@"(?<=<a\s*?href=(?:'|""))[^'""]*?(?=(?:'|""))");
+            var hrefRegex = new Regex(@"(?<=<a\s*?href=(?:'|""))[^'""]*?(?=(?:'|""))");
             var newLinks = new List<string>();
             // Drops links of five characters or fewer: href="/a" is skipped, "/about" (six) is
             // kept; duplicates are not removed.
-            foreach (var m in regex1.Matches(content).Cast<object>().Where(m => (m.ToString().Length > 5)))
+            foreach (var m in hrefRegex.Matches(content).Cast<object>().Where(m => (m.ToString().Length > 5)))
             {
                 newLinks.Add(m.ToString());
             }
@@ -714,13 +707,13 @@ namespace BrideTor
         }
 
         /// <summary>
-        ///     Timer thread. It monitor the url queue every 1 second and process them.
+        ///     Timer thread. Every second while the crawl runs, it updates the elapsed time and checks the internet connection.
         /// </summary>
         private void RunCheckThread()
         {
             checkWatch = new Stopwatch();
             checkWatch.Start();
-            // Keeps going while RunCheckUrlCount(false) returns true, calling CheckInitializeState
+            // Keeps going while GetProcess(false) returns true, calling CheckInternet
             // on each pass, one second apart; the loop and the timing stop once it returns false.
             while (GetProcess(false))
             {
