@@ -1,11 +1,11 @@
 /*
  * Helpers and small state holders for the WebLeadExtactor form, which collects contacts from
- * crawled pages into the grid ef. Tiny static predicates and trimmers each test or clean one
+ * crawled pages into the grid dgvLeads. Tiny static predicates and trimmers each test or clean one
  * string, so lists of URIs, emails, links and patterns can be filtered item by item. The matcher
  * and filter classes keep a MatchCollection, an index and a phone string together, so one per-word
  * or per-pattern test can be run against a single match. CellFilter and CellRegexFilter read cells
- * of ef through a shared RowIndex. FileLoader turns a CSV, tab-separated or .xlsx file into a
- * table and rebinds ef and dy through GridBinder on ef's thread.
+ * of dgvLeads through a shared RowIndex. FileLoader turns a CSV, tab-separated or .xlsx file into a
+ * table and rebinds dgvLeads and dataTable through GridBinder on dgvLeads's thread.
  */
 using System;
 using System.Collections.Concurrent;
@@ -43,22 +43,22 @@ namespace BrideTor
 
         /// <summary>
         /// Returns the part of str between the first and the last letter or digit. For example,
-        /// "--ab!c.." gives num 2 and num2 6, so the result is "ab!c". A string with no letter or
-        /// digit keeps num 0 and num2 at its length and comes back whole, and "" gives "". For
+        /// "--ab!c.." gives start 2 and end 6, so the result is "ab!c". A string with no letter or
+        /// digit keeps start 0 and end at its length and comes back whole, and "" gives "". For
         /// null, reading Length throws inside the try, and the catch falls through to return null.
         /// </summary>
         private string TrimNonAlphanumeric(string str)
         {
             try
             {
-                var num = 0;
-                var num2 = str.Length;
+                var start = 0;
+                var end = str.Length;
                 var array = str.ToCharArray();
                 for (var i = 0; i < str.Length; i++)
                 {
                     if (char.IsLetterOrDigit(array[i]))
                     {
-                        num = i;
+                        start = i;
                         break;
                     }
                 }
@@ -67,12 +67,12 @@ namespace BrideTor
                 {
                     if (char.IsLetterOrDigit(array[i]))
                     {
-                        num2 = i + 1;
+                        end = i + 1;
                         break;
                     }
                 }
 
-                return str.Substring(num, num2 - num);
+                return str.Substring(start, end - start);
             }
             catch (Exception)
             {
@@ -112,27 +112,27 @@ namespace BrideTor
         /// <summary>
         /// False for "" or whitespace only. Null throws.
         /// </summary>
-        private static bool IsNotBlank(string s1)
+        private static bool IsNotBlank(string text)
         {
-            return s1.Trim() != string.Empty;
+            return text.Trim() != string.Empty;
         }
 
         /// <summary>
         /// True only when the last '[' is at index 0, so the string starts with '[' and holds no
         /// other. "[abc]" passes and "[a[b]" fails.
         /// </summary>
-        private static bool StartsWithOpeningBracket(string s2)
+        private static bool StartsWithOpeningBracket(string line)
         {
-            return s2.LastIndexOf('[') == 0;
+            return line.LastIndexOf('[') == 0;
         }
 
         /// <summary>
         /// True when the last ']' is past index 2. "[ab]" passes (index 3) and "[a]" fails (index
         /// 2).
         /// </summary>
-        private static bool HasClosingBracket(string s3)
+        private static bool HasClosingBracket(string line)
         {
-            return s3.LastIndexOf(']') > 2;
+            return line.LastIndexOf(']') > 2;
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Centres hl in its parent. With a parent width of 800 and an hl width of 300, Left
+        /// Centres lblProcessingText in its parent. With a parent width of 800 and a lblProcessingText width of 300, Left
         /// becomes 250.
         /// </summary>
         private void ShowSavingMessage()
@@ -259,7 +259,7 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Hides hl and puts the stopping-connections text back, so the next display of hl shows
+        /// Hides lblProcessingText and puts the stopping-connections text back, so the next display of lblProcessingText shows
         /// that text unless the caller sets its own.
         /// </summary>
         private void HideStatusMessage()
@@ -658,7 +658,7 @@ namespace BrideTor
         {
             public void Run()
             {
-                // Passes the shared uriList, true, the form's bq and this worker's tab number to
+                // Passes the shared uriList, true, the form's crawler and this worker's tab number to
                 // DoWork, so a worker built per tab differs from the others only in tab.
                 this.state.form.DoWork(this.state.uriList, true, this.state.form.crawler, this.tab);
             }
@@ -788,9 +788,9 @@ namespace BrideTor
         private sealed class GridReloader
         {
             /// <summary>
-            /// Detaches ef before clearing the old dy, so the grid is not bound to a table while it
-            /// is emptied, then points dy at tblNew and rebinds. If tblNew were the same object as
-            /// dy, Clear would empty it first.
+            /// Detaches dgvLeads before clearing the old dataTable, so the grid is not bound to a table while it
+            /// is emptied, then points dataTable at tblNew and rebinds. If tblNew were the same object as
+            /// dataTable, Clear would empty it first.
             /// </summary>
             public void Reload()
             {
@@ -845,8 +845,8 @@ namespace BrideTor
                 // casing, such as ".Xlsx", takes the text path below.
                 if (fileName.EndsWith(".xlsx") || fileName.EndsWith(".XLSX"))
                 {
-                    // nm fills ef itself. This branch then only rebuilds eb from ef's header texts
-                    // and hands them to ea, and it returns before the wait cursor is set.
+                    // StartLoad fills dgvLeads itself. This branch then only rebuilds lstKeyword from dgvLeads's header texts
+                    // and hands them to importFilters, and it returns before the wait cursor is set.
                     form.StartLoad(fileName, header, loadLastSearch);
                     form.importFilters.RemoveColumns();
                     form.lstKeyword.Clear();
@@ -899,7 +899,7 @@ namespace BrideTor
                         form.currentButtonY = 1;
                         if (header)
                         {
-                            // Header names become column names and items in BD0AA. A repeated
+                            // Header names become column names and items in lvDgvColumns. A repeated
                             // name, or one equal to a prepended contact column, makes Columns.Add
                             // throw DuplicateNameException.
                             foreach (var name in fields)
@@ -953,13 +953,13 @@ namespace BrideTor
                     binder.tblNew.Rows.Add(row);
                 }
 
-                // Invoke runs Bind on the thread that owns ef and waits for it, so the table swap
+                // Invoke runs Bind on the thread that owns dgvLeads and waits for it, so the table swap
                 // is safe while Load runs on another thread.
                 form.dgvLeads.Invoke(new MethodInvoker(binder.Bind));
                 form.importFilters.RemoveColumns();
                 form.lstKeyword.Clear();
-                // Lists ef's header texts in eb after the swap, so ea is rebuilt from the columns
-                // ef now shows.
+                // Lists dgvLeads's header texts in lstKeyword after the swap, so importFilters is rebuilt from the columns
+                // dgvLeads now shows.
                 for (var i = 0; i < form.dgvLeads.ColumnCount; i++)
                 {
                     form.lstKeyword.Add(form.dgvLeads.Columns[i].HeaderText);
