@@ -2,7 +2,7 @@
  * Holds the start and export handlers of the lead-extraction form, plus helpers that lock and
  * unlock its controls. Starting a run checks connectivity and inputs, reloads settings, and
  * rebuilds the filter and pattern lists that the crawl threads read. When asked, it drops URLs
- * that were already crawled, then starts the queue-filling threads, a contact-manager thread and a
+ * that were already crawled, then starts the queue-filling threads, a monitor thread (RunCheckThread) and a
  * search-engine thread, and locks the UI. Export writes the contacts grid to .xlsx through Excel
  * interop, or to comma-separated or tab-padded text, chosen by the file extension. The shared
  * lists and flags are form fields, so they must be rebuilt before any worker thread starts.
@@ -58,7 +58,7 @@ namespace BrideTor
                 MessageBox.Show("Internet connection is not available. Please check your internet connection.", "Internet Failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Settings are loaded here, before any CFG value is read; every list built below comes
+            // Settings are loaded here, before any settings value is read; every list built below comes
             // from these values.
             settings.LoadSettings();
             var uriList = new List<Tuple<int, string>>();
@@ -196,8 +196,8 @@ namespace BrideTor
             {
                 // The space is also a separator here, so each word of the omit-email setting
                 // becomes its own lower-cased entry of badmailservs.
-                string text2 = Regex.Replace(settings.OmitEamilsContainging, @"\t|\n|\r| ", "\r");
-                string[] strListOmitEmailContaining = text2.Split('\r');
+                string omitEmailsText = Regex.Replace(settings.OmitEamilsContainging, @"\t|\n|\r| ", "\r");
+                string[] strListOmitEmailContaining = omitEmailsText.Split('\r');
                 badmailservs = new List<string>();
 
                 foreach (var value in strListOmitEmailContaining.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)))
@@ -207,7 +207,7 @@ namespace BrideTor
             }
 
             // The old list is cleared, but it is then replaced by a new list whenever
-            // CFG.EmailMustHave is set. Unlike the space-split lists, entries here are whole
+            // settings.EmailMustHave is set. Unlike the space-split lists, entries here are whole
             // lines, so one entry can hold a space.
             if (emailMustHave != null)
             {
@@ -215,8 +215,8 @@ namespace BrideTor
             }
             if (settings.EmailMustHave != null)
             {
-                string text3 = Regex.Replace(settings.EmailMustHave.ToLower(), @"\t|\n|\r", "\r");
-                string[] strListEmailMusthave = text3.Split('\r');
+                string emailMustHaveText = Regex.Replace(settings.EmailMustHave.ToLower(), @"\t|\n|\r", "\r");
+                string[] strListEmailMusthave = emailMustHaveText.Split('\r');
                 emailMustHave = strListEmailMusthave.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)).ToList();
             }
 
@@ -224,11 +224,11 @@ namespace BrideTor
 
             List<string> listtmp;
             // listtmp is only another reference to the same list object, so Add through it fills
-            // lstSocialmediaURLs itself.
+            // webRegexList itself.
             listtmp = webRegexList;
 
             // The lookbehinds match "Skype", "Skype id" or "Skype name", case-insensitive,
-            // followed by one or more characters from CFG.strSepSkype, which are placed inside a
+            // followed by one or more characters from settings.strSepSkype, which are placed inside a
             // character class. The match then runs over word characters and certain punctuation.
             // With ":" as the separator, "Skype: john.smith" yields "john.smith".
             listtmp.Add(@"((?<=(?i)Skype\s*[" + settings.strSepSkype + @"]+[-]?\s*)|(?<=(?i)Skype id\s*[" + settings.strSepSkype + @"]+[-]?\s*)|(?<=(?i)Skype name\s*[" + settings.strSepSkype + @"]+[-*]?\s*))([_,-.:]?\w*)+");
@@ -238,7 +238,7 @@ namespace BrideTor
             listtmp = lstPhoneNumbers;
 
             // The fax pattern goes into lstPhoneNumbers. After "Fax No", "Fax Number" or "fax"
-            // plus a separator from CFG.strSepFax, it takes a digit or "+" and the following
+            // plus a separator from settings.strSepFax, it takes a digit or "+" and the following
             // digits, brackets, spaces and dashes. For example, "Fax: +1 (555) 123-4567".
             listtmp.Add(@"((?<=(?i)Fax No[" + settings.strSepFax + @"]+\s*)|(?<=(?i)Fax Number[" + settings.strSepFax + @"]+\s*)|(?<=(?i)fax[" + settings.strSepFax + @"]+\s*))([0-9+][0-9() \-.]*)");
 
@@ -250,7 +250,7 @@ namespace BrideTor
 
             lstICQnumbers.Clear();
             // Takes the digits after a "uin=" query parameter. The next pattern adds digits
-            // written after a "QQ" or "ICQ" label and a separator from CFG.strSepICQ.
+            // written after a "QQ" or "ICQ" label and a separator from settings.strSepICQ.
             lstICQnumbers.Add(@"(?<=(?i)[?]+uin=)(\d*)+");
 
             listtmp = lstICQnumbers;
@@ -278,8 +278,8 @@ namespace BrideTor
 
             if (settings.TextBoxParsePageonlyHaving != null)
             {
-                string txtbox = Regex.Replace(settings.TextBoxParsePageonlyHaving.ToLower(), @"\t|\n|\r", "\r");
-                string[] strListParsePageonlyhaving = txtbox.Split('\r');
+                string pageOnlyHavingText = Regex.Replace(settings.TextBoxParsePageonlyHaving.ToLower(), @"\t|\n|\r", "\r");
+                string[] strListParsePageonlyhaving = pageOnlyHavingText.Split('\r');
 
                 var strList = from source in strListParsePageonlyhaving where !String.IsNullOrEmpty(source) && !String.IsNullOrWhiteSpace(source) select source.ToLower().Trim();
 
@@ -294,8 +294,8 @@ namespace BrideTor
             }
             if (settings.TextDotSymbol != null)
             {
-                string txtbox = Regex.Replace(settings.TextDotSymbol.ToLower(), @"\t|\n|\r", "\r");
-                string[] strListdotSymbol = txtbox.Split('\r');
+                string dotSymbolText = Regex.Replace(settings.TextDotSymbol.ToLower(), @"\t|\n|\r", "\r");
+                string[] strListdotSymbol = dotSymbolText.Split('\r');
 
                 var strList = strListdotSymbol.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)).ToList();
                 objList_Types_dotSymbol = strList.Any() ? strList : null;
@@ -307,14 +307,14 @@ namespace BrideTor
             }
             if (settings.TextAtRateOfSymbol != null)
             {
-                string txtbox = Regex.Replace(settings.TextAtRateOfSymbol.ToLower(), @"\t|\n|\r", "\r");
-                string[] strListAtRatesymbol = txtbox.Split('\r');
+                string atSymbolText = Regex.Replace(settings.TextAtRateOfSymbol.ToLower(), @"\t|\n|\r", "\r");
+                string[] strListAtRatesymbol = atSymbolText.Split('\r');
 
                 var strList = strListAtRatesymbol.Select(source => source.ToLower().Trim()).Where(value => !String.IsNullOrEmpty(value) && !String.IsNullOrWhiteSpace(value)).ToList();
                 objList_Types_atratemarkSymbol = strList.Any() ? strList : null;
             }
 
-            // The flags are set before the crawl process is created. The process must exist before
+            // The flags are set before the crawler is created. The crawler must exist before
             // the skip-processed block hands it the history and before the worker threads start.
             blnCrawling = true;
             blnSetBrowser = true;
@@ -360,17 +360,17 @@ namespace BrideTor
                     {
                         if (pageQueue != null && pageQueue.Count > 0)
                         {
-                            PageToCrawl outvb = null;
+                            PageToCrawl leftoverPage = null;
 
-                            pageQueue.TryDequeue(out outvb);
+                            pageQueue.TryDequeue(out leftoverPage);
 
-                            if (outvb == null)
+                            if (leftoverPage == null)
                             {
                                 break;
                             }
                             else
                             {
-                                uriList.Add(Tuple.Create(outvb.rowId, outvb.Uri.AbsoluteUri));
+                                uriList.Add(Tuple.Create(leftoverPage.rowId, leftoverPage.Uri.AbsoluteUri));
                                 break;
                             }
                         }
@@ -414,7 +414,7 @@ namespace BrideTor
                 }
 
                 // The leftover queue, which may be null after a No answer, and the crawled-page
-                // history go to the crawl process only when at least one of them has entries.
+                // history go to the crawler only when at least one of them has entries.
                 if ((pageQueue != null && pageQueue.Count > 0) || (sharedItems != null && sharedItems.Count > 0))
                 {
                     crawler.PreviousCrawledPagesHistory(pageQueue, sharedItems);
@@ -506,7 +506,7 @@ namespace BrideTor
                     MessageBox.Show("contact list is empty.");
                     return;
                 }
-                // If the stop button is still showing, it is hidden along with its picture, and
+                // If btnHelp (the register button) is still showing, it is hidden along with toolStripSeparator19, and
                 // clipboard copies of the grid no longer include header text.
                 if (btnHelp.Visible)
                 {
@@ -587,7 +587,7 @@ namespace BrideTor
 
                         // xlOpenXMLWorkbook writes the .xlsx format. The workbook is marked saved
                         // and closed without saving changes. Whether the save worked or not, Excel
-                        // quits before the COM references are passed to releaseObject.
+                        // quits before the COM references are passed to ReleaseObject.
                         wb.SaveAs(sfd.FileName, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false,
                             XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlUserResolution, true, Type.Missing,
                             Type.Missing, Type.Missing);
@@ -755,11 +755,11 @@ namespace BrideTor
         /// Turns automatic sorting of the contacts grid columns on or off. The default argument
         /// turns it off.
         /// </summary>
-        void EnableDisablecontrols(bool booleantest = false)
+        void EnableDisablecontrols(bool enable = false)
         {
             foreach (DataGridViewColumn column in dgvLeads.Columns)
             {
-                column.SortMode = booleantest ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                column.SortMode = enable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             }
         }
         /// <summary>
@@ -768,29 +768,29 @@ namespace BrideTor
         /// stop-crawling button is always enabled, whatever the argument, and any exception from
         /// Invoke is ignored.
         /// </summary>
-        void EnableAllControls(bool booltest = true)
+        void EnableAllControls(bool enable = true)
         {
             try
             {
                 toolStrip1.Invoke((MethodInvoker)delegate ()
                 {
-                    tsStartCrawling.Enabled = booltest;
-                    tsExport.Enabled = booltest;
-                    tsFilteronlyUSContacts.Enabled = booltest;
-                    tsConfigCrawl.Enabled = booltest;
-                    btnHelp.Enabled = booltest;
-                    tsClearContactsList.Enabled = booltest;
-                    tsClearContLists.Enabled = booltest;
-                    tsImport.Enabled = booltest;
-                    tsClearHistory.Enabled = booltest; 
-                    tsAbout.Enabled = booltest;
-                    tsHelp.Enabled = booltest;
-                    tsFeatureTile.Enabled = booltest;
-                    tsOptions.Enabled = booltest;
+                    tsStartCrawling.Enabled = enable;
+                    tsExport.Enabled = enable;
+                    tsFilteronlyUSContacts.Enabled = enable;
+                    tsConfigCrawl.Enabled = enable;
+                    btnHelp.Enabled = enable;
+                    tsClearContactsList.Enabled = enable;
+                    tsClearContLists.Enabled = enable;
+                    tsImport.Enabled = enable;
+                    tsClearHistory.Enabled = enable; 
+                    tsAbout.Enabled = enable;
+                    tsHelp.Enabled = enable;
+                    tsFeatureTile.Enabled = enable;
+                    tsOptions.Enabled = enable;
                 });
                 dgvLeads.Invoke((MethodInvoker)delegate ()
                 {
-                    EnableDisablecontrols(booltest);
+                    EnableDisablecontrols(enable);
                 });
 
              btnStopCrawling.Invoke((MethodInvoker)delegate()
