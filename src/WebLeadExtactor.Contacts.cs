@@ -1,12 +1,12 @@
 /*
  * Pulls phone numbers and e-mail addresses out of crawled page content and passes each accepted
- * one to kg, together with the page title, URL and crawl depth. ProcessPage handles each page. It drops
+ * one to updateDatagrid, together with the page title, URL and grid row. ProcessPage handles each page. It drops
  * pages by URL and by required words, recovers the real target behind a Google result link and
- * reads the title. It then runs ExtractPhones for phones and ExtractEmails for e-mails according to the CFAA1 flags,
+ * reads the title. It then runs ExtractPhones for phones and ExtractEmails for e-mails according to the settings flags,
  * updates the counters and applies the row limit. ExtractPhones filters candidates by separator counts, the
- * digit range cf..cg, excluded words in bx, pattern ed, IsDate's date test, the country codes in ch
- * and ki, and splits over-long runs on a single separator. ExtractRegexPhones, MatchWebPatterns, MatchIcqNumbers and MatchGTalkEmails run other
- * pattern lists over the tag-stripped text, while cd, cy and the cz lock are shared by calls made
+ * digit range intMinLenPhone..intMaxLenPhone, excluded words in badcontact, pattern phoneRegex, IsDate's date test, the country codes in CountryCode
+ * and filterContactMethod, and splits over-long runs on a single separator. ExtractRegexPhones, MatchWebPatterns, MatchIcqNumbers and MatchGTalkEmails run other
+ * pattern lists over the tag-stripped text, while blnCondSearchStop, flag15 and the lockObject2 lock are shared by calls made
  * off the UI thread.
  */
 using System;
@@ -23,7 +23,7 @@ namespace BrideTor
 	{
 		/// <summary>
 		/// Decides whether a candidate looks like a date rather than a phone number. It takes the
-		/// first match of the first pattern in CFAA1._dateRegEx that yields three parts separated
+		/// first match of the first pattern in settings._dateRegEx that yields three parts separated
 		/// by '-' or '.'. It returns true only when the first or last part is a two-digit value from 1 to
 		/// 31 and the first or last part is a four-digit year from 1971 to 2027. For example,
 		/// "2015-03-12" gets hasYear from "2015" and dayState 2 from "12", so it counts as a date.
@@ -120,9 +120,9 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Finds phone candidates in the tag-stripped text with pattern C40A1 and sends each
-		/// accepted one to kg with type 1. found counts the numbers accepted so far, so Google
-		/// result pages stop at CFAA1.googleTopPhones; a value of zero there means no cap.
+		/// Finds phone candidates in the tag-stripped text with pattern tel and sends each
+		/// accepted one to updateDatagrid with type 1. found counts the numbers accepted so far, so Google
+		/// result pages stop at settings.googleTopPhones; a value of zero there means no cap.
 		/// </summary>
 		private void ExtractPhones(string content, string title, string url, bool fromGoogle, int depth)
 		{
@@ -143,14 +143,14 @@ namespace BrideTor
 					}
 
 					// Cleaning keeps digits and the characters '+', '.', space, ',' and '-', so
-					// the separator counts can be compared with the CFAA1 limits.
+					// the separator counts can be compared with the settings limits.
 					string phone = Regex.Replace(matches[i].Groups[0].Value.ToLower().Trim(), "[^0-9+. ,-]", "");
 
 					if (Regex.Matches(phone, "[-]").Count <= settings.Dashes && Regex.Matches(phone, "[.]").Count <= settings.Dots && Regex.Matches(phone, "[ ]").Count <= settings.Spaces && Regex.Matches(phone, ",").Count <= settings.Commas)
 					{
 						int digits = phone.Count((char o) => char.IsDigit(o));
 
-						// A match with fewer than cf digits is dropped; one with more than cg
+						// A match with fewer than intMinLenPhone digits is dropped; one with more than intMaxLenPhone
 						// digits may hold several numbers and is re-scanned for digit runs.
 						if (digits >= intMinLenPhone)
 						{
@@ -165,10 +165,10 @@ namespace BrideTor
 									phone = Regex.Replace(more[j].Groups[0].Value.ToLower().Trim(), "[^0-9., +-]", "");
 									digits = phone.Count((char o) => char.IsDigit(o));
 
-									// A run still outside cf..cg is split on whichever of '-',
+									// A run still outside intMinLenPhone..intMaxLenPhone is split on whichever of '-',
 									// ',', '.' or space occurs exactly once, tried in that order;
 									// a run with no single separator is dropped. For example, if
-									// cg were 10, "555-1234 555-9876" has two dashes but one
+									// intMaxLenPhone were 10, "555-1234 555-9876" has two dashes but one
 									// space, so it splits into "555-1234" and "555-9876".
 									if (digits < intMinLenPhone || digits > intMaxLenPhone)
 									{
@@ -195,7 +195,7 @@ namespace BrideTor
 											continue;
                                         }
 
-										// Pieces that contain a bx word or fail pattern ed are
+										// Pieces that contain a badcontact word or fail pattern phoneRegex are
 										// removed before the per-piece checks.
 										IEnumerable<string> splitPhones = from candidate in phone.Split(new char[1]
 										{
@@ -211,8 +211,8 @@ namespace BrideTor
 											// patterns are configured, the date test is bypassed.
 											if (!settings._dateRegEx.Any() || !IsDate(splitPhone))
 											{
-												// When ch is non-empty, a piece must match the
-												// prefix pattern or contain one of the ch codes.
+												// When CountryCode is non-empty, a piece must match the
+												// prefix pattern or contain one of the CountryCode codes.
 												if (CountryCode.Count > 0 && !Regex.Match(splitPhone, "([+(]?\\d{0,2}[)]?)").Success && !CountryCode.Any((string countryCode) => splitPhone.Contains(countryCode)))
 												{
 													continue;
@@ -220,12 +220,12 @@ namespace BrideTor
 
 												if (splitPhone.Count(char.IsDigit) <= intMaxLenPhone)
 												{
-													// ki is consulted only when cs, cr or cq has
+													// filterContactMethod is consulted only when CountryCode, MobileCodes or LandlineCodes has
 													// entries, and it receives the piece; otherwise every
 													// piece that gets this far is accepted.
 													if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(splitPhone))
 													{
-														// The value passed to kg keeps only digits, '+' and
+														// The value passed to updateDatagrid keeps only digits, '+' and
 														// '-'.
 														updateDatagrid(1, Regex.Replace(splitPhone.Trim(), "[^0-9+-]", ""), title, url, depth);
 														found++;
@@ -236,9 +236,9 @@ namespace BrideTor
 									}
 									else
 									{
-										// A run already within cf..cg is checked as a whole
-										// through the same chain: excluded words, pattern ed, the
-										// date test, country codes, the digit maximum and ki.
+										// A run already within intMinLenPhone..intMaxLenPhone is checked as a whole
+										// through the same chain: excluded words, pattern phoneRegex, the
+										// date test, country codes, the digit maximum and filterContactMethod.
 										if (badcontact != null && badcontact.Any((string w) => more[j].Groups[0].Value.ToLower().Contains(w.ToLower())))
 										{
 											continue;
@@ -266,8 +266,8 @@ namespace BrideTor
 							}
 							else
 							{
-								// A match with cf..cg digits needs no splitting. Exclusions and
-								// pattern ed are tested on the raw match text, and the remaining
+								// A match with intMinLenPhone..intMaxLenPhone digits needs no splitting. Exclusions and
+								// pattern phoneRegex are tested on the raw match text, and the remaining
 								// checks on the cleaned string.
 								if (badcontact != null && badcontact.Any((string w) => matches[i].Groups[0].Value.ToLower().Contains(w.ToLower())))
 								{
@@ -302,9 +302,9 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Finds e-mail candidates with pattern eu in the raw content rather than stripped text, so
-		/// addresses inside tags can match. A candidate must be accepted by cx.IsValidEmail, must
-		/// contain a cw entry when cw is non-empty, and must contain no bx entry; kg then receives
+		/// Finds e-mail candidates with pattern emailRegex in the raw content rather than stripped text, so
+		/// addresses inside tags can match. A candidate must be accepted by regexUtilities.IsValidEmail, must
+		/// contain an emailMustHave entry when emailMustHave is non-empty, and must contain no badmailservs entry; updateDatagrid then receives
 		/// it in lower case.
 		/// </summary>
 		private void ExtractEmails(string content, string title, string url, bool fromGoogle, int depth)
@@ -316,7 +316,7 @@ namespace BrideTor
 
 				for (int i = 0; i < mc.Count; i++)
 				{
-					// Google result pages stop at CFAA1.googleTopEmails accepted addresses; a
+					// Google result pages stop at settings.googleTopEmails accepted addresses; a
 					// value of zero means no cap.
 					if (fromGoogle && settings.googleTopEmails > 0 && found >= settings.googleTopEmails)
 					{
@@ -336,7 +336,7 @@ namespace BrideTor
 						}
 
 						// Type 0 is the default, and the checks run in order with the first match
-						// winning. A hotmail address gets type 4 when CFAA1.bMSN is set and type 0
+						// winning. A hotmail address gets type 4 when settings.bMSN is set and type 0
 						// when it is not, even if another flag is set.
 						int type = 0;
 
@@ -353,7 +353,7 @@ namespace BrideTor
 							type = 8;
 						}
 
-						// found is incremented before kg runs, so it counts every address that
+						// found is incremented before updateDatagrid runs, so it counts every address that
 						// passed the filters.
 						found++;
 						updateDatagrid(type, mc[i].Groups[0].Value.ToLower(), title, url, depth);
@@ -366,8 +366,8 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Runs each pattern in BHAAA over the tag-stripped text and passes matches whose trimmed
-		/// length is 5 to 32 characters to nv.
+		/// Runs each pattern in webRegexList over the tag-stripped text and passes matches whose trimmed
+		/// length is 5 to 32 characters to TrimNonAlphanumeric.
 		/// </summary>
 		private void MatchWebPatterns(string content, string title, string url)
 		{
@@ -395,8 +395,8 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Runs ExtractPhones's phone filter chain over the matches of every pattern in cl. Candidates that
-		/// pass are given to ki when cs, cr or cq has entries, and kg is not called here.
+		/// Runs ExtractPhones's phone filter chain over the matches of every pattern in RegEx. Candidates that
+		/// pass are given to filterContactMethod when CountryCode, MobileCodes or LandlineCodes has entries, and updateDatagrid is not called here.
 		/// </summary>
 		private void ExtractRegexPhones(string content, string title, string url)
 		{
@@ -543,7 +543,7 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Same as MatchWebPatterns but with the patterns in CHAA1, requiring a trimmed length of at least 5 and
+		/// Same as MatchWebPatterns but with the patterns in lstICQnumbers, requiring a trimmed length of at least 5 and
 		/// setting no upper bound.
 		/// </summary>
 		private void MatchIcqNumbers(string content, string title, string url)
@@ -572,7 +572,7 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Same as MatchIcqNumbers but with the patterns in cj.
+		/// Same as MatchIcqNumbers but with the patterns in lstGTalkEmailsTmp.
 		/// </summary>
 		private void MatchGTalkEmails(string content, string title, string url)
 		{
@@ -601,14 +601,14 @@ namespace BrideTor
 
 		/// <summary>
 		/// Handles one fetched page, where content is the full HTML and depth is passed through to
-		/// kg.
+		/// updateDatagrid.
 		/// </summary>
 		private void ProcessPage(string content, string url, int depth)
 		{
             string rawContent = content;
 
-            // The early exits, in order, are: B8AAA(0) returns true, cd has been set by the row
-            // limit below, url contains a cp entry, or cv is non-empty and the page contains none
+            // The early exits, in order, are: isRegister(0) returns true, blnCondSearchStop has been set by the row
+            // limit below, url contains a skipUrlList entry, or objList_Types_PageOnlyHaving is non-empty and the page contains none
             // of its words (compared case-insensitively).
             if (isRegister(0))
             {
@@ -688,11 +688,11 @@ namespace BrideTor
 				ExtractEmails(rawContent, title, pageUrl, fromGoogle, depth);
 			}
 			
-			// br counts every page that reaches this point, including pages where nothing was
+			// g_numb_result counts every page that reaches this point, including pages where nothing was
 			// found.
 			Interlocked.Increment(ref g_numb_result);
 			
-			// Label updates are marshalled to the UI thread through ef.Invoke.
+			// Label updates are marshalled to the UI thread through dgvLeads.Invoke.
 			if (lblPagesProcessed.InvokeRequired)
 			{
 				dgvLeads.Invoke((MethodInvoker)delegate
@@ -713,17 +713,17 @@ namespace BrideTor
 
 			}
 
-			// The limit gate is skipped when cc is set or when eg equals es; otherwise it applies
-			// once the grid ef holds more than ew rows.
+			// The limit gate is skipped when bUserStop is set or when initResult equals gridPrinting; otherwise it applies
+			// once the grid dgvLeads holds more than intValue10 rows.
 			if (!bUserStop)
 			{
 				if (initResult != gridPrinting)
 				{
 					if (dgvLeads.RowCount > intValue10)
 					{
-						// Locking on cz, with cy as a one-shot flag, means only the first thread
-						// to cross the limit stops the crawl and shows message ev; later threads
-						// find cy false. Setting cd makes every later ProcessPage call return at the top.
+						// Locking on lockObject2, with flag15 as a one-shot flag, means only the first thread
+						// to cross the limit stops the crawl and shows message entryLic; later threads
+						// find flag15 false. Setting blnCondSearchStop makes every later ProcessPage call return at the top.
 						bool lockTaken = false;
 						object syncRoot = lockObject2;
 
@@ -741,8 +741,8 @@ namespace BrideTor
 							
 								MessageBox.Show(entryLic);
 							
-								// When co.Activate() returns 1, eg is set to es so that the gate
-								// no longer applies, and fi is started unless it is already busy.
+								// When processor.Activate() returns 1, initResult is set to gridPrinting so that the gate
+								// no longer applies, and backgroundWorker1 is started unless it is already busy.
 								if (processor.Activate() == 1)
 								{
 									initResult = gridPrinting;
