@@ -124,7 +124,7 @@ namespace BrideTor
 		/// accepted one to updateDatagrid with type 1. found counts the numbers accepted so far, so Google
 		/// result pages stop at settings.googleTopPhones; a value of zero there means no cap.
 		/// </summary>
-		private void ExtractPhones(string content, string title, string url, bool fromGoogle, int depth)
+		private void ExtractPhones(string content, string title, string url, bool fromGoogle, int rowId)
 		{
 			try
 			{
@@ -227,7 +227,7 @@ namespace BrideTor
 													{
 														// The value passed to updateDatagrid keeps only digits, '+' and
 														// '-'.
-														updateDatagrid(1, Regex.Replace(splitPhone.Trim(), "[^0-9+-]", ""), title, url, depth);
+														updateDatagrid(1, Regex.Replace(splitPhone.Trim(), "[^0-9+-]", ""), title, url, rowId);
 														found++;
 													}
 												}
@@ -254,7 +254,7 @@ namespace BrideTor
 													{
 														if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(phone))
 														{
-															updateDatagrid(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
+															updateDatagrid(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, rowId);
 															found++;
 														}
 													}
@@ -284,7 +284,7 @@ namespace BrideTor
 											{
 												if (CountryCode.Count <= 0 && MobileCodes.Count <= 0 && LandlineCodes.Count <= 0 || filterContactMethod(phone))
 												{
-													updateDatagrid(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, depth);
+													updateDatagrid(1, Regex.Replace(phone.Trim(), "[^0-9+-]", ""), title, url, rowId);
 													found++;
 												}
 											}
@@ -307,7 +307,7 @@ namespace BrideTor
 		/// contain an emailMustHave entry when emailMustHave is non-empty, and must contain no badmailservs entry; updateDatagrid then receives
 		/// it in lower case.
 		/// </summary>
-		private void ExtractEmails(string content, string title, string url, bool fromGoogle, int depth)
+		private void ExtractEmails(string content, string title, string url, bool fromGoogle, int rowId)
 		{
 			try
 			{
@@ -356,7 +356,7 @@ namespace BrideTor
 						// found is incremented before updateDatagrid runs, so it counts every address that
 						// passed the filters.
 						found++;
-						updateDatagrid(type, mc[i].Groups[0].Value.ToLower(), title, url, depth);
+						updateDatagrid(type, mc[i].Groups[0].Value.ToLower(), title, url, rowId);
 					}
 				}
 			}
@@ -373,18 +373,18 @@ namespace BrideTor
 		{
 			try
 			{
-				string param0 = StripHTML(content);
+				string text = StripHTML(content);
 
-				foreach (MatchCollection item in from pattern in webRegexList
-												 select Regex.Matches(param0, pattern))
+				foreach (MatchCollection matches in from pattern in webRegexList
+												 select Regex.Matches(text, pattern))
 				{
-					for (int n = 0; n < item.Count; n++)
+					for (int n = 0; n < matches.Count; n++)
 					{
-						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5 && item[n].Groups[0].Value.ToLower().Trim().Length <= 32)
+						if (matches[n].Groups[0].Value.ToLower().Trim().Length >= 5 && matches[n].Groups[0].Value.ToLower().Trim().Length <= 32)
 						{
-						    string s = TrimNonAlphanumeric(item[n].Groups[0].Value);
+						    string trimmed = TrimNonAlphanumeric(matches[n].Groups[0].Value);
 
-							int length = s.Length;
+							int length = trimmed.Length;
 						}
 					}
 				}
@@ -402,10 +402,10 @@ namespace BrideTor
 		{
 			try
 			{
-				string param0 = StripHTML(content);
+				string text = StripHTML(content);
 
 				foreach (MatchCollection mc in from pattern in RegEx
-											   select Regex.Matches(param0, pattern))
+											   select Regex.Matches(text, pattern))
 				{
 					for (int i = 0; i < mc.Count; i++)
 					{
@@ -550,18 +550,18 @@ namespace BrideTor
 		{
 			try
 			{
-				string param0 = StripHTML(content);
+				string text = StripHTML(content);
 
-				foreach (MatchCollection item in from pattern in lstICQnumbers
-												 select Regex.Matches(param0, pattern))
+				foreach (MatchCollection matches in from pattern in lstICQnumbers
+												 select Regex.Matches(text, pattern))
 				{
-					for (int n = 0; n < item.Count; n++)
+					for (int n = 0; n < matches.Count; n++)
 					{
-						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5)
+						if (matches[n].Groups[0].Value.ToLower().Trim().Length >= 5)
 						{
-						    string s = TrimNonAlphanumeric(item[n].Groups[0].Value);
+						    string trimmed = TrimNonAlphanumeric(matches[n].Groups[0].Value);
 
-							int length = s.Length;
+							int length = trimmed.Length;
 						}
 					}
 				}
@@ -578,18 +578,18 @@ namespace BrideTor
 		{
 			try
 			{
-				string param0 = StripHTML(content);
+				string text = StripHTML(content);
 
-				foreach (MatchCollection item in from pattern in lstGTalkEmailsTmp
-												 select Regex.Matches(param0, pattern))
+				foreach (MatchCollection matches in from pattern in lstGTalkEmailsTmp
+												 select Regex.Matches(text, pattern))
 				{
-					for (int n = 0; n < item.Count; n++)
+					for (int n = 0; n < matches.Count; n++)
 					{
-						if (item[n].Groups[0].Value.ToLower().Trim().Length >= 5)
+						if (matches[n].Groups[0].Value.ToLower().Trim().Length >= 5)
 						{
-						    string s = TrimNonAlphanumeric(item[n].Groups[0].Value);
+						    string trimmed = TrimNonAlphanumeric(matches[n].Groups[0].Value);
 
-							int length = s.Length;
+							int length = trimmed.Length;
 						}
 					}
 				}
@@ -600,10 +600,10 @@ namespace BrideTor
 		}
 
 		/// <summary>
-		/// Handles one fetched page, where content is the full HTML and depth is passed through to
+		/// Handles one fetched page, where content is the full HTML and rowId, the grid row, is passed through to
 		/// updateDatagrid.
 		/// </summary>
-		private void ProcessPage(string content, string url, int depth)
+		private void ProcessPage(string content, string url, int rowId)
 		{
             string rawContent = content;
 
@@ -680,12 +680,12 @@ namespace BrideTor
 
 			if (settings.bPhone)
 			{
-				ExtractPhones(rawContent, title, pageUrl, fromGoogle, depth);
+				ExtractPhones(rawContent, title, pageUrl, fromGoogle, rowId);
 			}
 
 			if (settings.bEmail)
 			{
-				ExtractEmails(rawContent, title, pageUrl, fromGoogle, depth);
+				ExtractEmails(rawContent, title, pageUrl, fromGoogle, rowId);
 			}
 			
 			// g_numb_result counts every page that reaches this point, including pages where nothing was
