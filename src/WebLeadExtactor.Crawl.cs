@@ -2,11 +2,11 @@
  * Runs the crawl behind the extractor form and collects its results. BuildCrawler turns the form's
  * radio buttons, combo boxes and the settings object into a PoliteWebCrawler configuration. DoWork
  * seeds this.crawler with the URL list, URL filters and event handlers, then runs the crawl until
- * Crawl returns. The static crawler callbacks reach the form through WebLeadExtactorThis:
+ * Crawl returns. The static crawler callbacks reach the form through instance:
  * UpdateCurrentLink shows progress, and updateDatagrid deduplicates each contact in htTele under
  * lockObject before writing it to the grid. Stopping goes through btnStop_Click, which starts WaitForSearchComplete
  * to wait for bSearchComplete, and StopbusyThread or StopThread then restore the controls and
- * close the sw and error writers.
+ * close the writer1 and writer2 writers.
  */
 using System;
 using System.Collections.Generic;
@@ -146,7 +146,7 @@ namespace BrideTor
 
         /// <summary>
         /// Requires a non-empty urlList whose last entry is the start page: its Item2 becomes the
-        /// start URI and its Item1 the depth, and the other entries are added as extra seed links.
+        /// start URI and its Item1 the grid row, and the other entries are added as extra seed links.
         /// All setup is applied to this.crawler. Once Crawl returns, the crawler is stopped and
         /// StopThread restores the form.
         /// </summary>
@@ -239,7 +239,7 @@ namespace BrideTor
 
             this.crawler.SetSearchEngineEmailCrawling(isSearchEngineEmailCrawling);
 
-            // The handlers are static and reach the form instance through WebLeadExtactorThis.
+            // The handlers are static and reach the form instance through instance.
             this.crawler.PageCrawlStartingAsync += crawler_ProcessPageCrawlStarting;
             this.crawler.PageCrawlCompletedAsync += abot_crawler_PageCrawlCompleted;
             this.crawler.PageCrawlDisallowedAsync += crawler_PageCrawlDisallowed;
@@ -280,9 +280,9 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Cleanup at the end of a crawl. It shows the grid instead of the browser, loads the data
+        /// Cleanup at the end of a crawl. It shows the grid instead of the browser, saves the grid
         /// once, resets iRunning, updates the queue count and re-enables the controls through
-        /// Invoke, then closes the sw and error writers.
+        /// Invoke, then closes the writer1 and writer2 writers.
         /// </summary>
         private void StopThread()
         {
@@ -299,7 +299,7 @@ namespace BrideTor
                     }));
 
 
-                // FirstLoadData runs only the first time; the flag set right after makes later
+                // AutoSaveGrid runs only the first time; the flag set right after makes later
                 // calls skip it.
                 if (!isfirstDataLoad)
                 {
@@ -432,8 +432,8 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Runs on WaitForSearchComplete's thread, so every control change goes through Invoke. Data is loaded
-        /// before Abort is called on t, and then the run flags are reset: iRunning to 0, bCrawlStop
+        /// Runs on WaitForSearchComplete's thread, so every control change goes through Invoke. The grid is saved
+        /// before Abort is called on workerThread, and then the run flags are reset: iRunning to 0, bCrawlStop
         /// to false and bExistingStop to true.
         /// </summary>
         private void StopbusyThread()
@@ -536,7 +536,7 @@ namespace BrideTor
         /// <summary>
         /// Toggles pause by comparing the button text, including its leading spaces, so these
         /// literals must match the text set here and in the designer. Suspend or Resume is called
-        /// on t, and bPause and the icon follow.
+        /// on workerThread, and bPause and the icon follow.
         /// </summary>
         private void btnPause_Click(object sender, EventArgs e)
         {
@@ -601,7 +601,7 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Does nothing when LockDownGUI(false) returns false. Each control is updated only when
+        /// Does nothing when GetProcess(false) returns false. Each control is updated only when
         /// InvokeRequired is true, so a call made on the UI thread changes nothing.
         /// </summary>
         private void UpdateCurrentLink(string link)
@@ -830,10 +830,10 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Returns true to keep a contact. iFilterWith selects the match kind: 0 prefix, 1 suffix,
-        /// 2 contains. A contact that matches no entry of phoneOnlystart is rejected; a match is
+        /// Returns true to keep a contact. intPhoneFilterMatchSide selects the match kind: 0 prefix, 1 suffix,
+        /// 2 contains. A contact that matches no entry of CountryCode is rejected; a match is
         /// removed from fContact before the landline and mobile lists are checked. Example: with
-        /// mode 0, start list ["+44"], mobile only and contains list ["7"], "+447700900123" becomes
+        /// mode 0, CountryCode ["+44"], mobile only and MobileCodes ["7"], "+447700900123" becomes
         /// "7700900123", starts with "7", and is kept.
         /// </summary>
         private bool filterContactMethod(string Contact)
@@ -916,11 +916,11 @@ namespace BrideTor
                     else
                         return false;
                 }
-                //phoneOnly filter
+                //LandlineCodes and MobileCodes filter
                 if (LandlineCodes.Count > 0 || MobileCodes.Count > 0)
                 {
-                    // With both kinds fetched, a match in phoneOnlycontains returns true.
-                    // Otherwise phoneOnlyends decides, and an empty ends list leaves the result
+                    // With both kinds fetched, a match in MobileCodes returns true.
+                    // Otherwise LandlineCodes decides, and an empty LandlineCodes list leaves the result
                     // true.
                     if (settings.bFetchLandline && settings.bFetchMobile)
                     {
@@ -971,7 +971,7 @@ namespace BrideTor
                         return bFilterOn;
                     }
                 }
-                // Mobile only: when phoneOnlycontains has entries, a contact matching none of them
+                // Mobile only: when MobileCodes has entries, a contact matching none of them
                 // is rejected.
                 if (!settings.bFetchLandline && settings.bFetchMobile)
                 {
@@ -997,7 +997,7 @@ namespace BrideTor
                         return true;
                     }
                 }
-                // Landline only: when phoneOnlyends has entries, a contact matching none of them
+                // Landline only: when LandlineCodes has entries, a contact matching none of them
                 // is rejected.
                 if (settings.bFetchLandline && !settings.bFetchMobile)
                 {
