@@ -161,21 +161,21 @@ namespace BrideTor
             {
                 this.crawler.IsSameDomain(iEngine);
                 List<string> sDomain = new List<string>();
-                List<Tuple<int, string>> originLst = new List<Tuple<int, string>>();
-                string tempUrl;
+                List<Tuple<int, string>> invalidUrls = new List<Tuple<int, string>>();
+                string host;
                 foreach (var url in urlList)
                 {
                     try
                     {
                         // The lowercased host of each seed URL is added to the same-domain list; a
                         // string that Uri cannot parse lands in the catch instead.
-                        tempUrl = new Uri(url.Item2).Host.ToLower();
-                        sDomain.Add(tempUrl);
+                        host = new Uri(url.Item2).Host.ToLower();
+                        sDomain.Add(host);
                     }
                     catch (Exception ex)
                     {
                         MessageBox.Show("Invalid URL:" + url + " Exception " + ex.Message);
-                        originLst.Add(Tuple.Create(url.Item1, url.Item2));
+                        invalidUrls.Add(Tuple.Create(url.Item1, url.Item2));
                     }
                 }
                 if (sDomain.Count > 0)
@@ -183,9 +183,9 @@ namespace BrideTor
                 // Invalid entries are removed after the loop because removing them inside the
                 // foreach would throw. Tuple equality is by value, so Remove finds the matching
                 // entry. If every URL was invalid, the run ends here as it does after a crawl.
-                if (originLst.Count > 0)
+                if (invalidUrls.Count > 0)
                 {
-                    foreach (var item in originLst)
+                    foreach (var item in invalidUrls)
                         urlList.Remove(item);
                 }
                 if (urlList.Count == 0)
@@ -205,7 +205,7 @@ namespace BrideTor
             }
 
             var uriToCrawl = SetAbotUri(urlList[urlList.Count - 1].Item2);
-            int DepthToCrawl = urlList[urlList.Count - 1].Item1;
+            int startRowId = urlList[urlList.Count - 1].Item1;
             this.crawler.SetSearchEngineMaxExternalUrl(settings.MaxSearchEngineResultUrl);
             //Add seed urls to the crawler prior to starting
             urlList.RemoveAt(urlList.Count - 1);
@@ -219,8 +219,8 @@ namespace BrideTor
                 // Tabs, LFs and CRs all become CR before the split, and blank pieces are dropped.
                 // Example: "foo\r\nbar" becomes "foo\r\rbar", splits to ["foo","","bar"] and ends
                 // as ["foo","bar"]. The list is kept in the skipUrlList field.
-                var ss = Regex.Replace(settings.SkipUrlParsing.ToLower(), @"\t|\n|\r", "\r").Split('\r');
-                skipUrlList = ss.Select(x => x).Where(x => !string.IsNullOrEmpty(x)).ToList();
+                var entries = Regex.Replace(settings.SkipUrlParsing.ToLower(), @"\t|\n|\r", "\r").Split('\r');
+                skipUrlList = entries.Select(x => x).Where(x => !string.IsNullOrEmpty(x)).ToList();
                 if (skipUrlList.Any())
                 {
                     this.crawler.FilterURLList(skipUrlList);
@@ -231,10 +231,10 @@ namespace BrideTor
             {
                 // Same normalisation as the skip list; the list is passed to the crawler only when
                 // at least one entry is left.
-                var ss = Regex.Replace(settings.OnlyParseUrlHaving.ToLower(), @"\t|\n|\r", "\r").Split('\r');
-                List<string> idtList = ss.Select(x => x).Where(x => !string.IsNullOrEmpty(x)).ToList();
-                if (idtList.Any())
-                    this.crawler.FilterPageURLMustHaveList(idtList);
+                var entries = Regex.Replace(settings.OnlyParseUrlHaving.ToLower(), @"\t|\n|\r", "\r").Split('\r');
+                List<string> mustHaveList = entries.Select(x => x).Where(x => !string.IsNullOrEmpty(x)).ToList();
+                if (mustHaveList.Any())
+                    this.crawler.FilterPageURLMustHaveList(mustHaveList);
             }
 
             this.crawler.SetSearchEngineEmailCrawling(isSearchEngineEmailCrawling);
@@ -252,7 +252,7 @@ namespace BrideTor
             this.crawler.SearchEnginePageLink += TakeFromBrowser;
 
             //Start the crawl
-            this.crawler.Crawl(uriToCrawl,DepthToCrawl);
+            this.crawler.Crawl(uriToCrawl,startRowId);
             // Runs only after Crawl has returned, so StopThread and the GUI unlock happen at the
             // end of the crawl.
             this.crawler.StopCrawler();
@@ -529,8 +529,8 @@ namespace BrideTor
             // thread is not blocked while WaitForSearchComplete polls.
             crawler.StopCrawler();
 
-            Thread tt = new Thread(WaitForSearchComplete);
-            tt.Start();
+            Thread waitThread = new Thread(WaitForSearchComplete);
+            waitThread.Start();
         }
 
         /// <summary>
@@ -683,7 +683,7 @@ namespace BrideTor
         /// listed types by lowercase. Types 0, 4, 7 and 8 clear contactTypePhone. A dataType
         /// outside 0–8 skips the duplicate check but is still written.
         /// </summary>
-        private void updateDatagrid(int dataType, string Contact, string label, string pageUrl, int rowID)
+        private void updateDatagrid(int dataType, string Contact, string title, string pageUrl, int rowID)
         {
             try
             {
