@@ -27,7 +27,7 @@ namespace BrideTor
             toolStripMenuItem10 = new ToolStripMenuItem("Activate...", null, Activate_Click);
             toolStripMenuItem11 = new ToolStripMenuItem("&Help");
             toolStripMenuItem12 = new ToolStripMenuItem("Help", null, Help_Click);
-            tsFeatureTile = new ToolStripMenuItem("Search help", null, SearchHelp_Click);
+            tsSearchHelp = new ToolStripMenuItem("Search help", null, SearchHelp_Click);
             toolStripMenuItem13 = new ToolStripMenuItem("Contact us", null, ContactUs_Click);
             toolStripMenuItem14 = new ToolStripMenuItem("Products");
             toolStripSeparator1 = new ToolStripSeparator();
@@ -39,7 +39,7 @@ namespace BrideTor
             tsImport = new ToolStripButton("Import", null, Import_Click);
             tsExport = new ToolStripButton("Export", null, tsExport_Click);
             toolStripSeparator5 = new ToolStripSeparator();
-            tsFilteronlyUSContacts = new ToolStripButton("Apply filters", null, ApplyFilters_Click);
+            tsApplyFilters = new ToolStripButton("Apply filters", null, ApplyFilters_Click);
             tsClearContactsList = new ToolStripButton("Clear contacts", null, ClearContacts_Click);
             tsClearHistory = new ToolStripButton("Clear history", null, ClearHistory_Click);
             toolStripSeparator6 = new ToolStripSeparator();
@@ -153,7 +153,7 @@ namespace BrideTor
             toolStripMenuItem14.DropDownItems.Add("Company extractor", null, linkedInCompanyExtractorToolStripMenuItem_Click);
             toolStripMenuItem14.DropDownItems.Add("Vendor site", null, linkLabel1_LinkClicked);
             toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem12);
-            toolStripMenuItem11.DropDownItems.Add(tsFeatureTile);
+            toolStripMenuItem11.DropDownItems.Add(tsSearchHelp);
             toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem13);
             toolStripMenuItem11.DropDownItems.Add(toolStripMenuItem14);
             toolStripMenuItem11.DropDownItems.Add(toolStripSeparator3);
@@ -164,7 +164,7 @@ namespace BrideTor
             toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
             toolStrip1.Items.AddRange(new ToolStripItem[]
             {
-                tsStartCrawling, toolStripSeparator4, tsImport, tsExport, toolStripSeparator5, tsFilteronlyUSContacts,
+                tsStartCrawling, toolStripSeparator4, tsImport, tsExport, toolStripSeparator5, tsApplyFilters,
                 tsClearContactsList, tsClearHistory, toolStripSeparator6, tsConfigCrawl, toolStripSeparator7, tsAbout, tsHelp,
                 toolStripSeparator19, btnHelp
             });

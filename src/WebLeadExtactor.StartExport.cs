@@ -391,10 +391,10 @@ namespace BrideTor
 
                 }
 
-                // tab is always 0, so this branch runs when previousUrl is 0. The user is asked at
+                // tab is always 0, so this branch runs when previousTab is 0. The user is asked at
                 // most once per distinct keywordTmp, because previousPageUrl is set to keywordTmp
                 // after asking. Answering No discards the leftover queue.
-                if (previousUrl == tab)
+                if (previousTab == tab)
                 {
                     if (previousPageUrl != keywordTmp && pageQueue != null && pageQueue.Count > 0)
                     {
@@ -420,7 +420,7 @@ namespace BrideTor
                     crawler.PreviousCrawledPagesHistory(pageQueue, sharedItems);
                 }
             }
-            previousUrl = 0;
+            previousTab = 0;
             // Half the configured thread count fill the crawl queue, with integer division. A
             // setting of 10 starts 5 threads and 3 starts 1. A setting of 0 or 1, or no selection,
             // which Convert.ToInt32 turns into 0, still starts one thread.
@@ -776,7 +776,7 @@ namespace BrideTor
                 {
                     tsStartCrawling.Enabled = enable;
                     tsExport.Enabled = enable;
-                    tsFilteronlyUSContacts.Enabled = enable;
+                    tsApplyFilters.Enabled = enable;
                     tsConfigCrawl.Enabled = enable;
                     btnHelp.Enabled = enable;
                     tsClearContactsList.Enabled = enable;
@@ -785,7 +785,7 @@ namespace BrideTor
                     tsClearHistory.Enabled = enable; 
                     tsAbout.Enabled = enable;
                     tsHelp.Enabled = enable;
-                    tsFeatureTile.Enabled = enable;
+                    tsSearchHelp.Enabled = enable;
                     tsOptions.Enabled = enable;
                 });
                 dgvLeads.Invoke((MethodInvoker)delegate ()

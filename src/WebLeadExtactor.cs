@@ -139,7 +139,7 @@ namespace BrideTor
         private ToolStripMenuItem registerMenuItem;
         private ToolStripMenuItem tsClearContLists;
         private ToolStripMenuItem tsOptions;
-        private ToolStripMenuItem tsFeatureTile;
+        private ToolStripMenuItem tsSearchHelp;
         private ToolStripMenuItem toolStripMenuItem8;
         private ToolStripMenuItem toolStripMenuItem9;
         private ToolStripSeparator toolStripSeparator1;
@@ -180,7 +180,7 @@ namespace BrideTor
         private ToolStripButton tsImport;
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton tsExport;
-        private ToolStripButton tsFilteronlyUSContacts;
+        private ToolStripButton tsApplyFilters;
         private ToolStripSeparator toolStripSeparator6;
         private ToolStripButton tsClearContactsList;
         private ToolStripSeparator toolStripSeparator7;
@@ -256,7 +256,7 @@ namespace BrideTor
         private int linksWritten;
         private int iRunning;
         private int icurrentrowindex;
-        private int previousUrl;
+        private int previousTab;
         private bool blnReCrawl;
         private bool blnSetBrowser;
         private bool blnContactSave;
