@@ -22,7 +22,7 @@ namespace BrideTor
             tsClearContLists = new ToolStripMenuItem("Clear contacts list", null, ClearContacts_Click);
             tsOptions = new ToolStripMenuItem("&Settings...", null, lbSettings_Click);
             proxyMenuItem = new ToolStripMenuItem("&Proxy");
-            unsafeHeaderParsingMenuItem = new ToolStripMenuItem("Allow unsafe header parsing", null, proxyToolStripMenuItem_Click);
+            unsafeHeaderParsingMenuItem = new ToolStripMenuItem("Allow unsafe header parsing", null, unsafeHeaderParsingMenuItem_Click);
             registerMenuItem = new ToolStripMenuItem("&Register");
             toolStripMenuItem10 = new ToolStripMenuItem("Activate...", null, Activate_Click);
             toolStripMenuItem11 = new ToolStripMenuItem("&Help");
@@ -34,7 +34,7 @@ namespace BrideTor
             toolStripSeparator2 = new ToolStripSeparator();
             toolStripSeparator3 = new ToolStripSeparator();
             toolStrip1 = new ToolStrip();
-            tsStartCrawling = new ToolStripButton("Start", null, FormWebLeadExtactor_Shown);
+            tsStartCrawling = new ToolStripButton("Start", null, tsStartCrawling_Click);
             toolStripSeparator4 = new ToolStripSeparator();
             tsImport = new ToolStripButton("Import", null, Import_Click);
             tsExport = new ToolStripButton("Export", null, tsExport_Click);
@@ -128,7 +128,7 @@ namespace BrideTor
             toolStripMenuItem8.DropDownItems.Add("View fetched links", null, ViewFetchedLinks_Click);
             toolStripMenuItem8.DropDownItems.Add("View unprocessed links", null, ViewUnprocessedLinks_Click);
             toolStripMenuItem8.DropDownItems.Add("View log", null, ViewLog_Click);
-            toolStripMenuItem8.DropDownItems.Add("Open temp folder", null, btnAdd_Click);
+            toolStripMenuItem8.DropDownItems.Add("Open temp folder", null, OpenTempFolder_Click);
             toolStripMenuItem8.DropDownItems.Add(toolStripSeparator2);
             toolStripMenuItem8.DropDownItems.Add("E&xit", null, Exit_Click);
             toolStripMenuItem9.DropDownItems.Add("Apply filters...", null, ApplyFilters_Click);
@@ -206,8 +206,8 @@ namespace BrideTor
             label13.Text = "Connector:";
             label13.SetBounds(0, 4, 70, 16);
             cbconLink.SetBounds(74, 0, 80, 21);
-            cbconLink.SelectedIndexChanged += cmbSeparate_SelectedIndexChanged;
-            cbconLink.TextChanged += cmbSeparate_TextChanged;
+            cbconLink.SelectedIndexChanged += cbconLink_SelectedIndexChanged;
+            cbconLink.TextChanged += cbconLink_TextChanged;
             rbPhrase.Text = "Phrase";
             rbPhrase.Checked = true;
             rbPhrase.SetBounds(0, 28, 80, 20);
@@ -220,7 +220,7 @@ namespace BrideTor
             label14.Text = "Prefix:";
             label14.SetBounds(0, 58, 70, 16);
             txtSearchTerm.SetBounds(74, 55, 220, 20);
-            txtSearchTerm.TextChanged += txtSeparate_TextChanged;
+            txtSearchTerm.TextChanged += txtSearchTerm_TextChanged;
             label15.Text = "Preview of the first queries:";
             label15.SetBounds(0, 82, 250, 16);
             txtKeywordSearch.Multiline = true;
@@ -246,7 +246,7 @@ namespace BrideTor
             label16.SetBounds(0, 4, 90, 16);
             comboDepth.DropDownStyle = ComboBoxStyle.DropDownList;
             comboDepth.SetBounds(96, 0, 60, 21);
-            comboDepth.SelectedIndexChanged += CbThreadLevelSelectedIndexChanged;
+            comboDepth.SelectedIndexChanged += comboDepth_SelectedIndexChanged;
             label17.Text = "Threads:";
             label17.SetBounds(0, 32, 90, 16);
             comboThread.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -326,11 +326,11 @@ namespace BrideTor
             dgvLeads.Dock = DockStyle.Fill;
             dgvLeads.RowHeadersWidth = 60;
             dgvLeads.RowPostPaint += Results_RowPostPaint;
-            dgvLeads.CellDoubleClick += dataGridView1_CellDoubleClick;
-            dgvLeads.CellContentClick += dataGridView1_CellContentClick;
+            dgvLeads.CellDoubleClick += dgvLeads_CellDoubleClick;
+            dgvLeads.CellContentClick += dgvLeads_CellContentClick;
             wbResult.Dock = DockStyle.Fill;
-            wbResult.DocumentCompleted += webBrowser1_DocumentCompleted;
-            wbResult.Navigated += webBrowser1_Navigated;
+            wbResult.DocumentCompleted += wbResult_DocumentCompleted;
+            wbResult.Navigated += wbResult_Navigated;
             lblProcessingText.AutoSize = true;
             lblProcessingText.Font = new Font(Font.FontFamily, 11F, FontStyle.Bold);
             lblProcessingText.BackColor = Color.LightYellow;
@@ -355,7 +355,7 @@ namespace BrideTor
             pToggle.BackgroundImage = Properties.Resources.internet_explorer;
             pToggle.BackgroundImageLayout = ImageLayout.Center;
             pToggle.SetBounds(4, 4, 30, 26);
-            pToggle.Click += btnVisitClick;
+            pToggle.Click += pToggle_Click;
             pnlBtn.Dock = DockStyle.Bottom;
             pnlBtn.Height = 34;
             pnlBtn.Controls.Add(pToggle);

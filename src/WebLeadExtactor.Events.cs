@@ -381,7 +381,7 @@ namespace BrideTor
       }
     }
 
-    private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+    private void dgvLeads_CellContentClick(object sender, DataGridViewCellEventArgs e)
     {
     }
 
@@ -431,7 +431,7 @@ namespace BrideTor
       return false;
     }
 
-    private void proxyToolStripMenuItem_Click(object sender, EventArgs e)
+    private void unsafeHeaderParsingMenuItem_Click(object sender, EventArgs e)
     {
       if (this.unsafeHeaderParsingMenuItem.CheckState == CheckState.Checked)
       {

@@ -3,7 +3,7 @@
  * lvsearchColumns to pick which columns make up each query, previewing the first few queries as the
  * choices change. LoadKeywordList then turns each grid row into either the URLs typed in its cells
  * or one search URL per checked engine template, each tagged with the row index. Pages are visited
- * one at a time in the embedded browser. WebBrowser1Navigate waits for pageCrawlCompleted, pauses
+ * one at a time in the embedded browser. NavigateBrowser waits for pageCrawlCompleted, pauses
  * for a random delay and navigates. DocumentCompleted extracts contact data and hands the page to
  * the crawler, or on a captcha page shows the browser and leaves the flag false until Navigated
  * sees the user get past it.
@@ -222,7 +222,7 @@ namespace BrideTor
         /// friendly name before its first dot, creating the folder first if it is missing. A name
         /// with no dot makes Substring throw, and the empty catch then does nothing.
         /// </summary>
-        void btnAdd_Click(object sender, EventArgs e)
+        void OpenTempFolder_Click(object sender, EventArgs e)
         {
 
             try
@@ -248,7 +248,7 @@ namespace BrideTor
         /// Only shows a warning when there are more than 700 rows and the depth is above 1; the
         /// chosen depth level is kept either way.
         /// </summary>
-        void CbThreadLevelSelectedIndexChanged(object sender, EventArgs e)
+        void comboDepth_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (dgvLeads.RowCount > 700 && Convert.ToInt32(comboDepth.SelectedItem) > 1)
             {
@@ -274,11 +274,11 @@ namespace BrideTor
         }
 
         /// <summary>
-        /// Runs on the UI thread while WebBrowser1Navigate pumps messages. Setting
+        /// Runs on the UI thread while NavigateBrowser pumps messages. Setting
         /// pageCrawlCompleted to true is what lets the next navigation go ahead. An exception is
         /// swallowed and sets the flag too; a captcha page or a missing document leaves it false.
         /// </summary>
-        private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void wbResult_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             WebBrowser browser = sender as WebBrowser;
             string webPageURL;
@@ -294,7 +294,7 @@ namespace BrideTor
                 {
                     // A captcha page is handed to the user: the browser is shown in place of the
                     // grid. pageCrawlCompleted stays false to hold further navigation, and
-                    // captchaEncountered lets webBrowser1_Navigated resume the crawl once the page
+                    // captchaEncountered lets wbResult_Navigated resume the crawl once the page
                     // changes.
                     this.wbResult.Invoke(new System.Windows.Forms.MethodInvoker(() => { wbResult.Visible = true; }));
                     this.dgvLeads.Invoke(new MethodInvoker(() => { this.dgvLeads.Visible = false; }));
@@ -349,7 +349,7 @@ namespace BrideTor
         /// flag is set, it returns without navigating. The first call can only go ahead once
         /// pageCrawlCompleted is already true.
         /// </summary>
-        void WebBrowser1Navigate(int rowId, string uri)
+        void NavigateBrowser(int rowId, string uri)
         {
             while (pageCrawlCompleted == false)
             {
@@ -433,7 +433,7 @@ namespace BrideTor
         {
             try
             {
-                instance.WebBrowser1Navigate(e.PageToCrawl.rowId, e.PageToCrawl.Uri.AbsoluteUri);
+                instance.NavigateBrowser(e.PageToCrawl.rowId, e.PageToCrawl.Uri.AbsoluteUri);
             }
             catch (Exception ex)
             {
@@ -449,7 +449,7 @@ namespace BrideTor
         /// and passes the resolved URL to crawler.AddURLInSearch. It then swaps the grid back into
         /// view.
         /// </summary>
-        private void webBrowser1_Navigated(object sender, WebBrowserNavigatedEventArgs e)
+        private void wbResult_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
             string resolvedUrl;
 
@@ -487,7 +487,7 @@ namespace BrideTor
         /// Toggles between the browser and the grid and swaps the button icon to match. Going back
         /// to the grid also calls CopyAllText2 with null arguments.
         /// </summary>
-        private void btnVisitClick(object sender, System.EventArgs e)
+        private void pToggle_Click(object sender, System.EventArgs e)
         {
             try
             {
@@ -513,7 +513,7 @@ namespace BrideTor
 
         /// <summary>
         /// Hands the text of the page shown in the browser to extraction under currentPageId, as
-        /// webBrowser1_DocumentCompleted does. Nothing happens while no page is loaded.
+        /// wbResult_DocumentCompleted does. Nothing happens while no page is loaded.
         /// </summary>
         private void CopyAllText2(object sender, EventArgs e)
         {
@@ -522,7 +522,7 @@ namespace BrideTor
             ExtractDataonContent(currentPageId, wbResult.DocumentText, wbResult.Url.ToString());
         }
 
-        void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        void dgvLeads_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -799,13 +799,13 @@ namespace BrideTor
         /// sepTxt can come from a list choice or from typed text. Both handlers store it and
         /// refresh the preview, and LoadKeywordList reads the same field later.
         /// </summary>
-        void cmbSeparate_SelectedIndexChanged(object sender, EventArgs e)
+        void cbconLink_SelectedIndexChanged(object sender, EventArgs e)
         {
             sepTxt = cbconLink.SelectedItem.ToString();
             PrepareSearchKeyword();
         }
 
-        void cmbSeparate_TextChanged(object sender, EventArgs e)
+        void cbconLink_TextChanged(object sender, EventArgs e)
         {
             sepTxt = cbconLink.Text;
             PrepareSearchKeyword();
@@ -905,7 +905,7 @@ namespace BrideTor
         /// Every change to the prefix text or the quoting mode rebuilds the preview from scratch,
         /// since PrepareSearchKeyword first clears txtKeywordSearch.
         /// </summary>
-        void txtSeparate_TextChanged(object sender, EventArgs e)
+        void txtSearchTerm_TextChanged(object sender, EventArgs e)
         {
             PrepareSearchKeyword();
         }

@@ -41,7 +41,7 @@ namespace BrideTor
         /// so nothing starts until all input checks pass. After that, the method configures the
         /// shared state and hands the work to background threads. It does not wait for them.
         /// </summary>
-        void FormWebLeadExtactor_Shown(Object sender, EventArgs e)
+        void tsStartCrawling_Click(Object sender, EventArgs e)
         {
             { if (isRegister()) { MessageBox.Show(this.Parent, "Your registration has been canceled due to refunding amount, changing computer or any reason. Your software copy will not work properly." + Environment.NewLine + "Please contact support@vendor.example with your purchase information.", "Registeraton Cancelled"); return; } }
 

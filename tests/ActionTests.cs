@@ -40,7 +40,7 @@ namespace BrideTor.Tests
                         site.Delay = 300;
                         CrawlTests.Prepare(host, site, dir, "Company,City\n" + string.Concat(companies.Select(c => c + ",X\n")));
                         host.Do(() => host.Get<ComboBox>("comboThread").SelectedItem = "1");
-                        host.Click("FormWebLeadExtactor_Shown");
+                        host.Click("tsStartCrawling_Click");
                         Assert.True(FormHost.WaitFor(() => site.Total >= 3, 30));
                         host.Click("btnStop_Click");
                         CrawlTests.WaitForEnd(host);

@@ -51,7 +51,7 @@ namespace BrideTor.Tests
 
         private static void Start(FormHost host)
         {
-            host.Click("FormWebLeadExtactor_Shown");
+            host.Click("tsStartCrawling_Click");
             WaitForEnd(host);
         }
 
@@ -111,7 +111,7 @@ namespace BrideTor.Tests
             using (var site = new LocalSite())
             using (var host = new FormHost())
             {
-                host.Click("FormWebLeadExtactor_Shown");
+                host.Click("tsStartCrawling_Click");
                 var messages = host.TakeMessages();
                 Assert.StartsWith("Please import", messages[0]);
                 Assert.Equal("Import", messages[1]);
@@ -119,12 +119,12 @@ namespace BrideTor.Tests
                 host.Click("btnRemoveColumn_Click");
                 host.Do(() => host.Get<ListView>("lvsearchColumns").Items[0].Selected = true);
                 host.Click("btnRemoveColumn_Click");
-                host.Click("FormWebLeadExtactor_Shown");
+                host.Click("tsStartCrawling_Click");
                 Assert.Equal(new[] { "Please select atleast one colum on the base search will be performed." }, host.TakeMessages());
                 host.Do(() => host.Get<ListView>("lvDgvColumns").Items.Cast<ListViewItem>().First(i => i.Text == "Company").Selected = true);
                 host.Click("btnIncludeColumn_Click");
                 host.Do(() => host.Get<ListView>("lvFilters").Items.Cast<ListViewItem>().Last().Checked = false);
-                host.Click("FormWebLeadExtactor_Shown");
+                host.Click("tsStartCrawling_Click");
                 Assert.Equal(new[] { "Please select one or more search engines from search engine list." }, host.TakeMessages());
                 Assert.Equal(0, site.Total);
             }
@@ -183,7 +183,7 @@ namespace BrideTor.Tests
                 Assert.Equal("hello@globex.test", table.Rows[1]["NewEmail"]);
                 var first = site.Total;
                 host.TakeMessages();
-                host.Click("FormWebLeadExtactor_Shown");
+                host.Click("tsStartCrawling_Click");
                 Assert.Contains(host.TakeMessages(), m => m.StartsWith("Already crawled and processed"));
                 Assert.Equal(first, site.Total);
                 host.Click("ClearHistory_Click");
@@ -205,7 +205,7 @@ namespace BrideTor.Tests
                 for (int i = 0; i < 12; i++) rows.Append("C" + i + ",X\n");
                 Prepare(host, site, dir, rows.ToString());
                 host.Do(() => host.Get<ComboBox>("comboThread").SelectedItem = "1");
-                host.Click("FormWebLeadExtactor_Shown");
+                host.Click("tsStartCrawling_Click");
                 Assert.True(FormHost.WaitFor(() => site.Total >= 2, 30));
                 host.Click("btnPause_Click");
                 Thread.Sleep(1000);
@@ -242,11 +242,11 @@ namespace BrideTor.Tests
                 Prepare(host, site, dir, rows.ToString(), "txtSearchEngineMinDelay", "200", "txtSearchEngineMaxDelay", "300");
                 site.Delay = 1000;
                 host.Reply = text => text.StartsWith("Are you sure") ? DialogResult.No : DialogResult.Yes;
-                host.Click("FormWebLeadExtactor_Shown");
+                host.Click("tsStartCrawling_Click");
                 host.Click("btnStop_Click");
                 for (int run = 0; run < 2; run++)
                 {
-                    if (run == 1) host.Click("FormWebLeadExtactor_Shown");
+                    if (run == 1) host.Click("tsStartCrawling_Click");
                     Assert.True(FormHost.WaitFor(() => host.Messages.Any(m => m.Contains("Please get registered")), 60), "no limit in run " + run);
                     WaitForEnd(host);
                     host.TakeMessages();
