@@ -380,28 +380,28 @@ namespace BrideTor
 				}
 				if (settings.AutoSave&&settings.bSaveFetchedLinks)
 				{
-					if (writer1 == null)
+					if (linksWriter == null)
 					{
 						// Opening in Append mode keeps earlier links when the writer is reopened
 						// after being closed below.
-						writer1 = new StreamWriter(File.Open(get_TempFile("LinksProcessed.dat"),FileMode.Append),Encoding.UTF8);
+						linksWriter = new StreamWriter(File.Open(GetTempFile("LinksProcessed.dat"),FileMode.Append),Encoding.UTF8);
 					}
-					if (writer1 != null)
+					if (linksWriter != null)
 					{
 						StringBuilder stringBuilder = new StringBuilder();
 						stringBuilder.Append(link);
 						stringBuilder.AppendLine("");
-						writer1.Write(stringBuilder);
+						linksWriter.Write(stringBuilder);
 						// Flushing after every link keeps the file current even when the writer is
 						// not closed.
-						writer1.Flush();
+						linksWriter.Flush();
 						stringBuilder.Clear();
 						// The post-increment means the check first succeeds when linksWritten is 21, so the
 						// file is closed and reopened after every 22 links.
 						if (linksWritten++>20)
 						{
-							writer1.Close();
-							writer1 = null;
+							linksWriter.Close();
+							linksWriter = null;
 							linksWritten = 0;
 						}
 					}
@@ -428,13 +428,13 @@ namespace BrideTor
 						return;
 					}
 					blnSaving = true;
-					if (writer2 == null)
+					if (gridWriter == null)
 					{
 						// FileMode.Create truncates the file, so each save rewrites the whole
 						// grid.
-						writer2 = new StreamWriter(File.Open(get_TempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
+						gridWriter = new StreamWriter(File.Open(GetTempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
 					}
-					if (writer2 != null)
+					if (gridWriter != null)
 					{
 						StringBuilder stringBuilder = new StringBuilder();
 						for (int i = 0; i<dgvLeads.Columns.Count; i++)
@@ -463,16 +463,16 @@ namespace BrideTor
 							// remainder is written after the loop.
 							if (rowsBuffered>100)
 							{
-								writer2.Write(stringBuilder);
+								gridWriter.Write(stringBuilder);
 								stringBuilder.Clear();
 								rowsBuffered = 0;
 							}
 						}
-						writer2.Write(stringBuilder);
+						gridWriter.Write(stringBuilder);
 						stringBuilder.Clear();
-						writer2.Close();
-						writer2 = null;
-						using (StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("stats.dat"),FileMode.Create),Encoding.UTF8))
+						gridWriter.Close();
+						gridWriter = null;
+						using (StreamWriter streamWriter = new StreamWriter(File.Open(GetTempFile("stats.dat"),FileMode.Create),Encoding.UTF8))
 						{
 							stringBuilder = new StringBuilder();
 							// Five fields are joined with semicolons in the order lblUrlInQueue, lblPagesToParse, lblPagesProcessed, lblComplete,
@@ -606,11 +606,11 @@ namespace BrideTor
 					lblProcessingText.Text = "Loading auto save data. Please Wait...";
 					lblProcessingText.Visible = true;
 				}));
-				string path = get_TempFile("GridData.csv");
+				string path = GetTempFile("GridData.csv");
 				if (File.Exists(path))
 				{
 					new FileLoader { form = this, fileName = path, header = true, loadLastSearch = true }.Load();
-					path = get_TempFile("stats.dat");
+					path = GetTempFile("stats.dat");
 					if (File.Exists(path))
 					{
 						// Only the first line that does not throw is used. The field at index 1,
@@ -654,7 +654,7 @@ namespace BrideTor
 				{
 					lblDomains.Text = set_domains.Count.ToString();
 				}));
-				path = get_TempFile("LinksProcessed.dat");
+				path = GetTempFile("LinksProcessed.dat");
 				if (File.Exists(path))
 				{
 					foreach (string link in File.ReadLines(path).Where((string entry) => entry != null&&entry.Length> 0))
@@ -667,7 +667,7 @@ namespace BrideTor
 						lblPagesProcessed.Text = sharedItems.Count.ToString();
 					}));
 				}
-				path = get_TempFile("UnprocesssedLinks.dat");
+				path = GetTempFile("UnprocesssedLinks.dat");
 				if (File.Exists(path))
 				{
 					if (pageQueue == null)
@@ -723,7 +723,7 @@ namespace BrideTor
 				}));
 			}
 		}
-		private static String get_TempFile(string path)
+		private static String GetTempFile(string path)
 		{
 			try
 			{
@@ -752,23 +752,23 @@ namespace BrideTor
 				}
 				// Both open writers are closed first so their files can be reopened and truncated
 				// below.
-				if (writer2 != null)
+				if (gridWriter != null)
 				{
-					writer2.Close();
-					writer2 = null;
+					gridWriter.Close();
+					gridWriter = null;
 				}
-				if (writer1 != null)
+				if (linksWriter != null)
 				{
-					writer1.Close();
-					writer1 = null;
+					linksWriter.Close();
+					linksWriter = null;
 				}
 				// FileMode.Create empties each file. The writers are closed straight away, leaving
 				// files of zero length.
-				StreamWriter streamWriter = new StreamWriter(File.Open(get_TempFile("LinksProcessed.dat"),FileMode.Create),Encoding.UTF8);
+				StreamWriter streamWriter = new StreamWriter(File.Open(GetTempFile("LinksProcessed.dat"),FileMode.Create),Encoding.UTF8);
 				streamWriter.Close();
-				streamWriter = new StreamWriter(File.Open(get_TempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
+				streamWriter = new StreamWriter(File.Open(GetTempFile("GridData.csv"),FileMode.Create),Encoding.UTF8);
 				streamWriter.Close();
-				streamWriter = new StreamWriter(File.Open(get_TempFile("UnprocesssedLinks.dat"),FileMode.Create),Encoding.UTF8);
+				streamWriter = new StreamWriter(File.Open(GetTempFile("UnprocesssedLinks.dat"),FileMode.Create),Encoding.UTF8);
 				streamWriter.Close();
 				dg = 0;
 			}
@@ -790,15 +790,15 @@ namespace BrideTor
 					MessageBox.Show("You have not enabled this feature. Please go to advance settings and enable this fearture.","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (File.Exists(get_TempFile("LinksProcessed.dat")))
+				if (File.Exists(GetTempFile("LinksProcessed.dat")))
 				{
 					// The path is rebuilt on every call, so the file shown is the one
 					// SaveFetchedLink appends to.
-					Process.Start("notepad.exe",get_TempFile("LinksProcessed.dat"));
+					Process.Start("notepad.exe",GetTempFile("LinksProcessed.dat"));
 				}
 				else
 				{
-					MessageBox.Show("File not found at path:"+get_TempFile("LinksProcessed.dat"));
+					MessageBox.Show("File not found at path:"+GetTempFile("LinksProcessed.dat"));
 				}
 			}
 			catch (Exception ex)
@@ -820,13 +820,13 @@ namespace BrideTor
 					MessageBox.Show("You have not enabled this feature. Please go to advance settings and enable this fearture.","Alert Message",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (File.Exists(get_TempFile("UnprocesssedLinks.dat")))
+				if (File.Exists(GetTempFile("UnprocesssedLinks.dat")))
 				{
-					Process.Start("notepad.exe",get_TempFile("UnprocesssedLinks.dat"));
+					Process.Start("notepad.exe",GetTempFile("UnprocesssedLinks.dat"));
 				}
 				else
 				{
-					MessageBox.Show("File not found at path:"+get_TempFile("UnprocesssedLinks.dat"));
+					MessageBox.Show("File not found at path:"+GetTempFile("UnprocesssedLinks.dat"));
 				}
 			}
 			catch (Exception ex)

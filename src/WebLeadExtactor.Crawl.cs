@@ -6,7 +6,7 @@
  * UpdateCurrentLink shows progress, and updateDatagrid deduplicates each contact in htTele under
  * lockObject before writing it to the grid. Stopping goes through btnStop_Click, which starts WaitForSearchComplete
  * to wait for bSearchComplete, and StopbusyThread or StopThread then restore the controls and
- * close the writer1 and writer2 writers.
+ * close the linksWriter and gridWriter writers.
  */
 using System;
 using System.Collections.Generic;
@@ -282,7 +282,7 @@ namespace BrideTor
         /// <summary>
         /// Cleanup at the end of a crawl. It shows the grid instead of the browser, saves the grid
         /// once, resets iRunning, updates the queue count and re-enables the controls through
-        /// Invoke, then closes the writer1 and writer2 writers.
+        /// Invoke, then closes the linksWriter and gridWriter writers.
         /// </summary>
         private void StopThread()
         {
@@ -333,16 +333,16 @@ namespace BrideTor
             finally
             {
                 // The writers are set to null after closing, so a second cleanup call skips them.
-                if (writer1 != null)
+                if (linksWriter != null)
                 {
-                    writer1.Close();
-                    writer1 = null;
+                    linksWriter.Close();
+                    linksWriter = null;
                 }
 
-                if (writer2 != null)
+                if (gridWriter != null)
                 {
-                    writer2.Close();
-                    writer2 = null;
+                    gridWriter.Close();
+                    gridWriter = null;
                 }
             }
         }
@@ -471,15 +471,15 @@ namespace BrideTor
 
             try
             {
-                if (writer1 != null)
+                if (linksWriter != null)
                 {
-                    writer1.Close();
-                    writer1 = null;
+                    linksWriter.Close();
+                    linksWriter = null;
 
-                    if (writer2 != null)
+                    if (gridWriter != null)
                     {
-                        writer2.Close();
-                        writer2 = null;
+                        gridWriter.Close();
+                        gridWriter = null;
                     }
                 }
             }

@@ -364,7 +364,7 @@ namespace BrideTor
             captchaEncountered = false;
             readyForNav = false;
 
-            isSearchCompleted();
+            WaitRandomDelay();
 
             UpdateCurrentLink("Link Crawl with Browser: " + uri);
 
@@ -379,7 +379,7 @@ namespace BrideTor
         /// A delay of 2500 therefore takes 250 steps. Only stopCrawling ends the wait early;
         /// bUserStop does not.
         /// </summary>
-        private void isSearchCompleted()
+        private void WaitRandomDelay()
         {
             try
             {

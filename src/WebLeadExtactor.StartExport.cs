@@ -755,7 +755,7 @@ namespace BrideTor
         /// Turns automatic sorting of the contacts grid columns on or off. The default argument
         /// turns it off.
         /// </summary>
-        void EnableDisablecontrols(bool enable = false)
+        void SetGridSorting(bool enable = false)
         {
             foreach (DataGridViewColumn column in dgvLeads.Columns)
             {
@@ -790,7 +790,7 @@ namespace BrideTor
                 });
                 dgvLeads.Invoke((MethodInvoker)delegate ()
                 {
-                    EnableDisablecontrols(enable);
+                    SetGridSorting(enable);
                 });
 
              btnStopCrawling.Invoke((MethodInvoker)delegate()

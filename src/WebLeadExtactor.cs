@@ -83,8 +83,8 @@ namespace BrideTor
         //Brushes
         private readonly SolidBrush rowHeaderBrush;
 
-        private StreamWriter writer1;
-        private StreamWriter writer2;
+        private StreamWriter linksWriter;
+        private StreamWriter gridWriter;
         private bool isfirstDataLoad;
         private int intMaxLenPhone;
         private int intPhoneFilterMatchSide;

@@ -13,7 +13,7 @@ namespace BrideTor.Tests
 
         private static string TempFile(FormHost host, string name)
         {
-            return (string)host.Call("get_TempFile", name);
+            return (string)host.Call("GetTempFile", name);
         }
 
         private static void DeleteAutoSave(FormHost host)

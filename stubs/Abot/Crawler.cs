@@ -395,7 +395,7 @@ namespace Abot.Crawler
             Raise(ESearchComplete, new SearchComplete());
         }
 
-        /// <summary>Writes the pages left, one address a line, to UnprocesssedLinks.dat in the form's temp folder (its get_TempFile).</summary>
+        /// <summary>Writes the pages left, one address a line, to UnprocesssedLinks.dat in the form's temp folder (its GetTempFile).</summary>
         private static void SaveLinks(IEnumerable<PageToCrawl> pages)
         {
             try
