@@ -214,7 +214,7 @@ namespace BrideTor
       object lockThis = null;
       try
       {
-        Monitor.Enter(lockThis = this.lockObject3, ref lockTaken);
+        Monitor.Enter(lockThis = this.crawlingLock, ref lockTaken);
         if (stop)
         {
           this.blnCrawling = false;

@@ -293,7 +293,7 @@ namespace BrideTor
         private int iDataColumnPhone = -1;
         private ImportFilters importFilters = new ImportFilters();
         private List<string> lstKeyword = new List<string>();
-        private readonly Object lockObject3 = new Object();
+        private readonly Object crawlingLock = new Object();
         /// <summary>
         /// Matches a whole string that holds at least ten digits with any non-digits between them:
         /// "(555) 123-4567" has ten digits and matches, while "123-4567" has seven and fails.
